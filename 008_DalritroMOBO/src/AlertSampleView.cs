@@ -1,4 +1,3 @@
-using Dalritro.Model;
 using System;
 using System.Collections.Generic;
 

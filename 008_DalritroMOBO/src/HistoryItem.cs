@@ -1,6 +1,3 @@
-using Dalritro.Core;
-using Dalritro.Foundation;
-using Dalritro.Model;
 using System;
 using System.Collections.Generic;
 

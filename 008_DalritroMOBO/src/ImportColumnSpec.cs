@@ -1,4 +1,3 @@
-using Dalritro.Core;
 
 namespace Dalritro.MO.BO
 {

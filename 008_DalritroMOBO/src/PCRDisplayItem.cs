@@ -1,4 +1,3 @@
-using Dalritro.Foundation;
 
 namespace Dalritro.MO.BO
 {

@@ -1,5 +1,3 @@
-using Dalritro.Core;
-using Dalritro.Foundation;
 using System.Collections.Generic;
 
 namespace Dalritro.MO.BO

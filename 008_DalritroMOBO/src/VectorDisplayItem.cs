@@ -1,5 +1,3 @@
-using Dalritro.Foundation;
-using Dalritro.Model;
 
 namespace Dalritro.MO.BO
 {
