@@ -79,6 +79,7 @@ namespace Dalritro.MO.BO
         Project = 0,
         EntityType = 1,
         Entity = 2,
+        Deviation = 3,
     }
 
     public enum AuditDetailStatus
@@ -87,6 +88,8 @@ namespace Dalritro.MO.BO
         NotAuditedSamples = 1,
         NotScanned = 2,
         Scanned = 3,
+        NotFound = 4,
+        Unknown = 5,
     }
 
     /// <summary>
@@ -112,6 +115,9 @@ namespace Dalritro.MO.BO
     {
         Active = 0,
         Disposed = 1,
+        Master = 2,
+        // No status: the batch is not known yet.
+        None = -1,
     }
 
     public enum BuiltInReportID
@@ -126,6 +132,18 @@ namespace Dalritro.MO.BO
         SublocationStatus = 7,
         ExportBatch = 8,
         ExportProject = 9,
+        BOSampleAudit = 10,
+        BOBatchComponent = 11,
+        BOBatchInventory = 12,
+        BOUserActivity = 13,
+        BOUserInventory = 14,
+        BOInventorySummary = 15,
+        ListExport = 16,
+        SampleInventoryAudit = 17,
+        SampleInventoryList = 18,
+        SessionActivitySummary = 19,
+        StoredSamplesAndCondition = 20,
+        UserActivity = 21,
     }
 
     public enum DatabaseType
@@ -135,6 +153,7 @@ namespace Dalritro.MO.BO
         MySQL = 2,
         Local = 3,
         Access = 4,
+        Oracle = 5,
     }
 
     public enum EditMode
@@ -189,6 +208,7 @@ namespace Dalritro.MO.BO
         Bacteria = 6,
         Worm = 7,
         GlycerolStock = 8,
+        Compound = 9,
     }
 
     public enum FileLinkType
@@ -321,7 +341,8 @@ namespace Dalritro.MO.BO
     public enum LabelType
     {
         Sample = 0,
-        Location = 1
+        Location = 1,
+        None = -1
     }
 
     public enum ListExportType
@@ -341,7 +362,9 @@ namespace Dalritro.MO.BO
         ImportSamplesLocation,
         AuditLocation,
         MobileUploadLocation,
-        MoveNewSampleLocation
+        MoveNewSampleLocation,
+        ByCapableOfSamples,
+        TransferToRange
     }
 
     /// <summary>
@@ -358,6 +381,16 @@ namespace Dalritro.MO.BO
         Rack = 5,
         Drawer = 6,
         Box = 7,
+        // Pseudo types and special bases, kept clear of the stored type numbers.
+        Library = 240,
+        Project = 241,
+        SampleBase = 242,
+        TankSubLocation = 243,
+        UniversalStorage = 244,
+        Virtual = 245,
+        NONE = 252,
+        ALL = 253,
+        Other = 254,
         Disposed = 255,
     }
 
@@ -401,7 +434,8 @@ namespace Dalritro.MO.BO
         AuditLocationMismatch,
         AuditSampleMissing,
         NoAuditSamplesPreProcess,
-        AuditSamplesMissing
+        AuditSamplesMissing,
+        NullSample_ValidSubLocation
     }
 
     public enum MobileTransactionFilter
@@ -473,7 +507,8 @@ namespace Dalritro.MO.BO
         RetireEntity,
         Unretire,
         Dispose,
-        DisposeEntity
+        DisposeEntity,
+        View
     }
 
     public enum SampleEditMode
@@ -577,6 +612,8 @@ namespace Dalritro.MO.BO
     {
         Current = 0,
         Retired = 1,
-        All = 2
+        All = 2,
+        ByProject = 3,
+        ConfigurationGroup = 4
     }
 }

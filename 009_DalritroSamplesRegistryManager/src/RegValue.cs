@@ -81,6 +81,9 @@ namespace Dalritro.Samples.RegistryManager
         TruncateDescriptionLength,
         TruncateOligoSequenceLength,
         RunFindOnTextChanged,
-        DefaultFindPaneHeight
+        DefaultFindPaneHeight,
+        TrialDBPath,
+        TrialDBPassword,
+        TrialDBVersion
     }
 }
