@@ -62,7 +62,7 @@ namespace Dalritro.MO.UI
                     tsbDispose.Enabled = _currentBatch.Status == BatchStatus.Active  ? true : false;
                     // A status other than Active or Inactive leaves both buttons disabled and the
                     // disposed marker hidden.
-                    tslDisposed.Visible = _currentBatch.Status == BatchStatus.Inactive ? true : false;
+                    tslDisposed.Visible = _currentBatch.Status == BatchStatus.Disposed ? true : false;
                 }
                 else
                 {
@@ -220,7 +220,7 @@ namespace Dalritro.MO.UI
             
             if (Config.RequireDisposalReason == true)
             {
-                reason = Common.GetReason(ReasonType.Dispose);
+                reason = Common.GetReason(ReasonType.Disposal);
                 // Cancelling the reason prompt ends the operation before the confirmation is
                 // shown.
                 if (reason == null) return;
@@ -262,7 +262,7 @@ namespace Dalritro.MO.UI
             // The history form is shown modally and disposed when it closes.
             using (frmHistory hst = new frmHistory()) 
             {
-                hst.ItemType = HistoryItemType.Batch;
+                hst.ItemType = HistoryItemType.Entity;
                 hst.ItemID = this.CurrentBatch.ID;
                 hst.ItemName = this.CurrentBatch.Name;
                 hst.ShowDialog();

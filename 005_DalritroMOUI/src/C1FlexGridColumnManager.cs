@@ -8,13 +8,12 @@ using System.Linq;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;
-using C1.C1Preview;
 using Dalritro.MO.BO;
 using Obledor.Globalizer;
 
 namespace Dalritro.MO.UI
 {
-    public class C1FlexGridColumnManager
+    public static class C1FlexGridColumnManager
     {
         public delegate void GridHyperlinkClickedEventHandler(Hyperlink link);
 
@@ -50,9 +49,9 @@ namespace Dalritro.MO.UI
             GridColumnInfo columns = new GridColumnInfo();
             bool isAddButton = false;
 
-            // The edit link column is shown only when no batch status filter is set; Constructs
+            // The edit link column is shown only when no batch status filter is set; GlycerolStock
             // overrides this below.
-            bool showEditLinkColumn = batchStatus == BatchStatus.Undefined;
+            bool showEditLinkColumn = batchStatus == BatchStatus.None;
 
             // 0 connector is defaut and will NOT be visible.
             columns.Add(new GridColumn(index, false));
@@ -72,7 +71,7 @@ namespace Dalritro.MO.UI
 
             switch (entityType)
             {
-                case EntityTypeID.DNA:
+                case EntityTypeID.Oligo:
                     columns.Add(new GridColumn(index, true, "Sequence"));
                     index++;
                     columns.Add(new GridColumn(index, false, "Format"));
@@ -80,11 +79,11 @@ namespace Dalritro.MO.UI
                     columns.Add(new GridColumn(index, false, "HasPhosphate"));
                     index++;
                     break;
-                case EntityTypeID.BacterialHost:
+                case EntityTypeID.Vector:
                     columns.Add(new GridColumn(index, true, "Markers"));
                     index++;
                     break;
-                case EntityTypeID.Vector:
+                case EntityTypeID.Plasmid:
                     columns.Add(new GridColumn(index, true, "Type"));
                     index++;
                     columns.Add(new GridColumn(index, true, "Parent Plasmid"));
@@ -94,7 +93,7 @@ namespace Dalritro.MO.UI
                     columns.Add(new GridColumn(index, true, "Markers"));
                     index++;
                     break;
-                case EntityTypeID.PCRTemplate:
+                case EntityTypeID.PCRProduct:
                     columns.Add(new GridColumn(index, true, "Template Type"));
                     index++;
                     columns.Add(new GridColumn(index, true, "Template Name"));
@@ -104,13 +103,13 @@ namespace Dalritro.MO.UI
                     columns.Add(new GridColumn(index, true, "REV Primer Oligo"));
                     index++;
                     break;
-                case EntityTypeID.PCR:
+                case EntityTypeID.DNA:
                     columns.Add(new GridColumn(index, true, "Source Type"));
                     index++;
                     columns.Add(new GridColumn(index, true, "Strain Name"));
                     index++;
                     break;
-                case EntityTypeID.WormStrain:
+                case EntityTypeID.Bacteria:
                     // Renames the ID column at index 1, which is hidden, so the new caption does
                     // not show unless the column is made visible elsewhere.
                     columns[1].HeaderText = "Strain";
@@ -121,8 +120,8 @@ namespace Dalritro.MO.UI
                     columns.Add(new GridColumn(index, true, "Markers"));
                     index++;
                     break;
-                case EntityTypeID.Constructs:
-                    // Constructs uses its own fixed layout starting at 1, with no entry for column
+                case EntityTypeID.GlycerolStock:
+                    // GlycerolStock uses its own fixed layout starting at 1, with no entry for column
                     // 0. index is not advanced here, so Project, Owner and the link columns below
                     // are placed from index 5 onward, right after Description.
                     columns = new GridColumnInfo();
@@ -133,7 +132,7 @@ namespace Dalritro.MO.UI
                     isAddButton = true;
                     showEditLinkColumn = true;
                     break;
-                case EntityTypeID.TransgenicStrains:
+                case EntityTypeID.Worm:
                     columns[1].HeaderText = "Strain";
                     columns.Add(new GridColumn(index, true, "Species"));
                     index++;
@@ -461,7 +460,7 @@ namespace Dalritro.MO.UI
             columns.Add(new GridColumn(3, true, "Trivial Name"));
 
             // species
-            if (entityTypeID == EntityTypeID.WormStrain || entityTypeID == EntityTypeID.TransgenicStrains)
+            if (entityTypeID == EntityTypeID.Bacteria || entityTypeID == EntityTypeID.Worm)
                 columns.Add(new GridColumn(4, true, "Species"));
             else
                 columns.Add(new GridColumn(4, false, "Species"));
@@ -473,7 +472,7 @@ namespace Dalritro.MO.UI
             return columns;
         }
 
-        public static void ConfigureGridColumns(C1FlexGrid grid, GridColumnInfo columns)
+        public static void ConfigureGridColumns(this C1FlexGrid grid, GridColumnInfo columns)
         {
             // Each column's Index must be below grid.Cols.Count, so the grid must be bound before
             // this runs.
@@ -491,7 +490,7 @@ namespace Dalritro.MO.UI
             // widths.
             grid.AutoSizeCols();
         }
-        public static void ClearGrid(C1FlexGrid grid, string message = null, bool showRowSelectors = false)
+        public static void ClearGrid(this C1FlexGrid grid, string message = null, bool showRowSelectors = false)
         {
             // Clearing and rebinding happen inside BeginUpdate/EndUpdate, so the grid repaints
             // once.
@@ -561,7 +560,7 @@ namespace Dalritro.MO.UI
         /// <param name="grid"></param>
         /// <param name="idColumnName"></param>
         /// <returns></returns>
-        public static List<int> GetSelectedGridIDs(C1FlexGrid grid, string idColumnName)
+        public static List<int> GetSelectedGridIDs(this C1FlexGrid grid, string idColumnName)
         {
             List<int> selectedIDs = new List<int>();
 
@@ -584,7 +583,7 @@ namespace Dalritro.MO.UI
         /// </summary>
         /// <param name="grid"></param>
         /// <returns></returns>
-        public static List<int> GetSelectedGridIDs(C1FlexGrid grid)
+        public static List<int> GetSelectedGridIDs(this C1FlexGrid grid)
         {
             List<int> selectedIDs = new List<int>();
 
@@ -670,7 +669,7 @@ namespace Dalritro.MO.UI
             return numberOfGroups;
         }
 
-        public static CellStyle GetC1GridHyperlinkCellStyle(C1FlexGrid grid)
+        public static CellStyle GetC1GridHyperlinkCellStyle(this C1FlexGrid grid)
         {
             // The HyperLink style is created once per grid and reused on later calls; its font is
             // based on the grid font at the time it was created.
@@ -688,7 +687,7 @@ namespace Dalritro.MO.UI
         /// When needed, call this method from the grid's MouseMove handler to change the mouse cursor.
         /// </summary>
         /// <returns></returns>
-        public static Cursor Grid_MouseMove(C1FlexGrid grid, MouseEventArgs e)
+        public static Cursor Grid_MouseMove(this C1FlexGrid grid, MouseEventArgs e)
         {
             HitTestInfo hti = grid.HitTest(e.X, e.Y);
             bool useHandCursor = false;
@@ -722,7 +721,7 @@ namespace Dalritro.MO.UI
         /// When needed, call this method from the grid's MouseDown handler to ... handle a click on a cell hyperlink.
         /// </summary>
         /// <returns></returns>
-        public static Hyperlink Grid_MouseDown(C1FlexGrid grid, Cursor currentCursor, MouseEventArgs e)
+        public static Hyperlink Grid_MouseDown(this C1FlexGrid grid, Cursor currentCursor, MouseEventArgs e)
         {
             Hyperlink hyperlink = null;
             // A right click never fires GridHyperlink_Click and always returns null.

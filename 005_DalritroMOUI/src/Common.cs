@@ -111,7 +111,7 @@ namespace Dalritro.MO.UI
         /// <summary>
         /// Returns 0 when the selector is cancelled, so 0 must never be a real batch ID.
         /// </summary>
-        public static int GetBatchID(EntitySelectorMode mode, EntityTypeID type, int projectID, FindOwnerOptions owner, int excludeBatchID = 0)
+        public static int GetBatchID(EntitySelectorMode mode, EntityTypeID type, int projectID = 0, FindOwnerOptions owner = FindOwnerOptions.AnyUser, int excludeBatchID = 0)
         {
             int id = 0;
 
@@ -153,7 +153,7 @@ namespace Dalritro.MO.UI
                     frm_plasmid.CurrentPlasmid.ID = batchID;
                     tmp = frm_plasmid;
                     break;
-                case EntityTypeID.PCR:
+                case EntityTypeID.PCRProduct:
                     frmPCR frm_pcr = new frmPCR();
                     frm_pcr.CurrentBatchID = batchID;
                     tmp = frm_pcr;
@@ -163,17 +163,17 @@ namespace Dalritro.MO.UI
                     frm_dna.CurrentBatchID = batchID;
                     tmp = frm_dna;
                     break;
-                case EntityTypeID.Ecoli:
+                case EntityTypeID.Bacteria:
                     frmEcoli frm_ecoli = new frmEcoli();
                     frm_ecoli.CurrentBatchID = batchID;
                     tmp = frm_ecoli;
                     break;
-                case EntityTypeID.Glycerol:
+                case EntityTypeID.GlycerolStock:
                     frmGlycerol frm_gly = new frmGlycerol();
                     frm_gly.CurrentBatchID = batchID;
                     tmp = frm_gly;
                     break;
-                case EntityTypeID.Celegans:
+                case EntityTypeID.Worm:
                     frmCelegans frm_cel = new frmCelegans();
                     frm_cel.CurrentBatchID = batchID;
                     tmp = frm_cel;
@@ -446,7 +446,7 @@ namespace Dalritro.MO.UI
 
                 // The selector is told the sample count so it can size the destination, and it
                 // opens expanded to the current location.
-                moveToLocation = Common.GetLocation(LocationSelectorMode.MoveTo, currentLocation, null, currentPath, selectSampleCount: samples.Count);
+                moveToLocation = Common.GetLocation(LocationSelectorMode.MoveSample, currentLocation, null, currentPath, selectSampleCount: samples.Count);
             }
 
             // A cancelled selector leaves no destination and the move is abandoned.
@@ -551,7 +551,7 @@ namespace Dalritro.MO.UI
             PrintSampleLabels(ids, labelID);
         }
 
-        public static void PrintSampleLabels(List<int> selectedIDs, int labelID)
+        public static void PrintSampleLabels(List<int> selectedIDs, int labelID = 0)
         {
             using (frmLabelPrint dlg = new frmLabelPrint())
             {
@@ -588,7 +588,7 @@ namespace Dalritro.MO.UI
         {
             // The list is loaded without taking edit locks, so the lock flags report other users'
             // locks on the selected samples.
-            samples = SampleManager.GetList(selectedIDs, forEdit:false);
+            samples = SampleManager.GetList(selectedIDs, lockEdit:false);
             if (samples.ContainsLocked)
             {
                 if (samples.Count > 1)

@@ -10,7 +10,7 @@ namespace Dalritro.MO.UI {
 	public partial class DependencyManagerControl: UserControl {
 		private string _parentText = string.Empty;
 		private bool _showToolbar = true;
-		private BatchStatus _hostBatchStatus = BatchStatus.Unknown;
+		private BatchStatus _hostBatchStatus = BatchStatus.None;
 		public bool ShowInsertHyperlinks { get; set; } = true;
 		public bool ShowTransgeneHyperlinks { get; set; } = true;
 		public bool ShowRowCountAfterParentText { get; set; } = true;
@@ -32,7 +32,7 @@ namespace Dalritro.MO.UI {
 				_hostBatchStatus = value;
 				// Adding and deleting are allowed only while the host batch has no status. Delete
 				// also needs exactly one selected row.
-				bool canAdd = (_hostBatchStatus == BatchStatus.Unknown);
+				bool canAdd = (_hostBatchStatus == BatchStatus.None);
 				bool optionSelected = (grdDep.Rows.Selected.Count == 1);
 				this.tsbAddInsert.Enabled = (canAdd);
 				this.tsbAddTransgene.Enabled = (canAdd);
@@ -99,27 +99,27 @@ namespace Dalritro.MO.UI {
 			// Only the drop-down menu items are wired to this handler. The switch matches their
 			// designer names, and an unmatched name falls back to Oligo.
 			ToolStripMenuItem selectedItem = (ToolStripMenuItem)sender;
-			EntityTypeID entityTypeID = EntityTypeID.ConstructSeqExpTestInsertOligo;
+			EntityTypeID entityTypeID = EntityTypeID.Oligo;
 			string entityType = "Oligo";
 			switch(selectedItem.Name) {
 				case "tsAddInsert_Oligo":
-					entityTypeID = EntityTypeID.ConstructSeqExpTestInsertOligo;
+					entityTypeID = EntityTypeID.Oligo;
 					entityType = "Oligo";
 					break;
 				case "tsAddInsert_Vector":
-					entityTypeID = EntityTypeID.ConstructSeqExpTestInsertVector;
+					entityTypeID = EntityTypeID.Vector;
 					entityType = "Vector";
 					break;
 				case "tsAddInsert_Plasmid":
-					entityTypeID = EntityTypeID.ConstructSeqExpTestInsertPlasmid;
+					entityTypeID = EntityTypeID.Plasmid;
 					entityType = "Plasmid";
 					break;
 				case "tsAddInsert_PCR":
-					entityTypeID = EntityTypeID.ConstructSeqExpTestInsertPCRProduct;
+					entityTypeID = EntityTypeID.PCRProduct;
 					entityType = "PCR Product";
 					break;
 				case "tsAddInsert_Other":
-					entityTypeID = EntityTypeID.Unknown;
+					entityTypeID = EntityTypeID.None;
 					entityType = "Other";
 					break;
 			}
@@ -130,8 +130,8 @@ namespace Dalritro.MO.UI {
 			if(InsertDisplayItems == null)
 				InsertDisplayItems = new InsertDisplayList();
 			// handle the Other option
-			if(entityTypeID == EntityTypeID.Unknown) {
-				string insertDesc = Common.GetEditText(SingleItemEditMode.InsertOther);
+			if(entityTypeID == EntityTypeID.None) {
+				string insertDesc = Common.GetEditText(SingleItemEditMode.AddInsertOtherDescription);
 				// An empty or whitespace-only description cancels the add.
 				if(string.IsNullOrWhiteSpace(insertDesc))
 					return;
@@ -142,7 +142,7 @@ namespace Dalritro.MO.UI {
 				insertItem.InsertEntityDescription = insertDesc;
 				ins.OtherDescription = insertDesc;
 			} else {
-				entityID = Common.GetBatchID(EntitySelectorMode.InsertPlasmid, entityTypeID);
+				entityID = Common.GetBatchID(EntitySelectorMode.AddInsert, entityTypeID);
 				// Zero means the selector was cancelled.
 				if(entityID == 0) return;
 				// make sure it doesn't already exist in the list of inserts
@@ -156,7 +156,7 @@ namespace Dalritro.MO.UI {
 				insertItem.InsertEntityID = entityID;
 				insertItem.InsertEntityType = entityType;
 				// Cells holding a Hyperlink get the link style in grdDep_OwnerDrawCell.
-				insertItem.InsertEntityNameLink = new Hyperlink(HyperlinkActionType.LaunchGridTab, getObj.Name, entityID);
+				insertItem.InsertEntityNameLink = new Hyperlink(HyperlinkActionType.OpenBatch, getObj.Name, entityID);
 				insertItem.InsertEntityTrivialName = getObj.TrivialName;
 				insertItem.InsertEntityDescription = getObj.Description;
 			}
@@ -196,19 +196,19 @@ namespace Dalritro.MO.UI {
 		}
 		private void tsAddTransgene_Click(System.Object sender, System.EventArgs e) {
 			ToolStripMenuItem selectedItem = (ToolStripMenuItem)sender;
-			EntityTypeID entityTypeID = EntityTypeID.ConstructSeqExpTestInsertPlasmid;
+			EntityTypeID entityTypeID = EntityTypeID.Plasmid;
 			string entityType = "Plasmid";
 			switch(selectedItem.Name) {
 				case "tsAddTransgene_Plasmid":
-					entityTypeID = EntityTypeID.ConstructSeqExpTestInsertPlasmid;
+					entityTypeID = EntityTypeID.Plasmid;
 					entityType = "Plasmid";
 					break;
 				case "tsAddTransgene_PCR":
-					entityTypeID = EntityTypeID.ConstructSeqExpTestInsertPCRProduct;
+					entityTypeID = EntityTypeID.PCRProduct;
 					entityType = "PCR Product";
 					break;
 				case "tsAddTransgene_Other":
-					entityTypeID = EntityTypeID.Unknown;
+					entityTypeID = EntityTypeID.None;
 					entityType = "Other";
 					break;
 			}
@@ -218,8 +218,8 @@ namespace Dalritro.MO.UI {
 			if(TransgeneDisplayItems == null)
 				TransgeneDisplayItems = new TransgeneDisplayList();
 			// handle the Other option
-			if(entityTypeID == EntityTypeID.Unknown) {
-				string otherDesc = Common.GetEditText(SingleItemEditMode.TransgeneOther);
+			if(entityTypeID == EntityTypeID.None) {
+				string otherDesc = Common.GetEditText(SingleItemEditMode.AddTransgeneOtherDescription);
 				if(string.IsNullOrWhiteSpace(otherDesc))
 					return;
 				transItem.TransgeneEntityID = entityID;
@@ -229,8 +229,8 @@ namespace Dalritro.MO.UI {
 				transItem.TransgeneEntityDescription = otherDesc;
 				trans.OtherDescription = otherDesc;
 			} else {
-				// Transgenes use the same selector as inserts, but in TransgenePlasmid mode.
-				entityID = Common.GetBatchID(EntitySelectorMode.TransgenePlasmid, entityTypeID);
+				// Transgenes use the same selector as inserts, but in AddTransgene mode.
+				entityID = Common.GetBatchID(EntitySelectorMode.AddTransgene, entityTypeID);
 				if(entityID == 0) return;
 				// make sure it doesn't already exist in the list of Transgenes
 				foreach(TransgeneDisplayItem existingItem in TransgeneDisplayItems) {
@@ -243,7 +243,7 @@ namespace Dalritro.MO.UI {
 				transItem = new TransgeneDisplayItem();
 				transItem.TransgeneEntityID = entityID;
 				transItem.TransgeneEntityType = entityType;
-				transItem.TransgeneEntityNameLink = new Hyperlink(HyperlinkActionType.LaunchGridTab, getObj.Name, entityID);
+				transItem.TransgeneEntityNameLink = new Hyperlink(HyperlinkActionType.OpenBatch, getObj.Name, entityID);
 				transItem.TransgeneEntityTrivialName = getObj.TrivialName;
 				transItem.TransgeneEntityDescription = getObj.Description;
 			}
@@ -289,9 +289,9 @@ namespace Dalritro.MO.UI {
 		private void grdDep_AfterSelChange(System.Object sender, C1.Win.C1FlexGrid.RangeEventArgs e) {
 			// Delete and Open need exactly one selected row and a host batch without a status.
 			bool optionSelected = (this.grdDep.Rows.Selected.Count == 1);
-			this.tsbDeleteInsert.Enabled = ((HostBatchStatus == BatchStatus.Unknown) && optionSelected);
-			this.tsbDeleteTransgene.Enabled = ((HostBatchStatus == BatchStatus.Unknown) && optionSelected);
-			this.tsbOpen.Enabled = ((HostBatchStatus == BatchStatus.Unknown) && optionSelected);
+			this.tsbDeleteInsert.Enabled = ((HostBatchStatus == BatchStatus.None) && optionSelected);
+			this.tsbDeleteTransgene.Enabled = ((HostBatchStatus == BatchStatus.None) && optionSelected);
+			this.tsbOpen.Enabled = ((HostBatchStatus == BatchStatus.None) && optionSelected);
 		}
 		private void grdDep_MouseMove(System.Object sender, System.Windows.Forms.MouseEventArgs e) {
 			// MouseDown reads the cursor set here to decide whether a hyperlink cell was clicked.

@@ -6,11 +6,9 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
-using C1.C1Preview;
 using C1.Win.C1FlexGrid;
 using Dalritro.MO.BO;
 using Dalritro.MO.BL;
-using Dalritro.MO.RM;
 using Obledor.Globalizer;
 using System.Resources;
 
@@ -120,7 +118,7 @@ namespace Dalritro.MO.UI
 
         public bool Loading { get; set; } = true;
 
-        public FindOwnerOptions OwnerOption { get; set; } = FindOwnerOptions.CurrentUserID;
+        public FindOwnerOptions OwnerOption { get; set; } = FindOwnerOptions.CurrentUser;
 
         public bool EnableHideListButton { get { return tsbHide.Enabled; } set { tsbHide.Enabled = value; } }
 
@@ -324,11 +322,11 @@ namespace Dalritro.MO.UI
                 {
                     // Match combo value 0 searches user text fields and any other value searches
                     // any field. Show All ignores the combo.
-                    matchField = Convert.ToInt32(this.tsCboMatch.ComboBox.SelectedValue) == 0 ? FindMatchOptions.MatchUserTextFields : FindMatchOptions.MatchAnyField;
+                    matchField = Convert.ToInt32(this.tsCboMatch.ComboBox.SelectedValue) == 0 ? FindMatchOptions.AnyPartOfField : FindMatchOptions.WholeField;
                 }
 
                 // Index 0 of the Show combo is Active. Every other index means disposed items.
-                BatchStatus batchStatus = this.tscShow.SelectedIndex == 0 ? BatchStatus.NotDisposed : BatchStatus.Disposed;
+                BatchStatus batchStatus = this.tscShow.SelectedIndex == 0 ? BatchStatus.Active : BatchStatus.Disposed;
 
                 int batchCount = 0;
 
@@ -363,7 +361,7 @@ namespace Dalritro.MO.UI
                         this.grdFind.DataSource = plasmids;
 
                         break;
-                    case EntityTypeID.PCR:
+                    case EntityTypeID.PCRProduct:
                         PCRDisplayList pcrs = EntityManager.GetFindList_PCR(Config.CurrentUser, this.ProjectID, this.OwnerOption, findText, matchField, batchStatus, out totalCount);
 
                         batchCount = pcrs.Count;
@@ -384,7 +382,7 @@ namespace Dalritro.MO.UI
                         this.grdFind.DataSource = bacteria;
 
                         break;
-                    case EntityTypeID.GStock:
+                    case EntityTypeID.GlycerolStock:
                         GStockDisplayList gStock = EntityManager.GetFindList_GStock(Config.CurrentUser, this.ProjectID, this.OwnerOption, findText, matchField, batchStatus, out totalCount);
 
                         batchCount = gStock.Count;
@@ -579,7 +577,7 @@ namespace Dalritro.MO.UI
         #endregion
 
         private bool findingAfterEdit = false;
-        private FindGridListFilter StatusFilter = FindGridListFilter.ActiveOnly;
+        private FindGridListFilter StatusFilter = FindGridListFilter.Active;
 
         /// <summary>
         /// Event handler for when the value of the combo box is changed
@@ -592,7 +590,7 @@ namespace Dalritro.MO.UI
             if (this.Loading)
                 return;
 
-            this.StatusFilter = this.tscShow.SelectedIndex == 0 ? FindGridListFilter.ActiveOnly : FindGridListFilter.DisposedOnly;
+            this.StatusFilter = this.tscShow.SelectedIndex == 0 ? FindGridListFilter.Active : FindGridListFilter.Disposed;
 
             this.RunFind();
         }

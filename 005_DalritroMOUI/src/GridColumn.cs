@@ -23,6 +23,13 @@ namespace Dalritro.MO.UI
 		}
 
 		/// <summary>
+		/// A column without header text, such as the hidden connector column 0.
+		/// </summary>
+		public GridColumn(int index, bool visible) : this(index, visible, null)
+		{
+		}
+
+		/// <summary>
 		/// Leaves both alignments at their field defaults.
 		/// </summary>
 		public GridColumn(int index, bool visible, string headerText)

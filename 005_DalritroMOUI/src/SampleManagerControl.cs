@@ -41,7 +41,7 @@ namespace Dalritro.MO.UI
 		/// SelectedIndexChanged before any batch is loaded.
 		/// </summary>
 		private bool Initializing = false;
-		private SampleGridListFilter StatusFilter = SampleGridListFilter.None;
+		private SampleGridListFilter StatusFilter = SampleGridListFilter.Active;
 		#endregion
 
 		#region Constructors
@@ -348,7 +348,7 @@ namespace Dalritro.MO.UI
 			{
 				// The None filter shows only Active samples and Disposed shows only Disposed ones.
 				// Any other status is never listed.
-				if ((StatusFilter == SampleGridListFilter.None) && (sample.Status == SampleStatus.Active))
+				if ((StatusFilter == SampleGridListFilter.Active) && (sample.Status == SampleStatus.Active))
 					sampleList.Add(sample);
 				else if ((StatusFilter == SampleGridListFilter.Disposed) && (sample.Status == SampleStatus.Disposed))
 					sampleList.Add(sample);
@@ -371,7 +371,7 @@ namespace Dalritro.MO.UI
 			foreach (var sample in CurrentBatch.GStockSamplesGridList)
 			{
 				//Apply filter
-				if ((StatusFilter == SampleGridListFilter.None) && (sample.Status == SampleStatus.Active))
+				if ((StatusFilter == SampleGridListFilter.Active) && (sample.Status == SampleStatus.Active))
 					sampleList.Add(sample);
 				else if ((StatusFilter == SampleGridListFilter.Disposed) && (sample.Status == SampleStatus.Disposed))
 					sampleList.Add(sample);
@@ -451,7 +451,7 @@ namespace Dalritro.MO.UI
 
 			// Index 0 is "Active" and maps to None; every other index means Disposed. This depends
 			// on the item order added in Initialize.
-			StatusFilter = (tscShow.SelectedIndex == 0) ? SampleGridListFilter.None : SampleGridListFilter.Disposed;
+			StatusFilter = (tscShow.SelectedIndex == 0) ? SampleGridListFilter.Active : SampleGridListFilter.Disposed;
 			if (_sampleMode == SampleManagerMode.GlycerolStock)
 			{
 				// CurrentBatch must already be set by FillGrid before the user changes the filter.
@@ -702,7 +702,7 @@ namespace Dalritro.MO.UI
 			}
 			else
 			{
-				if (StatusFilter == SampleGridListFilter.None)
+				if (StatusFilter == SampleGridListFilter.Active)
 				{
 					tsbAddSamples.Enabled = true;
 					tsbEditSamples.Enabled = anyRowSelected;
@@ -784,7 +784,7 @@ namespace Dalritro.MO.UI
 			}
 			else
 			{
-				if (StatusFilter == SampleGridListFilter.None)
+				if (StatusFilter == SampleGridListFilter.Active)
 				{
 					tsbAddDropDown.Enabled = true;
 					tsbEditDropDown.Enabled = true;

@@ -62,7 +62,7 @@ namespace Dalritro.MO.UI
             bool success;
             try
             {
-                RegistryManager.SetValue(RegistryValue.ApplicationPath, Application.StartupPath, Microsoft.Win32.RegistryValueKind.String);
+                RegistryManager.SetValue(RegistryValue.InstallPath, Application.StartupPath, Microsoft.Win32.RegistryValueKind.String);
                 
                 // An empty culture marks a first run. Cancelling the language dialog ends start-up
                 // before any licence or database work.
@@ -115,8 +115,8 @@ namespace Dalritro.MO.UI
                             if (ConfigureTrial())
                             {
                                 Config.IsTrialVersion = true;
-                                Config.DBType = DatabaseType.TrialSqlCE;
-                                success = ConnectDatabase(DatabaseType.TrialSqlCE);
+                                Config.DBType = DatabaseType.Local;
+                                success = ConnectDatabase(DatabaseType.Local);
                             }
                             break;
                         case DialogResult.Cancel:
@@ -302,7 +302,7 @@ namespace Dalritro.MO.UI
                 else
                 {
                     bool saved = false;
-                    if (databaseType == DatabaseType.TrialSqlCE) saved = ConfigureLocalDB();
+                    if (databaseType == DatabaseType.Local) saved = ConfigureLocalDB();
                     else saved = ConfigureServerDB(databaseType);
                     if (!saved) return false;
 
@@ -557,7 +557,7 @@ namespace Dalritro.MO.UI
             using (frmDBConnectionServer frm = new frmDBConnectionServer())
             {
                 // Any type other than MsSql2008 is labelled as MySQL.
-                if (databaseType == DatabaseType.MsSql2008)
+                if (databaseType == DatabaseType.MSSQL)
                     frm.lblDatabaseType.Text = "Microsoft SQL Server 2008 or later";
                 else
                     frm.lblDatabaseType.Text = "MySQL 5.5 or later";

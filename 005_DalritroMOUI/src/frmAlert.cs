@@ -124,8 +124,8 @@ namespace Dalritro.MO.UI
                     cboInterval.SelectedValue = CurrentAlert.IntervalType.ToString();
                 }
 
-                radIntroDate.Checked = CurrentAlert.DateFieldID == AlertDateField.DateIntroduced;
-                radFrozenDate.Checked = CurrentAlert.DateFieldID == AlertDateField.DateFrozen;
+                radIntroDate.Checked = CurrentAlert.DateFieldID == AlertDateField.AddedDateTime;
+                radFrozenDate.Checked = CurrentAlert.DateFieldID == AlertDateField.FrozenDate;
             }
 
             // This only takes effect when a scope radio reset Loading. For project scope Loading
@@ -344,9 +344,9 @@ namespace Dalritro.MO.UI
                 }
 
                 if (radIntroDate.Checked)
-                    CurrentAlert.DateFieldID = AlertDateField.DateIntroduced;
+                    CurrentAlert.DateFieldID = AlertDateField.AddedDateTime;
                 if (radFrozenDate.Checked)
-                    CurrentAlert.DateFieldID = AlertDateField.DateFrozen;
+                    CurrentAlert.DateFieldID = AlertDateField.FrozenDate;
             }
 
             // Only a positive ID counts as success. Anything else keeps the dialog open and shows

@@ -85,7 +85,7 @@ namespace Dalritro.MO.UI
             tscShow.ComboBox.ValueMember = "ID";
             // The value is an int because ValueMember is ID; FillAuditList casts it back to
             // AuditStatus. Pending is the default view.
-            tscShow.ComboBox.SelectedValue = (int)AuditStatus.Pending;
+            tscShow.ComboBox.SelectedValue = (int)AuditStatus.Open;
 
             FillAuditList();
             
@@ -143,7 +143,7 @@ namespace Dalritro.MO.UI
                     // audits.
                     CurrentAudit = List[0];
                     grdAudits.Rows[1].Selected = true;
-                    tsbClose.Enabled = s == AuditStatus.Pending;
+                    tsbClose.Enabled = s == AuditStatus.Open;
                     }
                 else
                     {
@@ -222,7 +222,7 @@ namespace Dalritro.MO.UI
                     {
                     // Both None and NoException count as "not an exception". Only NoException rows
                     // are coloured green; None rows keep the default style.
-                    bool isE = D.Exception != AuditException.None && D.Exception != AuditException.NoException;
+                    bool isE = D.Exception != AuditException.None && D.Exception != AuditException.None;
                     if (chkExceptions.Checked && !isE)
                         continue;
 
@@ -251,7 +251,7 @@ namespace Dalritro.MO.UI
                     // done, time for special formatting on exception
                     if (isE)
                         grdDetails.Rows[R].Style = grdDetails.Styles["HasException"];
-                    else if (D.Exception == AuditException.NoException)
+                    else if (D.Exception == AuditException.None)
                         grdDetails.Rows[R].Style = grdDetails.Styles["NoException"];
                     }
                 }
@@ -305,7 +305,7 @@ namespace Dalritro.MO.UI
             // "g" gives the short date and time in the UI culture.
             title += ", Created: " + CurrentAudit.OpenedDateTime.ToString("g", Thread.CurrentThread.CurrentUICulture);
             // The closed time is only added for complete audits that have one.
-            if (CurrentAudit.Status == AuditStatus.Complete && CurrentAudit.ClosedDateTime != null)
+            if (CurrentAudit.Status == AuditStatus.Closed && CurrentAudit.ClosedDateTime != null)
                 title += ", Closed: " + CurrentAudit.ClosedDateTime.Value.ToString("g", Thread.CurrentThread.CurrentUICulture);
 
             // Prints the details grid as currently shown, so the location and exceptions-only
@@ -317,7 +317,7 @@ namespace Dalritro.MO.UI
             {
             bool hasAudits = grdAudits.Rows.Count > 0;
             AuditStatus s = (AuditStatus)tscShow.ComboBox.SelectedValue;
-            tsbClose.Enabled = hasAudits && s == AuditStatus.Pending;
+            tsbClose.Enabled = hasAudits && s == AuditStatus.Open;
             tsbPrint.Enabled = hasAudits;
             if (hasAudits)
                 {

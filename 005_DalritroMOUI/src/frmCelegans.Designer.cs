@@ -188,7 +188,7 @@ namespace Dalritro.MO.UI
             this.ctlDepMgr_Transgenes.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.ctlDepMgr_Transgenes.CurrentEntityTypeID = Dalritro.MO.BO.EntityTypeID.Unknown;
+            this.ctlDepMgr_Transgenes.CurrentEntityTypeID = Dalritro.MO.BO.EntityTypeID.None;
             this.ctlDepMgr_Transgenes.HostEntityID = 0;
             this.ctlDepMgr_Transgenes.HostBatchStatus = Dalritro.MO.BO.BatchStatus.None;
             this.ctlDepMgr_Transgenes.InsertDisplayItems = null;
@@ -231,7 +231,7 @@ namespace Dalritro.MO.UI
             this.ctlCommonFields.Loading = false;
             this.ctlCommonFields.Location = new System.Drawing.Point(15, 70);
             this.ctlCommonFields.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
-            this.ctlCommonFields.Mode = Dalritro.MO.BO.EditMode.AddNew;
+            this.ctlCommonFields.Mode = Dalritro.MO.BO.EditMode.Add;
             this.ctlCommonFields.Name = "ctlCommonFields";
             this.ctlCommonFields.SaveOK = false;
             this.ctlCommonFields.Size = new System.Drawing.Size(752, 298);
@@ -315,7 +315,7 @@ namespace Dalritro.MO.UI
         #endregion
 
         private int ParentBatchID = 0;
-        private BO.EditMode Mode = BO.EditMode.AddNew;
+        private BO.EditMode Mode = BO.EditMode.Add;
         private bool dataChanged = false;
         private System.Windows.Forms.Label lblInfo;
         private EditCommonBatchFields ctlCommonFields;

@@ -1,7 +1,6 @@
 using System;
 
 using System.Windows.Forms;
-using Obledor.Globalizer.G11N;
 using Dalritro.MO.BL;
 using Dalritro.MO.BO;
 
@@ -55,14 +54,14 @@ namespace Dalritro.MO.UI
             Common.SetForm(this);
 
             // A batch ID of 0 means a new batch; any other value loads that batch for editing.
-            this.Mode = this.CurrentBatchID == 0 ? EditMode.AddNew : EditMode.Edit;
+            this.Mode = this.CurrentBatchID == 0 ? EditMode.Add : EditMode.Edit;
             // The "(Select)" entry is offered only when adding, so an existing batch always shows
             // a real species.
-            string allowSelect = this.Mode == EditMode.AddNew ? "(Select)" : null;
-            this.cboSpecies.DataSource = SpeciesManager.GetList(BO.SpeciesType.Nematode, allowSelect);
+            string allowSelect = this.Mode == EditMode.Add ? "(Select)" : null;
+            this.cboSpecies.DataSource = SpeciesManager.GetList(BO.SpeciesType.Worm, allowSelect);
 
 
-            if (Mode == EditMode.AddNew)
+            if (Mode == EditMode.Add)
             {
                 CurrentWorm = new Worm();
                 CurrentWorm.EntityTypeID = EntityTypeID.Worm;
@@ -144,7 +143,7 @@ namespace Dalritro.MO.UI
 
             // Duplicates are rejected before the confirmation, so the user is never asked to
             // confirm a save that cannot happen.
-            if (Mode == EditMode.AddNew)
+            if (Mode == EditMode.Add)
             {
                 if (Messaging.ConfirmSaveNewBatch(Config.WormAlias) != System.Windows.Forms.DialogResult.Yes) return false;
             }
@@ -175,7 +174,7 @@ namespace Dalritro.MO.UI
 
 
             int result = EntityManager.Save(CurrentWorm);
-            if (Mode == EditMode.AddNew) this.CurrentBatchID = CurrentWorm.ID;
+            if (Mode == EditMode.Add) this.CurrentBatchID = CurrentWorm.ID;
 
             return result > 0;
         }
@@ -213,7 +212,7 @@ namespace Dalritro.MO.UI
         private void cmdParent_Click(object sender, EventArgs e)
         {
             this.ParentBatchID = 0;
-            this.ParentBatchID = Common.GetBatchID(BO.EntitySelectorMode.SelectParents, BO.EntityTypeID.Worm, this.CurrentProjectID, this.OwnerOption, this.CurrentBatchID);
+            this.ParentBatchID = Common.GetBatchID(BO.EntitySelectorMode.WormParent, BO.EntityTypeID.Worm, this.CurrentProjectID, this.OwnerOption, this.CurrentBatchID);
             // A change is flagged only when a parent was actually chosen.
             if (this.ParentBatchID > 0)
             {

@@ -199,7 +199,7 @@ namespace Dalritro.MO.UI
         private void cmdSourceBatch_Click(object sender, EventArgs e)
         {
             // get the selected batch
-            SourceBatchID = Common.GetBatchID(EntitySelectorMode.SelectOnly, SourceEntityTypeID, CurrentProjectID, OwnerOption);
+            SourceBatchID = Common.GetBatchID(EntitySelectorMode.DNASourceBatch, SourceEntityTypeID, CurrentProjectID, OwnerOption);
             // The entity is loaded and the change flagged only for a positive ID.
             if (SourceBatchID > 0)
             {

@@ -76,7 +76,7 @@ namespace Dalritro.MO.UI
             lvwFields.Items.Clear();
             lvwFields.BeginUpdate();
 
-            lvwFields.Items.Add(GetListItem(BO.ImportProfileField.Name, "Entity name", entityType.IPBatchName, true));
+            lvwFields.Items.Add(GetListItem(BO.ImportProfileField.EntityName, "Entity name", entityType.IPBatchName, true));
             lvwFields.Items.Add(GetListItem(BO.ImportProfileField.TrivialName, "Trivial name", entityType.IPTrivialName));
             lvwFields.Items.Add(GetListItem(BO.ImportProfileField.Description, "Description", entityType.IPDescription, true));
             lvwFields.Items.Add(GetListItem(BO.ImportProfileField.LabBookName, "Lab book name", entityType.IPLabBookName));
@@ -87,7 +87,7 @@ namespace Dalritro.MO.UI
             {
                 case BO.EntityTypeID.Oligo:
                     lvwFields.Items.Add(GetListItem(BO.ImportProfileField.OligoSequence, "Sequence", entityType.IPOligoSequence, true));
-                    lvwFields.Items.Add(GetListItem(BO.ImportProfileField.OligoHasPhosphate, "Has 5' phosphate", entityType.IPOligoHasPhosphate, true));
+                    lvwFields.Items.Add(GetListItem(BO.ImportProfileField.OligoPhosphate, "Has 5' phosphate", entityType.IPOligoHasPhosphate, true));
                     break;
             }
 
@@ -212,7 +212,7 @@ namespace Dalritro.MO.UI
 
                 switch (wfFieldID)
                 {
-                    case BO.ImportProfileField.Name:
+                    case BO.ImportProfileField.EntityName:
                         entityType.IPBatchName = pfFieldName;
                         break;
                     case BO.ImportProfileField.TrivialName:
@@ -235,7 +235,7 @@ namespace Dalritro.MO.UI
                         break;
                     // Unknown IDs fall through. The oligo rows exist only for Oligo, so other
                     // types keep their oligo values.
-                    case BO.ImportProfileField.OligoHasPhosphate:
+                    case BO.ImportProfileField.OligoPhosphate:
                         entityType.IPOligoHasPhosphate = pfFieldName;
                         break;
                 }

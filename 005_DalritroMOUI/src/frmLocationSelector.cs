@@ -1,6 +1,4 @@
 using System;
-using Common = Dalritro.MO.BL.Common;
-using Messaging = Dalritro.MO.BL.Messaging;
 
 namespace Dalritro.MO.UI
 {
@@ -82,7 +80,7 @@ namespace Dalritro.MO.UI
 
 			switch (this.Mode)
 			{
-				case Dalritro.MO.BO.LocationSelectorMode.Move:
+				case Dalritro.MO.BO.LocationSelectorMode.MoveLocation:
 					lblMode.Text = "Move location:";
 					lblModeInfo.Text = this.LocationToMove.FullPathNoRoot;
 					// Only types at or below MaxTypeLevel are shown as targets, so a location can
@@ -91,33 +89,33 @@ namespace Dalritro.MO.UI
 					MaxTypeLevel = (Dalritro.MO.BO.LocationTypeID)((int)(this.LocationToMove.TypeID) - 1);
 					break;
 
-				case Dalritro.MO.BO.LocationSelectorMode.Store:
+				case Dalritro.MO.BO.LocationSelectorMode.AddSampleLocation:
 					lblMode.Text = "Select location for new samples:";
 					lblModeInfo.Text = null;
 					break;
 
-				case Dalritro.MO.BO.LocationSelectorMode.Transfer:
+				case Dalritro.MO.BO.LocationSelectorMode.MoveSample:
 				case Dalritro.MO.BO.LocationSelectorMode.TransferToRange:
 					lblMode.Text = "Select new location for samples:";
 					lblModeInfo.Text = null;
 					break;
 
-				case Dalritro.MO.BO.LocationSelectorMode.Split:
+				case Dalritro.MO.BO.LocationSelectorMode.SplitSampleLocation:
 					lblMode.Text = "Select location for new samples:";
 					lblModeInfo.Text = null;
 					break;
 
-				case Dalritro.MO.BO.LocationSelectorMode.Import:
+				case Dalritro.MO.BO.LocationSelectorMode.ImportSamplesLocation:
 					lblMode.Text = "Select location for imported samples:";
 					lblModeInfo.Text = null;
 					break;
 
-				case Dalritro.MO.BO.LocationSelectorMode.Audit:
+				case Dalritro.MO.BO.LocationSelectorMode.AuditLocation:
 					lblMode.Text = "Select location to audit:";
 					lblModeInfo.Text = null;
 					break;
 
-				case Dalritro.MO.BO.LocationSelectorMode.Upload:
+				case Dalritro.MO.BO.LocationSelectorMode.MobileUploadLocation:
 					lblMode.Text = "Select location to upload:";
 					lblModeInfo.Text = null;
 					break;
@@ -146,7 +144,7 @@ namespace Dalritro.MO.UI
 			System.Windows.Forms.TreeNode objLastNode;
 			System.Windows.Forms.TreeNode objExpandNode = null;
 
-			Dalritro.MO.BO.LocationList locs = Dalritro.MO.BL.LocationManager.GetList(null);
+			Dalritro.MO.BO.LocationList locs = Dalritro.MO.BL.LocationManager.GetList();
 
 			foreach (Dalritro.MO.BO.Location o in locs)
 			{
@@ -215,7 +213,7 @@ namespace Dalritro.MO.UI
 			treLocations.ImageList = Dalritro.MO.BL.LocationTypeManager.GetImageList();
 			// Setting the sorter sorts the tree. The remembered node is selected only afterwards,
 			// once the whole tree is built.
-			treLocations.TreeViewNodeSorter = new Dalritro.MO.BL.Common.AlphanumLocationNodeSorter();
+			treLocations.TreeViewNodeSorter = new Common.AlphanumLocationNodeSorter();
 			if (objExpandNode != null)
 			{
 				this.ExpandToRoot(objExpandNode);
@@ -248,7 +246,7 @@ namespace Dalritro.MO.UI
 
 			switch (this.Mode)
 			{
-				case Dalritro.MO.BO.LocationSelectorMode.Store:
+				case Dalritro.MO.BO.LocationSelectorMode.AddSampleLocation:
 					this.lblStorageDisallowed.Visible = !SelectedLocation.AllowSampleStorage;
 					if (SelectedLocation.HasSubLocations)
 					{
@@ -276,7 +274,7 @@ namespace Dalritro.MO.UI
 
 					break;
 
-				case Dalritro.MO.BO.LocationSelectorMode.Split:
+				case Dalritro.MO.BO.LocationSelectorMode.SplitSampleLocation:
 					this.lblStorageDisallowed.Visible = !SelectedLocation.AllowSampleStorage;
 					if (SelectedLocation.HasSubLocations)
 					{
@@ -324,7 +322,7 @@ namespace Dalritro.MO.UI
 
 					break;
 
-				case Dalritro.MO.BO.LocationSelectorMode.Move:
+				case Dalritro.MO.BO.LocationSelectorMode.MoveLocation:
 					// Moving a location into its current parent would change nothing, so OK stays
 					// off for that target.
 					this.cmdOK.Enabled = ((treLocations.SelectedNode != null) && (SelectedLocation.FullPath != this.LocationToMove.ParentPath));
@@ -340,13 +338,13 @@ namespace Dalritro.MO.UI
 		{
 			switch (this.Mode)
 			{
-				case Dalritro.MO.BO.LocationSelectorMode.Store:
+				case Dalritro.MO.BO.LocationSelectorMode.AddSampleLocation:
 					// For example, with 10 requested, 4 pending and 2 ticked in the grid, this
 					// shows "4 left from 10".
 					int countInGrid = this.NewSampleRemainingCount - newSelectedCount;
 					this.lblBoxInfo.Text = "Select empty sub-locations  (" + countInGrid.ToString() + " left from " + this.SelectSampleCount.ToString() + ")";
 					break;
-				case Dalritro.MO.BO.LocationSelectorMode.Split:
+				case Dalritro.MO.BO.LocationSelectorMode.SplitSampleLocation:
 					countInGrid = this.SelectSampleCount - newSelectedCount;
 					this.lblBoxInfo.Text = "Select empty sub-locations  (" + countInGrid.ToString() + " left from " + this.SelectSampleCount.ToString() + ")";
 					break;
@@ -375,13 +373,13 @@ namespace Dalritro.MO.UI
 		{
 			switch (this.Mode)
 			{
-				case Dalritro.MO.BO.LocationSelectorMode.Store:
+				case Dalritro.MO.BO.LocationSelectorMode.AddSampleLocation:
 					// Store accepts any number of cells above zero, so a box may take only part of
 					// the samples. Split and the other modes need exactly SelectSampleCount.
 					this.cmdOK.Enabled = (SelectedItems.Count > 0);
 					SetNewSampleInfo(SelectedItems.Count);
 					break;
-				case Dalritro.MO.BO.LocationSelectorMode.Split:
+				case Dalritro.MO.BO.LocationSelectorMode.SplitSampleLocation:
 					this.cmdOK.Enabled = (SelectedItems.Count == SelectSampleCount);
 					SetNewSampleInfo(SelectedItems.Count);
 					break;
@@ -404,9 +402,9 @@ namespace Dalritro.MO.UI
 		{
 			switch (this.Mode)
 			{
-				case Dalritro.MO.BO.LocationSelectorMode.Store:
+				case Dalritro.MO.BO.LocationSelectorMode.AddSampleLocation:
 				case Dalritro.MO.BO.LocationSelectorMode.TransferToRange:
-				case Dalritro.MO.BO.LocationSelectorMode.Transfer:
+				case Dalritro.MO.BO.LocationSelectorMode.MoveSample:
 					// OK may be enabled here even for a location that disallows storage in
 					// Transfer mode, so this check is the one that blocks it.
 					if (!this.SelectedLocation.AllowSampleStorage)

@@ -161,7 +161,7 @@ namespace Dalritro.MO.UI
 			// The list box is bound to the marker objects, so the selected item is the Marker
 			// itself and needs no Tag lookup.
 			Marker SelectedMarker = (Marker) lstMarkers.SelectedItems[0];
-			string text = Common.GetEditText(SingleItemEditMode.UpdateMarker, SelectedMarker.ID, null, SelectedMarker.Description);	            	
+			string text = Common.GetEditText(SingleItemEditMode.EditMarker, SelectedMarker.ID, null, SelectedMarker.Description);	            	
 			if (!string.IsNullOrWhiteSpace(text))
 			{
                 // The rename is confirmed only when the text actually changed. Accepting the
@@ -215,7 +215,7 @@ namespace Dalritro.MO.UI
 		private void cmdAddNewDisposalReason_Click(System.Object sender, System.EventArgs e)
 		{
 			ReasonType Type = ReasonType.Disposal;
-			string text = Common.GetEditText(SingleItemEditMode.AddDisposalReason, 0);
+			string text = Common.GetEditText(SingleItemEditMode.DisposalReason, 0);
 			if (!string.IsNullOrWhiteSpace(text))
 			{
 				int ReasonID = ReasonManager.Add(Type, text);
@@ -319,7 +319,7 @@ namespace Dalritro.MO.UI
 			if (lvwExternalDNASourceTypes.SelectedItems == null || lvwExternalDNASourceTypes.SelectedItems.Count == 0)
 			    return;
 			DNASourceType SelectedType = (DNASourceType) lvwExternalDNASourceTypes.SelectedItems[0].Tag;
-			string text = Common.GetEditText(SingleItemEditMode.UpdateDNASourceType, 0, null, SelectedType.Description);
+			string text = Common.GetEditText(SingleItemEditMode.EditDNASourceType, 0, null, SelectedType.Description);
 			if (!string.IsNullOrWhiteSpace(text))
 			{
 				if (text != SelectedType.Description)
@@ -440,7 +440,7 @@ namespace Dalritro.MO.UI
 			if (lvwExternalPCRTemplateTypes.SelectedItems == null || lvwExternalPCRTemplateTypes.SelectedItems.Count == 0)
 			    return;
 			PCRTemplateType SelectedType = (PCRTemplateType) lvwExternalPCRTemplateTypes.SelectedItems[0].Tag;
-			string text = Common.GetEditText(SingleItemEditMode.UpdatePCRTemplateType, 0, null, SelectedType.Description);
+			string text = Common.GetEditText(SingleItemEditMode.EditPCRTemplateType, 0, null, SelectedType.Description);
 			if (!string.IsNullOrWhiteSpace(text))
 			{
 				if (text != SelectedType.Description)
@@ -511,7 +511,7 @@ namespace Dalritro.MO.UI
 			if (lstConcUnits.SelectedItems == null || lstConcUnits.SelectedItems.Count == 0)
 			    return;
 			ConcentrationUnit SelectedConcUnit = (ConcentrationUnit) lstConcUnits.SelectedItems[0];
-			string text = Common.GetEditText(SingleItemEditMode.UpdateConcentrationUnit, SelectedConcUnit.ID, null, SelectedConcUnit.Text);
+			string text = Common.GetEditText(SingleItemEditMode.EditConcentrationUnit, SelectedConcUnit.ID, null, SelectedConcUnit.Text);
 			if (!string.IsNullOrWhiteSpace(text))
 			{
 				SelectedConcUnit.Text = text;
@@ -557,7 +557,7 @@ namespace Dalritro.MO.UI
 			if (lstSpecies_Bacteria.SelectedItems == null || lstSpecies_Bacteria.SelectedItems.Count == 0)
 			    return;
 			Species SelectedSpecies = (Species) lstSpecies_Bacteria.SelectedItems[0];
-			string text = Common.GetEditText(SingleItemEditMode.UpdateBacteriaSpecies, SelectedSpecies.ID, null, SelectedSpecies.Name);
+			string text = Common.GetEditText(SingleItemEditMode.EditBacteriaSpecies, SelectedSpecies.ID, null, SelectedSpecies.Name);
 			if (!string.IsNullOrWhiteSpace(text))
 			{
 				if (text != SelectedSpecies.Name)
@@ -614,7 +614,7 @@ namespace Dalritro.MO.UI
 			if (lstSpecies_Worm.SelectedItems == null || lstSpecies_Worm.SelectedItems.Count == 0)
 			    return;
 			Species SelectedSpecies = (Species) lstSpecies_Worm.SelectedItems[0];
-			string text = Common.GetEditText(SingleItemEditMode.UpdateWormSpecies, SelectedSpecies.ID, null, SelectedSpecies.Name);
+			string text = Common.GetEditText(SingleItemEditMode.EditWormSpecies, SelectedSpecies.ID, null, SelectedSpecies.Name);
 			if (!string.IsNullOrWhiteSpace(text))
 			{
 				if (text != SelectedSpecies.Name)
@@ -669,7 +669,7 @@ namespace Dalritro.MO.UI
 			if (lstPlasmidTypes.SelectedItems == null || lstPlasmidTypes.SelectedItems.Count == 0)
 			    return;
 			PlasmidType SelectedType = (PlasmidType) lstPlasmidTypes.SelectedItems[0];
-			string text = Common.GetEditText(SingleItemEditMode.UpdatePlasmidType, SelectedType.ID, null, SelectedType.Name);
+			string text = Common.GetEditText(SingleItemEditMode.EditPlasmidType, SelectedType.ID, null, SelectedType.Name);
 			if (!string.IsNullOrWhiteSpace(text))
 			{
 				SelectedType.Name = text;

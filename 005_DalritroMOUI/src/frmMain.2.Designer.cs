@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Dalritro.MO.UI.Properties;
 using Dalritro.MO.BO;
-using Dalritro.MO.UI.UserControls;
 
 namespace Dalritro.MO.UI
 {
@@ -821,7 +820,7 @@ namespace Dalritro.MO.UI
             this.ctlFindBatch_Vector.HasBatches = false;
             this.ctlFindBatch_Vector.Loading = true;
             this.ctlFindBatch_Vector.Name = "ctlFindBatch_Vector";
-            this.ctlFindBatch_Vector.OwnerOption = Dalritro.MO.BO.FindOwnerOptions.Mine;
+            this.ctlFindBatch_Vector.OwnerOption = Dalritro.MO.BO.FindOwnerOptions.CurrentUser;
             this.ctlFindBatch_Vector.ProjectID = 0;
             this.ctlFindBatch_Vector.RunFindOnTextChanged = false;
             this.ctlFindBatch_Vector.ShowExpandButton = false;
@@ -994,8 +993,8 @@ namespace Dalritro.MO.UI
             this.ctlSampleMgr_Vector.CurrentProjectID = 0;
             resources.ApplyResources(this.ctlSampleMgr_Vector, "ctlSampleMgr_Vector");
             this.ctlSampleMgr_Vector.Name = "ctlSampleMgr_Vector";
-            this.ctlSampleMgr_Vector.OwnerOption = Dalritro.MO.BO.FindOwnerOptions.Mine;
-            this.ctlSampleMgr_Vector.SampleMode = Dalritro.MO.UI.UserControls.SampleManagerControl.SampleManagerMode.Normal;
+            this.ctlSampleMgr_Vector.OwnerOption = Dalritro.MO.BO.FindOwnerOptions.CurrentUser;
+            this.ctlSampleMgr_Vector.SampleMode = Dalritro.MO.UI.SampleManagerControl.SampleManagerMode.Normal;
             this.ctlSampleMgr_Vector.ShowRowCountAfterParentText = true;
             // 
             // tabGStock_Vector
@@ -1016,8 +1015,8 @@ namespace Dalritro.MO.UI
             this.ctlGStockMgr_Vector.CurrentProjectID = 0;
             resources.ApplyResources(this.ctlGStockMgr_Vector, "ctlGStockMgr_Vector");
             this.ctlGStockMgr_Vector.Name = "ctlGStockMgr_Vector";
-            this.ctlGStockMgr_Vector.OwnerOption = Dalritro.MO.BO.FindOwnerOptions.Mine;
-            this.ctlGStockMgr_Vector.SampleMode = Dalritro.MO.UI.UserControls.SampleManagerControl.SampleManagerMode.GlycerolStock;
+            this.ctlGStockMgr_Vector.OwnerOption = Dalritro.MO.BO.FindOwnerOptions.CurrentUser;
+            this.ctlGStockMgr_Vector.SampleMode = Dalritro.MO.UI.SampleManagerControl.SampleManagerMode.GlycerolStock;
             this.ctlGStockMgr_Vector.ShowRowCountAfterParentText = true;
             // 
             // ctlBatchDetailsToolbar_Vector
@@ -1034,7 +1033,7 @@ namespace Dalritro.MO.UI
             this.ctlBatchDetailsToolbar_Vector.ShowListButton = false;
             this.ctlBatchDetailsToolbar_Vector.Title = "VECTOR";
             this.ctlBatchDetailsToolbar_Vector.TitleImage = global::Dalritro.MO.UI.Properties.Resources.vector_green_32;
-            this.ctlBatchDetailsToolbar_Vector.BatchDeleted += new Dalritro.MO.UI.UserControls.BatchDetailsToolbar.BatchDeletedEventHandler(this.BatchDetailsToolbar_BatchDeleted);
+            this.ctlBatchDetailsToolbar_Vector.BatchDeleted += new Dalritro.MO.UI.BatchDetailsToolbar.BatchDeletedEventHandler(this.BatchDetailsToolbar_BatchDeleted);
             // 
             // tabPlasmid
             // 
@@ -1069,7 +1068,7 @@ namespace Dalritro.MO.UI
             this.ctlFindBatch_Plasmid.HasBatches = false;
             this.ctlFindBatch_Plasmid.Loading = true;
             this.ctlFindBatch_Plasmid.Name = "ctlFindBatch_Plasmid";
-            this.ctlFindBatch_Plasmid.OwnerOption = Dalritro.MO.BO.FindOwnerOptions.Mine;
+            this.ctlFindBatch_Plasmid.OwnerOption = Dalritro.MO.BO.FindOwnerOptions.CurrentUser;
             this.ctlFindBatch_Plasmid.ProjectID = 0;
         }
     }

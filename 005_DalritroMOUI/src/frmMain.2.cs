@@ -250,7 +250,7 @@ namespace Dalritro.MO.UI
             rbnCboEntitiesProject.Items.Clear();
 
             // Get the Projects available to the User
-            var projects = ProjectManager.GetList(Config.CurrentUser.ID, "(All)", ProjectPermissionFilter.None);
+            var projects = ProjectManager.GetList(Config.CurrentUser.ID, "(All)", ProjectPermissionFilter.All);
 
             foreach (Project proj in projects)
             {
@@ -425,8 +425,8 @@ namespace Dalritro.MO.UI
             // An owner option with ID 0 means all owners. Any other ID limits the search to
             // batches associated with the current user.
             CurrentEntityType.Controls.FindBatchManager.OwnerOption = ow.ID == 0
-                ? FindOwnerOptions.All
-                : FindOwnerOptions.AssociatedToUserOnly;
+                ? FindOwnerOptions.AnyUser
+                : FindOwnerOptions.CurrentUser;
 
             // Allow or Disallow Batch Creation
             if (proj.ID > 0)
@@ -456,7 +456,7 @@ namespace Dalritro.MO.UI
             Boolean isLibrary;
             // Storage boxes show samples in the box grid view. Every other location lists them in
             // grdStorageSamples.
-            if (SelectedLocation != null && SelectedLocation.Type.ID == LocationTypeID.StorageBox)
+            if (SelectedLocation != null && SelectedLocation.Type.ID == LocationTypeID.Box)
             {
                 if (StorageBoxGridView.SelectedCells != null)
                 {
@@ -490,7 +490,7 @@ namespace Dalritro.MO.UI
         {
             List<int> sampleIDs = null;
             // SelectedLocation must be non-null here, as it is dereferenced without a check.
-            if (SelectedLocation.Type.ID == LocationTypeID.StorageBox)
+            if (SelectedLocation.Type.ID == LocationTypeID.Box)
                 sampleIDs = StorageBoxGridView.SelectedSampleIDs;
             else
                 sampleIDs = grdStorageSamples.GetSelectedGridIDs();
@@ -624,7 +624,7 @@ namespace Dalritro.MO.UI
                     CurrentEntityType.Controls.PCRDependencyManager = ctlDepMgr_PCR_PCR;
                     break;
 
-                case EntityTypeID.Dna:
+                case EntityTypeID.DNA:
                     CurrentEntityType.Controls.Splitter = splitDNA;
                     CurrentEntityType.Controls.FindBatchManager = ctlFindBatch_DNA;
                     CurrentEntityType.Controls.BatchDetailsManager = ctlBatchDetailsToolbar_DNA;

@@ -1138,7 +1138,7 @@ namespace Dalritro.MO.UI
             // ctlFindBatch_Worm
             // 
             this.ctlFindBatch_Worm.AllowEditing = false;
-            this.ctlFindBatch_Worm.CurrentEntityTypeID = Dalritro.MO.BO.EntityTypeID.WormStrain;
+            this.ctlFindBatch_Worm.CurrentEntityTypeID = Dalritro.MO.BO.EntityTypeID.Worm;
             resources.ApplyResources(this.ctlFindBatch_Worm, "ctlFindBatch_Worm");
             this.ctlFindBatch_Worm.EnableExpandButton = false;
             this.ctlFindBatch_Worm.EnableHideListButton = false;

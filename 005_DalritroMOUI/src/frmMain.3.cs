@@ -4,26 +4,16 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using C1.Win.C1Ribbon;
-using Obledor.Controls.Utilities;
-using Obledor.Data;
 using Obledor.Globalizer;
 using Dalritro.MO.BL;
 using Dalritro.MO.BO;
 using Obledor.Logging;
-using Dalritro.MO.DO;
 using Obledor.Security;
-using System.Windows.Media;
-using Dalritro.MO.BL.ExcelLanguage;
-using MessageBox = Obledor.Controls.MessageBox;
-using Dalritro.MO.BL.XMLConfig;
 using System.Linq;
 using C1.Win.C1Ribbon;
-using C1.Win.C1Ribbon.Core;
 using System.Resources;
 using Color = System.Drawing.Color;
 using C1.Win.C1FlexGrid;
-using Dalritro.MO.BL.UAQ;
-using Dalritro.Wormflow.RegistryManager;
 
 namespace Dalritro.MO.UI
 {
@@ -48,7 +38,7 @@ namespace Dalritro.MO.UI
             StaticDataItem owner = (StaticDataItem)rbnCboEntitiesOwner.SelectedItem.Tag;
             // An owner entry with ID 0 stands for the current user. Any other selection searches
             // across all users.
-            FindOwnerOptions ownerOption = (owner.ID == 0 ? FindOwnerOptions.CurrentUser : FindOwnerOptions.AllUsers);
+            FindOwnerOptions ownerOption = (owner.ID == 0 ? FindOwnerOptions.CurrentUser : FindOwnerOptions.AnyUser);
             // A user ID of 0 goes with AllUsers, so the entry forms receive 0 rather than a real
             // user when no single owner is selected.
             int userID = (ownerOption == FindOwnerOptions.CurrentUser ? Config.CurrentUser.ID : 0);
@@ -98,7 +88,7 @@ namespace Dalritro.MO.UI
                         }
                     }
                     break;
-                case EntityTypeID.PCR:
+                case EntityTypeID.PCRProduct:
                     using (frmPCR frmPCRs = new frmPCR())
                     {
                         frmPCRs.CurrentProjectID = currentProject.ID;
@@ -140,7 +130,7 @@ namespace Dalritro.MO.UI
                         }
                     }
                     break;
-                case EntityTypeID.CElegans:
+                case EntityTypeID.Worm:
                     using (frmCelegans frmWorms = new frmCelegans())
                     {
                         frmWorms.CurrentProjectID = currentProject.ID;
@@ -420,7 +410,7 @@ namespace Dalritro.MO.UI
 
                     //reload the sample grid if the location name has changed!
                     if (nameChanged && this.CurrentEntityType != null && this.CurrentEntityType.Controls.SampleManager != null)
-                        this.CurrentEntityType.Controls.SampleManager.RefreshGrid();
+                        this.CurrentEntityType.Controls.SampleManager.RefreshGrid(false);
                 }
                 frmEdit.Dispose();
             }
@@ -451,7 +441,7 @@ namespace Dalritro.MO.UI
 
                 //Always duplicate under the current parent, but changes name.
                 string locName = tvLocations.SelectedNode.Text;
-                string newLocName = Common.GetEditText(SingleItemEditMode.Duplicate, 0, parentLoc, locName);
+                string newLocName = Common.GetEditText(SingleItemEditMode.DuplicateLocation, 0, parentLoc, locName);
                 // An empty name means the user cancelled, so nothing is created.
                 if (String.IsNullOrEmpty(newLocName)) return;
 
@@ -538,7 +528,7 @@ namespace Dalritro.MO.UI
                 // location is moving from.
                 string currParentPath = currParentLoc.FullPath;
 
-                Location newParentLoc = Common.GetLocation(LocationSelectorMode.Move, currParentLoc, newChildLoc, currParentPath);
+                Location newParentLoc = Common.GetLocation(LocationSelectorMode.MoveLocation, currParentLoc, newChildLoc, currParentPath);
 
                 if (newParentLoc != null)
                 {
@@ -560,7 +550,7 @@ namespace Dalritro.MO.UI
 
                         //reload the sample grid!!
                         if (this.CurrentEntityType != null && this.CurrentEntityType.Controls.SampleManager != null)
-                            this.CurrentEntityType.Controls.SampleManager.RefreshGrid();
+                            this.CurrentEntityType.Controls.SampleManager.RefreshGrid(false);
                     }
                 }
             }

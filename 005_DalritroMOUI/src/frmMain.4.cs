@@ -43,7 +43,7 @@ namespace Dalritro.MO.UI
 
 		private void RefreshSampleView()
         {
-            if ( SelectedLocation.Type.ID == LocationTypeID.BoxLocation )
+            if ( SelectedLocation.Type.ID == LocationTypeID.Box )
                 RefreshBoxGridView();
             else
             FillStorageSamplesGrid();
@@ -362,7 +362,7 @@ namespace Dalritro.MO.UI
                 // Disposed locations get no context menu.
                 tvLocations.ContextMenuStrip = (SelectedLocation.IsDisposed) ? null : cmsLocations;
 
-				bool gridLoc = SelectedLocation.TypeID == LocationTypeID.BoxLocation;
+				bool gridLoc = SelectedLocation.TypeID == LocationTypeID.Box;
 				bool isVirtualBase = SelectedLocation.TypeID == LocationTypeID.Virtual;
 				bool isProject = SelectedLocation.TypeID == LocationTypeID.Project;
 				bool isBase = SelectedLocation.TypeID == LocationTypeID.UniversalStorage;

@@ -7,7 +7,6 @@ using Dalritro.MO.BO;
 using Dalritro.MO.BL;
 using Obledor.Globalizer;
 using C1.Win.C1Ribbon;
-using C1.Win.C1Report;
 using C1.Win.C1FlexGrid;
 
 namespace Dalritro.MO.UI
@@ -202,7 +201,7 @@ namespace Dalritro.MO.UI
                     case EntityTypeID.PCRProduct:
                         LoadPCRProduct(batchID);
                         break;
-                    case EntityTypeID.gDNA:
+                    case EntityTypeID.DNA:
                         LoadDNA(batchID);
                         break;
                     case EntityTypeID.Bacteria:
@@ -314,7 +313,7 @@ namespace Dalritro.MO.UI
                 StaticDataItem selOwner = (StaticDataItem)rbnCboEntitiesOwner.SelectedItem.Tag;
                 // An owner item with ID 0 limits the stock manager to public records. Any other
                 // owner also includes private ones.
-                FindOwnerOptions ownerOption = selOwner.ID == 0 ? FindOwnerOptions.Public : FindOwnerOptions.IncludePrivate;
+                FindOwnerOptions ownerOption = selOwner.ID == 0 ? FindOwnerOptions.CurrentUser : FindOwnerOptions.AnyUser;
 
                 ctlGStockMgr_Vector.CurrentProjectID = selProject.ID;
                 ctlGStockMgr_Vector.OwnerOption = ownerOption;
@@ -395,7 +394,7 @@ namespace Dalritro.MO.UI
 
                 Project selProject = (Project)rbnCboEntitiesProject.SelectedItem.Tag;
                 StaticDataItem selOwner = (StaticDataItem)rbnCboEntitiesOwner.SelectedItem.Tag;
-                FindOwnerOptions ownerOption = selOwner.ID == 0 ? FindOwnerOptions.Public : FindOwnerOptions.IncludePrivate;
+                FindOwnerOptions ownerOption = selOwner.ID == 0 ? FindOwnerOptions.CurrentUser : FindOwnerOptions.AnyUser;
 
                 ctlGStockMgr_Plasmid.CurrentProjectID = selProject.ID;
                 ctlGStockMgr_Plasmid.OwnerOption = ownerOption;
@@ -458,7 +457,7 @@ namespace Dalritro.MO.UI
         {
             try
             {
-                DNA batch = (DNA)EntityManager.GetSingle(EntityTypeID.gDNA, id);
+                DNA batch = (DNA)EntityManager.GetSingle(EntityTypeID.DNA, id);
 
                 LoadBase(batch);
 
@@ -630,7 +629,7 @@ namespace Dalritro.MO.UI
                     case EntityTypeID.PCRProduct:
                         LoadPCRProduct(CurrentEntity.ID);
                         break;
-                    case EntityTypeID.gDNA:
+                    case EntityTypeID.DNA:
                         LoadDNA(CurrentEntity.ID);
                         break;
                     case EntityTypeID.Bacteria:
@@ -750,12 +749,12 @@ namespace Dalritro.MO.UI
                     // cast.
                     GotoLocation((Location)link.Tag, null);
                     break;
-                case HyperlinkActionType.GotoLocationSample:
+                case HyperlinkActionType.GotoSublocation:
                     Location l = (Location)link.Tag;
                     // The link text is passed as the sample to highlight at that location.
                     GotoLocation(l, link.Text);
                     break;
-                case HyperlinkActionType.EditSample:
+                case HyperlinkActionType.EditSamples:
                     Sample s = (Sample)link.Tag;
                     if (Common.EditSamples(s.ID) == DialogResult.OK)
                     {
@@ -768,7 +767,7 @@ namespace Dalritro.MO.UI
                 case HyperlinkActionType.OpenBatch:
                     OpenEntity((int)link.Tag, 0, true);
                     break;
-                case HyperlinkActionType.OpenBatchOptionsHidden:
+                case HyperlinkActionType.OpenBatchFromFindList:
                     OpenEntity((int)link.Tag, 0, false);
                     break;
             }

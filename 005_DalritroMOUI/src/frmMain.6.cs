@@ -6,7 +6,6 @@ using C1.Win.C1FlexGrid;
 using Dalritro.MO.BL;
 using Dalritro.MO.BO;
 using Obledor.Globalizer;
-using Dalritro.Wormflow.Domain;
 
 namespace Dalritro.MO.UI
 {
@@ -42,7 +41,7 @@ namespace Dalritro.MO.UI
                     tabDetails = tabDetails_Plasmid;
                     tabSamples = tabSamples_Plasmid;
                     break;
-                case EntityTypeID.PCR:
+                case EntityTypeID.PCRProduct:
                     rbnBtn = rbnBtnEntitiesPCR;
                     tabDetails = tabDetails_PCR;
                     tabSamples = tabSamples_PCR;
@@ -135,6 +134,17 @@ namespace Dalritro.MO.UI
         }
 
         /// <summary>
+        /// Shows where the sample is stored: its location in the Storage tab, with its box cell
+        /// highlighted.
+        /// </summary>
+        private void SampleMgr_ViewLocation(int sampleID)
+        {
+            Sample sample = SampleManager.GetSingle(sampleID);
+            if (sample != null && sample.Location != null)
+                GotoLocation(sample.Location, sample.SubLocationXY);
+        }
+
+        /// <summary>
         /// Depth-first search that returns the first node whose Location ID matches, or null. Every
         /// node's Tag must hold a Location, or the cast throws.
         /// </summary>
@@ -159,17 +169,6 @@ namespace Dalritro.MO.UI
 
         #endregion
 
-        #region Base Memebers
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-        #endregion
 
     }
 }

@@ -16,8 +16,6 @@ using Obledor.Security;
 using Dalritro.MO.BL;
 using Dalritro.MO.BO;
 using Dalritro.MO.UI.Properties;
-using Dalritro.SO.DL;
-using Dalritro.SO.QueryObject;
 
 namespace Dalritro.MO.UI
 {
@@ -180,9 +178,9 @@ namespace Dalritro.MO.UI
             // 
             // ctlDepMgr_Transgenes_Worm
             // 
-            this.ctlDepMgr_Transgenes_Worm.CurrentEntityTypeID = Dalritro.MO.BO.EntityTypeID.Transgene;
+            this.ctlDepMgr_Transgenes_Worm.CurrentEntityTypeID = Dalritro.MO.BO.EntityTypeID.Worm;
             resources.ApplyResources(this.ctlDepMgr_Transgenes_Worm, "ctlDepMgr_Transgenes_Worm");
-            this.ctlDepMgr_Transgenes_Worm.HostBatchStatus = Dalritro.MO.BO.BatchStatus.Current;
+            this.ctlDepMgr_Transgenes_Worm.HostBatchStatus = Dalritro.MO.BO.BatchStatus.Active;
             this.ctlDepMgr_Transgenes_Worm.HostEntityID = 0;
             this.ctlDepMgr_Transgenes_Worm.InsertDisplayItems = null;
             this.ctlDepMgr_Transgenes_Worm.Name = "ctlDepMgr_Transgenes_Worm";
@@ -206,9 +204,9 @@ namespace Dalritro.MO.UI
             // 
             // ctlDepMgr_Daughters_Worm
             // 
-            this.ctlDepMgr_Daughters_Worm.CurrentEntityTypeID = Dalritro.MO.BO.EntityTypeID.Transgene;
+            this.ctlDepMgr_Daughters_Worm.CurrentEntityTypeID = Dalritro.MO.BO.EntityTypeID.Worm;
             resources.ApplyResources(this.ctlDepMgr_Daughters_Worm, "ctlDepMgr_Daughters_Worm");
-            this.ctlDepMgr_Daughters_Worm.HostBatchStatus = Dalritro.MO.BO.BatchStatus.Current;
+            this.ctlDepMgr_Daughters_Worm.HostBatchStatus = Dalritro.MO.BO.BatchStatus.Active;
             this.ctlDepMgr_Daughters_Worm.HostEntityID = 0;
             this.ctlDepMgr_Daughters_Worm.InsertDisplayItems = null;
             this.ctlDepMgr_Daughters_Worm.Name = "ctlDepMgr_Daughters_Worm";
@@ -232,9 +230,9 @@ namespace Dalritro.MO.UI
             // 
             // ctlDepMgr_DNA_Worm
             // 
-            this.ctlDepMgr_DNA_Worm.CurrentEntityTypeID = Dalritro.MO.BO.EntityTypeID.Transgene;
+            this.ctlDepMgr_DNA_Worm.CurrentEntityTypeID = Dalritro.MO.BO.EntityTypeID.Worm;
             resources.ApplyResources(this.ctlDepMgr_DNA_Worm, "ctlDepMgr_DNA_Worm");
-            this.ctlDepMgr_DNA_Worm.HostBatchStatus = Dalritro.MO.BO.BatchStatus.Current;
+            this.ctlDepMgr_DNA_Worm.HostBatchStatus = Dalritro.MO.BO.BatchStatus.Active;
             this.ctlDepMgr_DNA_Worm.HostEntityID = 0;
             this.ctlDepMgr_DNA_Worm.InsertDisplayItems = null;
             this.ctlDepMgr_DNA_Worm.Name = "ctlDepMgr_DNA_Worm";

@@ -503,14 +503,14 @@ namespace Dalritro.MO.UI
             // ctlFindBatch_Oligo
             // 
             this.ctlFindBatch_Oligo.AllowEditing = false;
-            this.ctlFindBatch_Oligo.CurrentEntityTypeID = Dalritro.MO.BO.EntityTypeID.OLIGO;
+            this.ctlFindBatch_Oligo.CurrentEntityTypeID = Dalritro.MO.BO.EntityTypeID.Oligo;
             resources.ApplyResources(this.ctlFindBatch_Oligo, "ctlFindBatch_Oligo");
             this.ctlFindBatch_Oligo.EnableExpandButton = false;
             this.ctlFindBatch_Oligo.EnableHideListButton = false;
             this.ctlFindBatch_Oligo.HasBatches = false;
             this.ctlFindBatch_Oligo.Loading = true;
             this.ctlFindBatch_Oligo.Name = "ctlFindBatch_Oligo";
-            this.ctlFindBatch_Oligo.OwnerOption = Dalritro.MO.BO.FindOwnerOptions.CURRENT_USER;
+            this.ctlFindBatch_Oligo.OwnerOption = Dalritro.MO.BO.FindOwnerOptions.CurrentUser;
             this.ctlFindBatch_Oligo.ProjectID = 0;
             this.ctlFindBatch_Oligo.RunFindOnTextChanged = false;
             this.ctlFindBatch_Oligo.ShowExpandButton = false;
@@ -604,9 +604,9 @@ namespace Dalritro.MO.UI
             // 
             // ctlDepMgr_PCR_Oligo
             // 
-            this.ctlDepMgr_PCR_Oligo.CurrentEntityTypeID = Dalritro.MO.BO.EntityTypeID.OLIGO;
+            this.ctlDepMgr_PCR_Oligo.CurrentEntityTypeID = Dalritro.MO.BO.EntityTypeID.Oligo;
             resources.ApplyResources(this.ctlDepMgr_PCR_Oligo, "ctlDepMgr_PCR_Oligo");
-            this.ctlDepMgr_PCR_Oligo.HostBatchStatus = Dalritro.MO.BO.BatchStatus.ACTIVE;
+            this.ctlDepMgr_PCR_Oligo.HostBatchStatus = Dalritro.MO.BO.BatchStatus.Active;
             this.ctlDepMgr_PCR_Oligo.HostEntityID = 0;
             this.ctlDepMgr_PCR_Oligo.InsertDisplayItems = null;
             this.ctlDepMgr_PCR_Oligo.Name = "ctlDepMgr_PCR_Oligo";
@@ -630,9 +630,9 @@ namespace Dalritro.MO.UI
             // 
             // ctlDepMgr_Cloned_Oligo
             // 
-            this.ctlDepMgr_Cloned_Oligo.CurrentEntityTypeID = Dalritro.MO.BO.EntityTypeID.OLIGO;
+            this.ctlDepMgr_Cloned_Oligo.CurrentEntityTypeID = Dalritro.MO.BO.EntityTypeID.Oligo;
             resources.ApplyResources(this.ctlDepMgr_Cloned_Oligo, "ctlDepMgr_Cloned_Oligo");
-            this.ctlDepMgr_Cloned_Oligo.HostBatchStatus = Dalritro.MO.BO.BatchStatus.ACTIVE;
+            this.ctlDepMgr_Cloned_Oligo.HostBatchStatus = Dalritro.MO.BO.BatchStatus.Active;
             this.ctlDepMgr_Cloned_Oligo.HostEntityID = 0;
             this.ctlDepMgr_Cloned_Oligo.InsertDisplayItems = null;
             this.ctlDepMgr_Cloned_Oligo.Name = "ctlDepMgr_Cloned_Oligo";
@@ -679,7 +679,7 @@ namespace Dalritro.MO.UI
             this.ctlSampleMgr_Oligo.CurrentProjectID = 0;
             resources.ApplyResources(this.ctlSampleMgr_Oligo, "ctlSampleMgr_Oligo");
             this.ctlSampleMgr_Oligo.Name = "ctlSampleMgr_Oligo";
-            this.ctlSampleMgr_Oligo.OwnerOption = Dalritro.MO.BO.FindOwnerOptions.CURRENT_USER;
+            this.ctlSampleMgr_Oligo.OwnerOption = Dalritro.MO.BO.FindOwnerOptions.CurrentUser;
             this.ctlSampleMgr_Oligo.SampleMode = Dalritro.MO.UI.SampleManagerControl.SampleManagerMode.Normal;
             this.ctlSampleMgr_Oligo.ShowRowCountAfterParentText = true;
             // 

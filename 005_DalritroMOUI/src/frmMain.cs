@@ -2,14 +2,10 @@ using System;
 using System.Windows.Forms;
 
 
-using Obledor.Utilities;
-using Obledor.Security.Cryptography;
 
- using Dalritro.MO.Common;
 using Dalritro.MO.BO;
 using Dalritro.MO.BL;
 using Dalritro.MO.UI.controls;
-using Dalritro.MO.UI.Controls;
 
 using C1.Win.C1Ribbon;
 using Obledor.Logging;
@@ -362,7 +358,6 @@ namespace Dalritro.MO.UI
         private RibbonButton rbnBtnAdminAlertsManage;
         private ToolStripLabel tslVersion;
         private ToolStripSeparator toolStripSeparator3;
-        private System.ComponentModel.IContainer components = null;
 
         #endregion Controls
 
@@ -517,7 +512,7 @@ namespace Dalritro.MO.UI
             // object is kept and reused after the next login. If it was never set, this step is
             // skipped.
             if (this.CurrentEntityType != null)
-                this.CurrentEntityType.TypeID = EntityTypeID.NUL;
+                this.CurrentEntityType.TypeID = EntityTypeID.None;
 
             // The New button is disabled because no entity type is selected until the next login
             // picks one.

@@ -281,7 +281,7 @@ namespace Dalritro.MO.UI
 			int quantity = (int)nudQuantity.Value;
 
 			// A null result means the picker was cancelled, so nothing is added.
-			SelectedLocation = Common.GetLocation(LocationSelectorMode.PickEmptyOrAddSamples,
+			SelectedLocation = Common.GetLocation(LocationSelectorMode.AddSampleLocation,
 					null
 					, null
 					, null
@@ -355,7 +355,7 @@ namespace Dalritro.MO.UI
 			// to do this...treat all selected as new samples
 			List<int> ids = C1FlexGridColumnManager.GetSelectedGridIDs(grdSamples, "SampleID");
 			// The picker is asked for exactly as many positions as there are selected samples.
-			this.SelectedLocation = Common.GetLocation(LocationSelectorMode.ConvertSamplesToNew,
+			this.SelectedLocation = Common.GetLocation(LocationSelectorMode.MoveNewSampleLocation,
 					null
 					, null
 					, null

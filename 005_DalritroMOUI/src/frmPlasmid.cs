@@ -354,7 +354,7 @@ namespace Dalritro.MO.UI
             this.ctlCommonFields.Loading = false;
             this.ctlCommonFields.Location = new System.Drawing.Point(11, 71);
             this.ctlCommonFields.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
-            this.ctlCommonFields.Mode = Dalritro.MO.BO.EditMode.AddNew;
+            this.ctlCommonFields.Mode = Dalritro.MO.BO.EditMode.Add;
             this.ctlCommonFields.Name = "ctlCommonFields";
             this.ctlCommonFields.SaveOK = false;
             this.ctlCommonFields.Size = new System.Drawing.Size(757, 256);
@@ -527,16 +527,16 @@ namespace Dalritro.MO.UI
             Common.SetForm(this);
 
             //Check if adding or editing a batch
-            this.Mode = (this.CurrentPlasmid.ID == 0) ? Dalritro.MO.BO.EditMode.AddNew : Dalritro.MO.BO.EditMode.Edit;
+            this.Mode = (this.CurrentPlasmid.ID == 0) ? Dalritro.MO.BO.EditMode.Add : Dalritro.MO.BO.EditMode.Edit;
 
             // Get the combo lists
-            string selectItemText = (this.Mode == Dalritro.MO.BO.EditMode.AddNew) ? "(Select)" : null;
+            string selectItemText = (this.Mode == Dalritro.MO.BO.EditMode.Add) ? "(Select)" : null;
             // The "(Select)" entry is offered only when adding. EnableSave accepts only a selected
             // value above 0.
             cboPlasmidType.DataSource = Dalritro.MO.BL.PlasmidTypeManager.GetList(selectItemText);
             
             // Setup for the create/edit mode
-            if (this.Mode == Dalritro.MO.BO.EditMode.AddNew)
+            if (this.Mode == Dalritro.MO.BO.EditMode.Add)
             {
                 // Whatever the caller put in CurrentPlasmid is discarded when adding.
                 this.CurrentPlasmid = new Dalritro.MO.BO.Plasmid();
@@ -658,7 +658,7 @@ namespace Dalritro.MO.UI
             this.CurrentPlasmid.ConstructionNote = this.txtParentNANote.Text;
 
             int recordsAffected;
-            if (this.Mode == Dalritro.MO.BO.EditMode.AddNew)
+            if (this.Mode == Dalritro.MO.BO.EditMode.Add)
             {
                 if (Messaging.ConfirmSaveNewBatch("Plasmid") != System.Windows.Forms.DialogResult.Yes)
                     return false;
@@ -699,7 +699,7 @@ namespace Dalritro.MO.UI
 
             // Save the record
             recordsAffected = Dalritro.MO.BL.EntityManager.Save(this.CurrentPlasmid);
-            if (this.Mode == Dalritro.MO.BO.EditMode.AddNew) this.CurrentPlasmid.ID = this.CurrentPlasmid.ID;
+            if (this.Mode == Dalritro.MO.BO.EditMode.Add) this.CurrentPlasmid.ID = this.CurrentPlasmid.ID;
 
             // The dialog closes with OK only when the store reports at least one affected row.
             return (recordsAffected > 0);
@@ -725,7 +725,7 @@ namespace Dalritro.MO.UI
         {
             // If GetBatchID throws, the previous parent is not kept.
             this.ParentBatchID = 0;
-            this.ParentBatchID = Common.GetBatchID(Dalritro.MO.BO.EntitySelectorMode.FindSingle, Dalritro.MO.BO.EntityTypeID.Plasmid, this.CurrentProjectID, this.OwnerOption, this.CurrentPlasmid.ID);
+            this.ParentBatchID = Common.GetBatchID(Dalritro.MO.BO.EntitySelectorMode.PlasmidParent, Dalritro.MO.BO.EntityTypeID.Plasmid, this.CurrentProjectID, this.OwnerOption, this.CurrentPlasmid.ID);
             if (this.ParentBatchID > 0)
             {
                 var parentPlasmid = (Dalritro.MO.BO.Plasmid)Dalritro.MO.BL.EntityManager.GetSingle(Dalritro.MO.BO.EntityTypeID.Plasmid, this.ParentBatchID);
@@ -748,7 +748,7 @@ namespace Dalritro.MO.UI
         private void cmdParentVector_Click(object sender, EventArgs e)
         {
             this.ParentBatchID = 0;
-            this.ParentBatchID = Common.GetBatchID(Dalritro.MO.BO.EntitySelectorMode.FindParent, Dalritro.MO.BO.EntityTypeID.Vector, this.CurrentProjectID, this.OwnerOption, 0);
+            this.ParentBatchID = Common.GetBatchID(Dalritro.MO.BO.EntitySelectorMode.PlasmidBaseVector, Dalritro.MO.BO.EntityTypeID.Vector, this.CurrentProjectID, this.OwnerOption, 0);
             if (this.ParentBatchID > 0)
             {
                 var parentVector = (Dalritro.MO.BO.Vector)Dalritro.MO.BL.EntityManager.GetSingle(Dalritro.MO.BO.EntityTypeID.Vector, this.ParentBatchID);
@@ -807,7 +807,7 @@ namespace Dalritro.MO.UI
             var frm = new frmMarkerSelector();
             using (frm)
             {
-                frm.SelectionMode = Dalritro.MO.BO.MarkerSelectionMode.ConstructInherited;
+                frm.SelectionMode = Dalritro.MO.BO.MarkerSelectionMode.EditInherited;
                 // The choices are limited to the parent's markers, starting from the current
                 // inherited selection.
                 frm.SourceMarkers = this.ParentMarkers;
@@ -828,7 +828,7 @@ namespace Dalritro.MO.UI
             var frm = new frmMarkerSelector();
             using (frm)
             {
-                frm.SelectionMode = Dalritro.MO.BO.MarkerSelectionMode.ConstructNew;
+                frm.SelectionMode = Dalritro.MO.BO.MarkerSelectionMode.EditNew;
                 // The parent's markers are passed as inherited, so they are kept apart from the
                 // markers added to this plasmid.
                 frm.InheritedMarkers = this.ParentMarkers;

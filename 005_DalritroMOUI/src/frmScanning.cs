@@ -147,7 +147,7 @@ namespace Dalritro.MO.UI
                 //Check for sample lock state
                 switch (s.LockStatus)
                 {
-                    case SampleLockStatus.LockedOtherUser:
+                    case SampleLockStatus.LockedEdit:
                         Common.SetLabel(lblScanError, "Sample is locked by another user", LabelForeColor.Red, "SAMPLE_LOCKED_OTHER_USER");
                         return;
                     case SampleLockStatus.LockedAudit:
@@ -234,7 +234,7 @@ namespace Dalritro.MO.UI
 
                     // Sub-location capacity is checked only for a fridge/freezer that has
                     // sub-locations. Other locations skip the check.
-                    if (this.SelectedLocation.TypeID == LocationTypeID.FridgeFreezer && this.SelectedLocation.HasSubLocations)
+                    if (this.SelectedLocation.TypeID == LocationTypeID.Freezer && this.SelectedLocation.HasSubLocations)
                     {
                         if (!Common.SufficientSubLocations(this.Samples, this.SelectedLocation))
                             return;

@@ -269,7 +269,7 @@ namespace Dalritro.MO.UI
             Common.SetForm(this);
             // Only the labels of the unused group are disabled. Its text boxes stay read-only and
             // empty, because their text is never set in that branch.
-            if (BO.Config.DBType == BO.DatabaseType.MSAccess)
+            if (BO.Config.DBType == BO.DatabaseType.Access)
             {
                 lblServerName.Enabled = false;
                 lblSvrDBName.Enabled = false;
@@ -278,22 +278,22 @@ namespace Dalritro.MO.UI
 
                 // ToString is called on the result, so GetValue must not return null here or Load
                 // throws.
-                txtLocalDBPath.Text = RegistryManager.GetValue(RegistryValue.LocalDBFileName, "").ToString();
-                txtLocalArchiveDBPath.Text = RegistryManager.GetValue(RegistryValue.LocalArchiveDBFileName, "").ToString();
+                txtLocalDBPath.Text = RegistryManager.GetValue(RegistryValue.LocalDBPath, "").ToString();
+                txtLocalArchiveDBPath.Text = RegistryManager.GetValue(RegistryValue.LocalArchiveDBPath, "").ToString();
             }
             else
             {
                 lblLocalDBPath.Enabled = false;
                 lblLocalArchiveDBPath.Enabled = false;
 
-                txtServer.Text = RegistryManager.GetValue(RegistryValue.Server, "").ToString();
-                txtDBName.Text = RegistryManager.GetValue(RegistryValue.ServerDBName, "").ToString();
-                txtArchiveDBName.Text = RegistryManager.GetValue(RegistryValue.ServerArchiveDBName, "").ToString();
-                txtUser.Text = RegistryManager.GetValue(RegistryValue.ServerUserName, "").ToString();
+                txtServer.Text = RegistryManager.GetValue(RegistryValue.DBServerName, "").ToString();
+                txtDBName.Text = RegistryManager.GetValue(RegistryValue.DBServerDBName, "").ToString();
+                txtArchiveDBName.Text = RegistryManager.GetValue(RegistryValue.DBServerArchiveDBName, "").ToString();
+                txtUser.Text = RegistryManager.GetValue(RegistryValue.DBServerUserName, "").ToString();
             }
 
             // The licence path is shown whatever the database type.
-            txtLicenseFilePath.Text = RegistryManager.GetValue(RegistryValue.LocalLicenseFileName, "").ToString();
+            txtLicenseFilePath.Text = RegistryManager.GetValue(RegistryValue.LicenseFilePath, "").ToString();
         }
     }
 }

@@ -96,7 +96,7 @@ namespace Dalritro.MO.DA
                                 switch (alert.DateFieldID)
                                 {
                                     case AlertDateField.AddedDateTime: alert.DateFieldDisplayName = "Introduction date"; break;
-                                    case AlertDateField.FrozenDateTime: alert.DateFieldDisplayName = "Frozen date"; break;
+                                    case AlertDateField.FrozenDate: alert.DateFieldDisplayName = "Frozen date"; break;
                                 }
                             }
                         }

@@ -214,7 +214,7 @@ namespace Dalritro.MO.DA
                         {
                             AuditDetail detail = FillDetail(rdr);
 
-                            if (detail.Exception != AuditException.Ok)
+                            if (detail.Exception != AuditException.None)
                                 audit.HasExceptions = true;
 
                             list.Add(detail);
@@ -526,7 +526,7 @@ namespace Dalritro.MO.DA
 
                                 // Lock sample
                                 if (audit.LockSamples)
-                                    SampleDA.SetLockStatus(detail.Sample, SampleLockStatus.Locked, conn, trans);
+                                    SampleDA.SetLockStatus(detail.Sample, SampleLockStatus.LockedAudit, conn, trans);
                             }
                         }
 

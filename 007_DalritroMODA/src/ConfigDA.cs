@@ -54,7 +54,7 @@ namespace Dalritro.MO.DA
 
 
                 //from registry
-                Config.ReportPrinter = RegistryManager.GetValue(RegistryValue.DefaultPrinter, "").ToString();
+                Config.ReportPrinter = RegistryManager.GetValue(RegistryValue.ReportPrinter, "").ToString();
                 if (Config.ReportPrinter == Convert.ToString("(Not set)")) { Config.ReportPrinter = null; }
                 Config.LabelPrinter = RegistryManager.GetValue(RegistryValue.LabelPrinter, "").ToString();
                 if (Config.LabelPrinter == Convert.ToString("(Not set)")) { Config.LabelPrinter = null; }
@@ -104,7 +104,7 @@ namespace Dalritro.MO.DA
                 }
 
                 //from registry
-                RegistryManager.SetValue(RegistryValue.DefaultPrinter, MO.BO.Config.ReportPrinter, RegistryValueKind.String);
+                RegistryManager.SetValue(RegistryValue.ReportPrinter, MO.BO.Config.ReportPrinter, RegistryValueKind.String);
                 RegistryManager.SetValue(RegistryValue.LabelPrinter, MO.BO.Config.LabelPrinter, RegistryValueKind.String);
                 RegistryManager.SetValue(RegistryValue.RunFindOnTextChanged, MO.BO.Config.RunFindOnTextChanged, RegistryValueKind.String);
                 RegistryManager.SetValue(RegistryValue.ListCountWarningLevel, MO.BO.Config.ListCountWarningLevel, RegistryValueKind.DWord);

@@ -49,14 +49,14 @@ namespace Dalritro.MO.DA
                         {
                             PCRDependencyDisplayItem thePCRDependency = new PCRDependencyDisplayItem();
                             thePCRDependency.PCREntityID = DBHelpers.ToInt32(dr, "pcr_batch_id");
-                            thePCRDependency.PCRName = new Hyperlink(HyperlinkActionType.Entity, DBHelpers.ToString(dr, "pcr_name"), thePCRDependency.PCREntityID);
+                            thePCRDependency.PCRName = new Hyperlink(HyperlinkActionType.OpenBatch, DBHelpers.ToString(dr, "pcr_name"), thePCRDependency.PCREntityID);
                             // ID columns left empty by the outer joins go through
                             // DBHelpers.ToInt32, which the Other-entity check in GetInsertList
                             // relies on to yield 0 for an empty ID.
-                            thePCRDependency.FwdPrimerOligoName = new Hyperlink(HyperlinkActionType.Entity, DBHelpers.ToString(dr, "fwd_primer_name"), DBHelpers.ToInt32(dr, "fwd_primer_id"));
-                            thePCRDependency.RevPrimerOligoName = new Hyperlink(HyperlinkActionType.Entity, DBHelpers.ToString(dr, "rev_primer_name"), DBHelpers.ToInt32(dr, "rev_primer_id"));
+                            thePCRDependency.FwdPrimerOligoName = new Hyperlink(HyperlinkActionType.OpenBatch, DBHelpers.ToString(dr, "fwd_primer_name"), DBHelpers.ToInt32(dr, "fwd_primer_id"));
+                            thePCRDependency.RevPrimerOligoName = new Hyperlink(HyperlinkActionType.OpenBatch, DBHelpers.ToString(dr, "rev_primer_name"), DBHelpers.ToInt32(dr, "rev_primer_id"));
                             thePCRDependency.PCRTemplateType = DBHelpers.ToString(dr, "template_type");
-                            thePCRDependency.PCRTemplateName = new Hyperlink(HyperlinkActionType.Entity, DBHelpers.ToString(dr, "template_name"), DBHelpers.ToInt32(dr, "template_id"));                            
+                            thePCRDependency.PCRTemplateName = new Hyperlink(HyperlinkActionType.OpenBatch, DBHelpers.ToString(dr, "template_name"), DBHelpers.ToInt32(dr, "template_id"));                            
                             thePCRDependency.PCRDescription = EntityDA.GetTruncatedDisplayDescription(DBHelpers.ToString(dr, "pcr_description"));
                             thePCRDependencyList.Add(thePCRDependency);
                         }                                                
@@ -109,11 +109,11 @@ namespace Dalritro.MO.DA
                         {
                             PCRDependencyDisplayItem thePCRDependency = new PCRDependencyDisplayItem();
                             thePCRDependency.PCREntityID = DBHelpers.ToInt32(dr, "pcr_batch_id");
-                            thePCRDependency.PCRName = new Hyperlink(HyperlinkActionType.Entity, DBHelpers.ToString(dr, "pcr_name"), thePCRDependency.PCREntityID);
-                            thePCRDependency.FwdPrimerOligoName = new Hyperlink(HyperlinkActionType.Entity, DBHelpers.ToString(dr, "fwd_primer_name"), DBHelpers.ToInt32(dr, "fwd_primer_id"));
-                            thePCRDependency.RevPrimerOligoName = new Hyperlink(HyperlinkActionType.Entity, DBHelpers.ToString(dr, "rev_primer_name"), DBHelpers.ToInt32(dr, "rev_primer_id"));
+                            thePCRDependency.PCRName = new Hyperlink(HyperlinkActionType.OpenBatch, DBHelpers.ToString(dr, "pcr_name"), thePCRDependency.PCREntityID);
+                            thePCRDependency.FwdPrimerOligoName = new Hyperlink(HyperlinkActionType.OpenBatch, DBHelpers.ToString(dr, "fwd_primer_name"), DBHelpers.ToInt32(dr, "fwd_primer_id"));
+                            thePCRDependency.RevPrimerOligoName = new Hyperlink(HyperlinkActionType.OpenBatch, DBHelpers.ToString(dr, "rev_primer_name"), DBHelpers.ToInt32(dr, "rev_primer_id"));
                             thePCRDependency.PCRTemplateType = DBHelpers.ToString(dr, "template_type");
-                            thePCRDependency.PCRTemplateName = new Hyperlink(HyperlinkActionType.Entity, DBHelpers.ToString(dr, "template_name"), DBHelpers.ToInt32(dr, "template_id"));
+                            thePCRDependency.PCRTemplateName = new Hyperlink(HyperlinkActionType.OpenBatch, DBHelpers.ToString(dr, "template_name"), DBHelpers.ToInt32(dr, "template_id"));
                             thePCRDependency.PCRDescription = EntityDA.GetTruncatedDisplayDescription(DBHelpers.ToString(dr, "pcr_description"));
                             thePCRDependencyList.Add(thePCRDependency);
                         }
@@ -160,7 +160,7 @@ namespace Dalritro.MO.DA
                             ClonedDependencyDisplayItem theClonedDependency = new ClonedDependencyDisplayItem();
                             theClonedDependency.ClonedEntityID = DBHelpers.ToInt32(dr, "host_batch_id");
                             theClonedDependency.ClonedEntityType = DBHelpers.ToString(dr, "host_entitytype_name");
-                            theClonedDependency.ClonedEntityName = new Hyperlink(HyperlinkActionType.Entity, DBHelpers.ToString(dr, "host_name"), theClonedDependency.ClonedEntityID);
+                            theClonedDependency.ClonedEntityName = new Hyperlink(HyperlinkActionType.OpenBatch, DBHelpers.ToString(dr, "host_name"), theClonedDependency.ClonedEntityID);
                             theClonedDependency.ClonedEntityTrivialName = DBHelpers.ToString(dr, "host_triv_name");
                             theClonedDependency.ClonedEntityDescription = EntityDA.GetTruncatedDisplayDescription(DBHelpers.ToString(dr, "host_description"));
                             theClonedDependencyList.Add(theClonedDependency);
@@ -224,7 +224,7 @@ namespace Dalritro.MO.DA
                             else
                             {
                                 item.InsertEntityType = DBHelpers.ToString(dr, "insert_entity_type_name");
-                                item.InsertEntityNameLink = new Hyperlink(HyperlinkActionType.Entity, DBHelpers.ToString(dr, "insert_name"), item.InsertEntityID);
+                                item.InsertEntityNameLink = new Hyperlink(HyperlinkActionType.OpenBatch, DBHelpers.ToString(dr, "insert_name"), item.InsertEntityID);
                                 item.InsertEntityTrivialName = DBHelpers.ToString(dr, "insert_triv_name");
                                 item.InsertEntityDescription = EntityDA.GetTruncatedDisplayDescription(DBHelpers.ToString(dr, "insert_description"));
                             }
@@ -277,7 +277,7 @@ namespace Dalritro.MO.DA
                         {
                             PlasmidDaughterDependencyDisplayItem thePlasmidDaughterDependency = new PlasmidDaughterDependencyDisplayItem();
                             thePlasmidDaughterDependency.DaughterEntityID = DBHelpers.ToInt32(dr, "daughter_batch_id");                            
-                            thePlasmidDaughterDependency.DaughterEntityName = new Hyperlink(HyperlinkActionType.Entity, DBHelpers.ToString(dr, "daughter_name"), thePlasmidDaughterDependency.DaughterEntityID);
+                            thePlasmidDaughterDependency.DaughterEntityName = new Hyperlink(HyperlinkActionType.OpenBatch, DBHelpers.ToString(dr, "daughter_name"), thePlasmidDaughterDependency.DaughterEntityID);
                             thePlasmidDaughterDependency.DaughterEntityTrivialName = DBHelpers.ToString(dr, "daughter_triv_name");
                             thePlasmidDaughterDependency.DaughterEntityDescription = EntityDA.GetTruncatedDisplayDescription(DBHelpers.ToString(dr, "daughter_description"));
                             thePlasmidDaughterDependencyList.Add(thePlasmidDaughterDependency);
@@ -331,7 +331,7 @@ namespace Dalritro.MO.DA
                             theVectorDescendantDependency.Generation = lastGeneration + 1;
 
                             theVectorDescendantDependency.DescendantEntityType = DBHelpers.ToString(dr, "daughter_entitytype_name");
-                            theVectorDescendantDependency.DescendantEntityName = new Hyperlink(HyperlinkActionType.Entity, DBHelpers.ToString(dr, "daughter_name"), theVectorDescendantDependency.DescendantEntityID);
+                            theVectorDescendantDependency.DescendantEntityName = new Hyperlink(HyperlinkActionType.OpenBatch, DBHelpers.ToString(dr, "daughter_name"), theVectorDescendantDependency.DescendantEntityID);
                             theVectorDescendantDependency.DescendantEntityTrivialName = DBHelpers.ToString(dr, "daughter_triv_name");
                             theVectorDescendantDependency.DescendantEntityDescription = EntityDA.GetTruncatedDisplayDescription(DBHelpers.ToString(dr, "daughter_description"));
                             // Parent name is set only below the first level, because
@@ -400,7 +400,7 @@ namespace Dalritro.MO.DA
                             else
                             {
                                 item.TransgeneEntityType = DBHelpers.ToString(dr, "transgene_entity_type_name");
-                                item.TransgeneEntityNameLink = new Hyperlink(HyperlinkActionType.Entity, DBHelpers.ToString(dr, "transgene_name"), item.TransgeneEntityID);
+                                item.TransgeneEntityNameLink = new Hyperlink(HyperlinkActionType.OpenBatch, DBHelpers.ToString(dr, "transgene_name"), item.TransgeneEntityID);
                                 item.TransgeneEntityTrivialName = DBHelpers.ToString(dr, "transgene_triv_name");
                                 item.TransgeneEntityDescription = EntityDA.GetTruncatedDisplayDescription(DBHelpers.ToString(dr, "transgene_description"));
                             }
@@ -445,7 +445,7 @@ namespace Dalritro.MO.DA
                         {
                             TransgeneDependencyDisplayItem theTransgeneDependency = new TransgeneDependencyDisplayItem();
                             theTransgeneDependency.WormEntityID = DBHelpers.ToInt32(dr, "ID");
-                            theTransgeneDependency.WormEntityName = new Hyperlink(HyperlinkActionType.Entity, DBHelpers.ToString(dr, "name"), theTransgeneDependency.WormEntityID);
+                            theTransgeneDependency.WormEntityName = new Hyperlink(HyperlinkActionType.OpenBatch, DBHelpers.ToString(dr, "name"), theTransgeneDependency.WormEntityID);
                             theTransgeneDependency.WormEntityTrivialName = DBHelpers.ToString(dr, "trivialname");                            
                             theTransgeneDependency.WormEntityDescription = EntityDA.GetTruncatedDisplayDescription(DBHelpers.ToString(dr, "description"));
                             theTransgeneDependency.WormEntityGenotype = DBHelpers.ToString(dr, "genotype");                            
@@ -487,7 +487,7 @@ namespace Dalritro.MO.DA
                         {
                             WormDaughtersDisplayItem theWormDaughtersDisplay = new WormDaughtersDisplayItem();
                             theWormDaughtersDisplay.StrainEntityID = DBHelpers.ToInt32(dr, "ID");
-                            theWormDaughtersDisplay.StrainEntityName = new Hyperlink(HyperlinkActionType.Entity, DBHelpers.ToString(dr, "name"), theWormDaughtersDisplay.StrainEntityID);
+                            theWormDaughtersDisplay.StrainEntityName = new Hyperlink(HyperlinkActionType.OpenBatch, DBHelpers.ToString(dr, "name"), theWormDaughtersDisplay.StrainEntityID);
                             theWormDaughtersDisplay.StrainEntityTrivialName = DBHelpers.ToString(dr, "trivialname");
                             theWormDaughtersDisplay.StrainEntityDescription = EntityDA.GetTruncatedDisplayDescription(DBHelpers.ToString(dr, "description"));
                             theWormDaughtersDisplay.StrainGenotype = DBHelpers.ToString(dr, "genotype");
@@ -527,7 +527,7 @@ namespace Dalritro.MO.DA
                         {
                             DNADependencyDisplayItem theDNADependencyDisplayItem = new DNADependencyDisplayItem();
                             theDNADependencyDisplayItem.DNAEntityID = DBHelpers.ToInt32(dr, "ID");
-                            theDNADependencyDisplayItem.DNAEntityName = new Hyperlink(HyperlinkActionType.Entity, DBHelpers.ToString(dr, "name"), theDNADependencyDisplayItem.DNAEntityID);
+                            theDNADependencyDisplayItem.DNAEntityName = new Hyperlink(HyperlinkActionType.OpenBatch, DBHelpers.ToString(dr, "name"), theDNADependencyDisplayItem.DNAEntityID);
                             theDNADependencyDisplayItem.DNAEntityTrivialName = DBHelpers.ToString(dr, "trivialname");
                             theDNADependencyDisplayItem.DNAEntityDescription = EntityDA.GetTruncatedDisplayDescription(DBHelpers.ToString(dr, "description"));
                             theDNADependencyList.Add(theDNADependencyDisplayItem);
@@ -573,7 +573,7 @@ namespace Dalritro.MO.DA
                         {
                             GStockDependencyDisplayItem theDisplay = new GStockDependencyDisplayItem();
                             theDisplay.ID = DBHelpers.ToInt32(dr, "gstock_id");
-                            theDisplay.ConstructName = new Hyperlink(HyperlinkActionType.Entity, DBHelpers.ToString(dr, "construct_name"), DBHelpers.ToInt32(dr, "construct_id"));
+                            theDisplay.ConstructName = new Hyperlink(HyperlinkActionType.OpenBatch, DBHelpers.ToString(dr, "construct_name"), DBHelpers.ToInt32(dr, "construct_id"));
                             theDisplay.HostName = DBHelpers.ToString(dr, "host_name");
                             theDisplay.Description = EntityDA.GetTruncatedDisplayDescription(DBHelpers.ToString(dr, "description"));
                             theGStockDependencyList.Add(theDisplay);

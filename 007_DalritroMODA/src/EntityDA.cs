@@ -32,7 +32,7 @@ namespace Dalritro.MO.DA
                     // The total count is taken before this early return, so totalRecs is set even
                     // when no search runs. When a match option other than Empty has blank text, an
                     // empty list comes back instead of every record.
-                    if(findOption != FindMatchOptions.Empty && string.IsNullOrWhiteSpace(findText))
+                    if(findOption != FindMatchOptions.ShowAll && string.IsNullOrWhiteSpace(findText))
                         return dList;
 
                     // {0} adds extra select columns, each starting with a comma. {1} adds joins,
@@ -54,7 +54,7 @@ namespace Dalritro.MO.DA
                             {
                                 OligoDisplayItem di = new OligoDisplayItem();
                                 di.ID = DBHelpers.ToInt32(rdr, "ID");
-                                di.Name = new Hyperlink(HyperlinkActionType.Open, DBHelpers.ToString(rdr, "name"), di.ID);
+                                di.Name = new Hyperlink(HyperlinkActionType.OpenBatchFromFindList, DBHelpers.ToString(rdr, "name"), di.ID);
                                 di.TrivialName = DBHelpers.ToString(rdr, "trivialname");
                                 di.Description = GetTruncatedDisplayDescription(DBHelpers.ToString(rdr, "description"));
                                 di.ProjectName = DBHelpers.ToString(rdr, "projectname");
@@ -87,7 +87,7 @@ namespace Dalritro.MO.DA
                 using (var conn = DBHelpers.GetConnection())
                 {
                     totalRecs = GetFindTotalRecordCount(EntityTypeID.Vector, currentUser, projectID, owner, status, conn);
-                    if(findOption != FindMatchOptions.Empty && string.IsNullOrWhiteSpace(findText))
+                    if(findOption != FindMatchOptions.ShowAll && string.IsNullOrWhiteSpace(findText))
                         return dList;
                 
                     var sql = String.Format(SELECT_FIND_BASE_SQL, ",batches.markersshortnames", "");
@@ -104,7 +104,7 @@ namespace Dalritro.MO.DA
                             {
                                 VectorDisplayItem di = new VectorDisplayItem();
                                 di.ID = DBHelpers.ToInt32(rdr, "ID");
-                                di.Name = new Hyperlink(HyperlinkActionType.Open, DBHelpers.ToString(rdr, "name"), di.ID);
+                                di.Name = new Hyperlink(HyperlinkActionType.OpenBatchFromFindList, DBHelpers.ToString(rdr, "name"), di.ID);
                                 di.TrivialName = DBHelpers.ToString(rdr, "trivialname");
                                 di.Description = GetTruncatedDisplayDescription(DBHelpers.ToString(rdr, "description"));
                                 di.ProjectName = DBHelpers.ToString(rdr, "projectname");
@@ -135,7 +135,7 @@ namespace Dalritro.MO.DA
                 using (var conn = DBHelpers.GetConnection())
                 {
                     totalRecs = GetFindTotalRecordCount(EntityTypeID.Plasmid, currentUser, projectID, owner, status, conn);
-                    if(findOption != FindMatchOptions.Empty && string.IsNullOrWhiteSpace(findText))
+                    if(findOption != FindMatchOptions.ShowAll && string.IsNullOrWhiteSpace(findText))
                         return dList;
                     
                     var sql = String.Format(SELECT_FIND_BASE_SQL, ",batches.plas_parentid,batches.plas_parenttype,batch_plas_parent.name AS plas_parent_name,batches.markersshortnames,plasmidtypes.name AS typename", "INNER JOIN plasmidtypes ON batches.plas_typeid = plasmidtypes.ID LEFT OUTER JOIN batches AS batch_plas_parent ON batches.plas_parentid = batch_plas_parent.ID");
@@ -152,7 +152,7 @@ namespace Dalritro.MO.DA
                             {
                                 PlasmidDisplayItem di = new PlasmidDisplayItem();
                                 di.ID = DBHelpers.ToInt32(rdr, "ID");
-                                di.Name = new Hyperlink(HyperlinkActionType.Open, DBHelpers.ToString(rdr, "name"), di.ID);
+                                di.Name = new Hyperlink(HyperlinkActionType.OpenBatchFromFindList, DBHelpers.ToString(rdr, "name"), di.ID);
                                 di.TrivialName = DBHelpers.ToString(rdr, "trivialname");
                                 di.Description = GetTruncatedDisplayDescription(DBHelpers.ToString(rdr, "description"));
                                 di.ProjectName = DBHelpers.ToString(rdr, "projectname");
@@ -202,7 +202,7 @@ namespace Dalritro.MO.DA
                 using (var conn = DBHelpers.GetConnection())
                 {
                     totalRecs = GetFindTotalRecordCount(EntityTypeID.PCRProduct, currentUser, projectID, owner, status, conn);
-                    if (findOption != FindMatchOptions.Empty && string.IsNullOrWhiteSpace(findText))
+                    if (findOption != FindMatchOptions.ShowAll && string.IsNullOrWhiteSpace(findText))
                         return dList;
 
                     // The nested join syntax ("A RIGHT OUTER JOIN B INNER JOIN ... ON ...") keeps
@@ -223,7 +223,7 @@ namespace Dalritro.MO.DA
                             {
                                 PCRDisplayItem di = new PCRDisplayItem();
                                 di.ID = DBHelpers.ToInt32(rdr, "ID");
-                                di.Name = new Hyperlink(HyperlinkActionType.Open, DBHelpers.ToString(rdr, "name"), di.ID);
+                                di.Name = new Hyperlink(HyperlinkActionType.OpenBatchFromFindList, DBHelpers.ToString(rdr, "name"), di.ID);
                                 di.TrivialName = DBHelpers.ToString(rdr, "trivialname");
                                 di.Description = GetTruncatedDisplayDescription(DBHelpers.ToString(rdr, "description"));
                                 di.ProjectName = DBHelpers.ToString(rdr, "projectname");
@@ -276,7 +276,7 @@ namespace Dalritro.MO.DA
                 using (var conn = DBHelpers.GetConnection())
                 {
                     totalRecs = GetFindTotalRecordCount(EntityTypeID.DNA, currentUser, projectID, owner, status, conn);
-                    if (findOption != FindMatchOptions.Empty && string.IsNullOrWhiteSpace(findText))
+                    if (findOption != FindMatchOptions.ShowAll && string.IsNullOrWhiteSpace(findText))
                         return dList;
 
                     // The same nested-join layout as the PCR query is used here. DNA rows are kept
@@ -298,7 +298,7 @@ namespace Dalritro.MO.DA
                             {
                                 DNADisplayItem di = new DNADisplayItem();
                                 di.ID = DBHelpers.ToInt32(rdr, "ID");
-                                di.Name = new Hyperlink(HyperlinkActionType.Open, DBHelpers.ToString(rdr, "name"), di.ID);
+                                di.Name = new Hyperlink(HyperlinkActionType.OpenBatchFromFindList, DBHelpers.ToString(rdr, "name"), di.ID);
                                 di.TrivialName = DBHelpers.ToString(rdr, "trivialname");
                                 di.Description = GetTruncatedDisplayDescription(DBHelpers.ToString(rdr, "description"));
                                 di.ProjectName = DBHelpers.ToString(rdr, "projectname");
@@ -347,7 +347,7 @@ namespace Dalritro.MO.DA
                 using (var conn = DBHelpers.GetConnection())
                 {
                     totalRecs = GetFindTotalRecordCount(EntityTypeID.Bacteria, currentUser, projectID, owner, status, conn);
-                    if(findOption != FindMatchOptions.Empty && string.IsNullOrWhiteSpace(findText))
+                    if(findOption != FindMatchOptions.ShowAll && string.IsNullOrWhiteSpace(findText))
                         return dList;
                 
                     var sql = String.Format(SELECT_FIND_BASE_SQL, ",batches.genotype,batches.markersshortnames,species.name AS speciesname", "INNER JOIN species ON batches.bacteria_speciesid = species.ID");
@@ -364,7 +364,7 @@ namespace Dalritro.MO.DA
                             {
                                 BacteriaDisplayItem di = new BacteriaDisplayItem();
                                 di.ID = DBHelpers.ToInt32(rdr, "ID");
-                                di.Name = new Hyperlink(HyperlinkActionType.Open, DBHelpers.ToString(rdr, "name"), di.ID);
+                                di.Name = new Hyperlink(HyperlinkActionType.OpenBatchFromFindList, DBHelpers.ToString(rdr, "name"), di.ID);
                                 di.TrivialName = DBHelpers.ToString(rdr, "trivialname");
                                 di.Description = GetTruncatedDisplayDescription(DBHelpers.ToString(rdr, "description"));
                                 di.ProjectName = DBHelpers.ToString(rdr, "projectname");
@@ -396,8 +396,8 @@ namespace Dalritro.MO.DA
             {
                 using (var conn = DBHelpers.GetConnection())
                 {
-                    totalRecs = GetFindTotalRecordCount(EntityTypeID.GlyceralStock, currentUser, projectID, owner, status, conn);
-                    if(findOption != FindMatchOptions.Empty && string.IsNullOrWhiteSpace(findText))
+                    totalRecs = GetFindTotalRecordCount(EntityTypeID.GlycerolStock, currentUser, projectID, owner, status, conn);
+                    if(findOption != FindMatchOptions.ShowAll && string.IsNullOrWhiteSpace(findText))
                         return dList;
                 
                     // Both joins are INNER, so a stock is listed only when both its construct
@@ -407,22 +407,22 @@ namespace Dalritro.MO.DA
                     // Glycerol stocks have no name column in the display, so this filter searches
                     // description, construct name and host name instead of the shared name fields.
                     // Here, Empty or an empty text both mean no filter.
-                    if (string.IsNullOrEmpty(findText) || findOption == FindMatchOptions.Empty)
+                    if (string.IsNullOrEmpty(findText) || findOption == FindMatchOptions.ShowAll)
                     {
                         sql += " ORDER BY name;";
                     }
                     else
                     {
                         var nameFilter = "AND ((batches.description {0} @FindText) OR (batch_construct.name {0} @FindText) OR (batch_host.name {0} @FindText)) ";
-                        var findStr = (findOption == FindMatchOptions.Contains) ? "Like" : "=";
+                        var findStr = (findOption == FindMatchOptions.AnyPartOfField) ? "Like" : "=";
                         nameFilter = String.Format(nameFilter, findStr);
-                        if (findOption == FindMatchOptions.Contains)
+                        if (findOption == FindMatchOptions.AnyPartOfField)
                             findText = "%" + DBHelpers.CleanLike(findText) + "%";
                         sql += nameFilter + " ORDER BY name;";
                     }
                     using (var cmd = DBHelpers.GetCommand(conn, System.Data.CommandType.Text, sql))
                     {
-                        AddCommonParameters(currentUser, projectID, EntityTypeID.GlyceralStock, findText, status, cmd);
+                        AddCommonParameters(currentUser, projectID, EntityTypeID.GlycerolStock, findText, status, cmd);
 
                         using (var rdr = DBHelpers.GetDataReader(cmd))
                         {
@@ -433,8 +433,8 @@ namespace Dalritro.MO.DA
                                 di.Description = GetTruncatedDisplayDescription(DBHelpers.ToString(rdr, "description"));
                                 di.ProjectName = DBHelpers.ToString(rdr, "projectname");
                                 di.OwnerName = DBHelpers.ToString(rdr, "owner");
-                                di.OpenLink = new Hyperlink(HyperlinkActionType.OpenLisslqQuery, Config.FindBatchOpenLinkText, di.ID);
-                                di.EditLink = GetEditHyperlink(EntityTypeID.GlyceralStock, di.ID, DBHelpers.ToBoolean(rdr, "allowedit"));
+                                di.OpenLink = new Hyperlink(HyperlinkActionType.OpenBatchFromFindList, Config.FindBatchOpenLinkText, di.ID);
+                                di.EditLink = GetEditHyperlink(EntityTypeID.GlycerolStock, di.ID, DBHelpers.ToBoolean(rdr, "allowedit"));
                                 di.ConstructName = DBHelpers.ToString(rdr, "constructname");
                                 di.HostName = DBHelpers.ToString(rdr, "hostname");
                                 dList.Add(di);
@@ -461,8 +461,8 @@ namespace Dalritro.MO.DA
             {
                 using (var conn = DBHelpers.GetConnection())
                 {
-                    totalRecs = GetFindTotalRecordCount(EntityTypeID.CelegansStrain, currentUser, projectID, owner, status, conn);
-                    if(findOption != FindMatchOptions.Empty && string.IsNullOrWhiteSpace(findText))
+                    totalRecs = GetFindTotalRecordCount(EntityTypeID.Worm, currentUser, projectID, owner, status, conn);
+                    if(findOption != FindMatchOptions.ShowAll && string.IsNullOrWhiteSpace(findText))
                         return dList;
                 
                     var sql = String.Format(SELECT_FIND_BASE_SQL, ",batches.genotype,batches.cele_outcrosscount,batch_cele_parent.name AS parentname,species.name AS speciesname", "INNER JOIN species ON batches.worm_speciesid = species.ID LEFT OUTER JOIN batches AS batch_cele_parent ON batches.cele_parentid = batch_cele_parent.ID");
@@ -471,7 +471,7 @@ namespace Dalritro.MO.DA
 
                     using (var cmd = DBHelpers.GetCommand(conn, System.Data.CommandType.Text, sql))
                     {
-                        AddCommonParameters(currentUser, projectID, EntityTypeID.CelegansStrain, findText, status, cmd);
+                        AddCommonParameters(currentUser, projectID, EntityTypeID.Worm, findText, status, cmd);
 
                         using (var rdr = DBHelpers.GetDataReader(cmd))
                         {
@@ -479,12 +479,12 @@ namespace Dalritro.MO.DA
                             {
                                 WormDisplayItem di = new WormDisplayItem();
                                 di.ID = DBHelpers.ToInt32(rdr, "ID");
-                                di.Name = new Hyperlink(HyperlinkActionType.Open, DBHelpers.ToString(rdr, "name"), di.ID);
+                                di.Name = new Hyperlink(HyperlinkActionType.OpenBatchFromFindList, DBHelpers.ToString(rdr, "name"), di.ID);
                                 di.TrivialName = DBHelpers.ToString(rdr, "trivialname");
                                 di.Description = GetTruncatedDisplayDescription(DBHelpers.ToString(rdr, "description"));
                                 di.ProjectName = DBHelpers.ToString(rdr, "projectname");
                                 di.OwnerName = DBHelpers.ToString(rdr, "owner");
-                                di.EditLink = GetEditHyperlink(EntityTypeID.CelegansStrain, di.ID, DBHelpers.ToBoolean(rdr, "allowedit"));
+                                di.EditLink = GetEditHyperlink(EntityTypeID.Worm, di.ID, DBHelpers.ToBoolean(rdr, "allowedit"));
                                 di.SpeciesName = DBHelpers.ToString(rdr, "speciesname");
                                 di.OutcrossCount = DBHelpers.ToInt32(rdr, "cele_outcrosscount").ToString();
                                 di.ParentName = DBHelpers.ToString(rdr, "parentname");
@@ -554,7 +554,7 @@ namespace Dalritro.MO.DA
             if (showEditLink)
                 link = new Hyperlink(HyperlinkActionType.EditBatch, Config.FindBatchEditLinkText, new HyperlinkEditBatchTag(typeID, itemID));
             else
-                link = new Hyperlink(HyperlinkActionType.EditBatch, null, new HyperlinkEditBatchTag(EntityTypeID.Undefined, 0));
+                link = new Hyperlink(HyperlinkActionType.EditBatch, null, new HyperlinkEditBatchTag(EntityTypeID.None, 0));
             return link;
         }
 
@@ -579,21 +579,21 @@ namespace Dalritro.MO.DA
         /// </summary>
         private static void AddFindWhereClause(ref string findText, FindMatchOptions findOption, ref string sql, string additionalSearchField = null)
         {
-            if (findOption == FindMatchOptions.Empty)
+            if (findOption == FindMatchOptions.ShowAll)
             {
                 sql += " ORDER BY batches.name;";
             }
             else
             {
                 var nameFilter = "AND ((batches.name {0} @FindText) OR (batches.trivialname {0} @FindText) OR (batches.description {0} @FindText) ";
-                var findStr = (findOption == FindMatchOptions.Contains) ? "Like" : "=";
+                var findStr = (findOption == FindMatchOptions.AnyPartOfField) ? "Like" : "=";
                 nameFilter = String.Format(nameFilter, findStr);
                 // additionalSearchField is pasted in as SQL text. Callers pass fixed column names,
                 // never user input.
                 if (!string.IsNullOrEmpty(additionalSearchField))
                     nameFilter += String.Format("OR ({0} {1} @FindText)", additionalSearchField, findStr);
                 sql += nameFilter + ") ORDER BY batches.name;";
-                if (findOption == FindMatchOptions.Contains)
+                if (findOption == FindMatchOptions.AnyPartOfField)
                     findText = "%" + DBHelpers.CleanLike(findText) + "%";
             }
         }
@@ -681,7 +681,7 @@ namespace Dalritro.MO.DA
                         speciesField = ",species.name AS speciesname";
                         speciesJoin = "INNER JOIN species ON batches.bacteria_speciesid = species.ID";
                     }
-                    else if (typeID == EntityTypeID.CelegansStrain)
+                    else if (typeID == EntityTypeID.Worm)
                     {
                         speciesField = ",species.name AS speciesname";
                         speciesJoin = "INNER JOIN species ON batches.worm_speciesid = species.ID";
@@ -715,7 +715,7 @@ namespace Dalritro.MO.DA
                                 di.ID = DBHelpers.ToInt32(rdr, "ID");
                                 di.Name = DBHelpers.ToString(rdr, "name");
                                 di.TrivialName = DBHelpers.ToString(rdr, "trivialname");
-                                if (typeID == EntityTypeID.Bacteria || typeID == EntityTypeID.CelegansStrain)
+                                if (typeID == EntityTypeID.Bacteria || typeID == EntityTypeID.Worm)
                                     di.SpeciesName = DBHelpers.ToString(rdr, "speciesname");
                                 di.Description = GetTruncatedDisplayDescription(DBHelpers.ToString(rdr, "description"));
                                 di.ProjectName = DBHelpers.ToString(rdr, "projectname");
@@ -778,7 +778,7 @@ namespace Dalritro.MO.DA
             // Add further information based on the entity type:
             entity.Project = ProjectDA.GetSingle(entity.ProjectID, conn);
             entity.Owner = SecurityDA.GetUser(entity.OwnerID, conn);
-            entity.SamplesGridList = SampleDA.GetGridList(entityID, SampleGridListFilter.ShowActive, conn);
+            entity.SamplesGridList = SampleDA.GetGridList(entityID, SampleGridListFilter.Active, conn);
             entity.Attachments = AttachmentDA.GetBatchAttachments(entityID, conn);
 
             switch (type)
@@ -792,7 +792,7 @@ namespace Dalritro.MO.DA
                 case EntityTypeID.Vector:
                     Vector vector = (Vector)entity;
                     vector.Markers = MarkerDA.GetBatchMarkers(entityID, conn);
-                    vector.GStockSamplesGridList = SampleDA.GetGStockSamplesGridList(entityID, SampleGridListFilter.ShowActive, conn);
+                    vector.GStockSamplesGridList = SampleDA.GetGStockSamplesGridList(entityID, SampleGridListFilter.Active, conn);
                     vector.PCRDependencies = DependencyDA.GetPCRTemplateDependencies(entityID, conn);
                     vector.ClonedDependencies = DependencyDA.GetClonedDependencies(entityID, conn);
                     vector.DescendantDependencies = DependencyDA.GetVectorDescendantDependencies(entityID, conn, 0, vector.Name);
@@ -814,7 +814,7 @@ namespace Dalritro.MO.DA
                         // line throws.
                         plasmid.ParentEntity = plasmid.AncestorEntities[0];
                     }
-                    plasmid.GStockSamplesGridList = SampleDA.GetGStockSamplesGridList(entityID, SampleGridListFilter.ShowActive, conn);
+                    plasmid.GStockSamplesGridList = SampleDA.GetGStockSamplesGridList(entityID, SampleGridListFilter.Active, conn);
                     plasmid.PCRDependencies = DependencyDA.GetPCRTemplateDependencies(entityID, conn);
                     plasmid.ClonedDependencies = DependencyDA.GetClonedDependencies(entityID, conn);
                     plasmid.InsertList = DependencyDA.GetInsertList(entityID, conn);
@@ -852,7 +852,7 @@ namespace Dalritro.MO.DA
                     bacteria.GStockDependencies = DependencyDA.GetGStockDependencies(entityID, conn);
                     entity = bacteria;
                     break;
-                case EntityTypeID.GlyceralStock:
+                case EntityTypeID.GlycerolStock:
                     GlycerolStock gStockEntity = (GlycerolStock)entity;
                     gStockEntity.ConstructEntity = GetBase(gStockEntity.ConstructEntityID, conn);
                     // GetBase is used only to find out the construct's type. Its result is then
@@ -861,12 +861,12 @@ namespace Dalritro.MO.DA
                     gStockEntity.HostEntity = (Bacteria)GetSingle(EntityTypeID.Bacteria, gStockEntity.HostEntityID, conn);
                     entity = gStockEntity;
                     break;
-                case EntityTypeID.CelegansStrain:
+                case EntityTypeID.Worm:
                     Worm worm = (Worm)entity;
                     worm.Species = SpeciesDA.GetSingle(worm.SpeciesID, conn);
                     // A parent ID of 0 means no parent strain.
                     if(worm.ParentWormID > 0)
-                        worm.ParentWorm = (Worm)GetSingle(EntityTypeID.CelegansStrain, worm.ParentWormID, conn);
+                        worm.ParentWorm = (Worm)GetSingle(EntityTypeID.Worm, worm.ParentWormID, conn);
                     worm.TransgeneList = DependencyDA.GetTransgeneList(entityID, conn);
                     worm.DaughterStrainDependencies = DependencyDA.GetCelegansDaughterDependencies(entityID, conn);
                     worm.DNADependencies = DependencyDA.GetDNADependencies(entityID, conn);
@@ -912,10 +912,10 @@ namespace Dalritro.MO.DA
                         case EntityTypeID.Bacteria:
                             cmd.CommandText += ",bacteria_speciesid,genotype";
                             break;
-                        case EntityTypeID.GlyceralStock:
+                        case EntityTypeID.GlycerolStock:
                             cmd.CommandText += ",gs_constructid,gs_hostid";
                             break;
-                        case EntityTypeID.CelegansStrain:
+                        case EntityTypeID.Worm:
                             cmd.CommandText += ",worm_speciesid,genotype,cele_outcrosscount,cele_parentid";
                             break;
                     }
@@ -978,14 +978,14 @@ namespace Dalritro.MO.DA
                                     bacteria.Genotype = DBHelpers.ToString(rdr, "genotype");
                                     entity = bacteria;
                                     break;
-                                case EntityTypeID.GlyceralStock:
+                                case EntityTypeID.GlycerolStock:
                                     GlycerolStock glyceral = new GlycerolStock();
                                     FillBase(glyceral, rdr, conn);
                                     glyceral.ConstructEntityID = DBHelpers.ToInt32(rdr, "gs_constructid");
                                     glyceral.HostEntityID = DBHelpers.ToInt32(rdr, "gs_hostid");
                                     entity = glyceral;
                                     break;
-                                case EntityTypeID.CelegansStrain:
+                                case EntityTypeID.Worm:
                                     Worm worm = new Worm();
                                     FillBase(worm, rdr, conn);
                                     worm.SpeciesID = DBHelpers.ToInt32(rdr, "worm_speciesid");
@@ -1026,7 +1026,7 @@ namespace Dalritro.MO.DA
                 {
                     cmd.CommandText = "SELECT entitytypeid FROM batches WHERE batches.ID=@ID;";
                     DBHelpers.AddParameterWithValue(cmd, "@ID", entityID, System.Data.DbType.String);
-                    EntityTypeID type = EntityTypeID.Undefined;
+                    EntityTypeID type = EntityTypeID.None;
                     using (var rdr = DBHelpers.GetDataReader(cmd))
                     {
                         if (rdr.Read())
@@ -1054,10 +1054,10 @@ namespace Dalritro.MO.DA
                         case EntityTypeID.Bacteria:
                             entity = new Bacteria();
                             break;
-                        case EntityTypeID.GlyceralStock:
+                        case EntityTypeID.GlycerolStock:
                             entity = new GlycerolStock();
                             break;
-                        case EntityTypeID.CelegansStrain:
+                        case EntityTypeID.Worm:
                             entity = new Worm();
                             break;
                         default:
@@ -1370,7 +1370,7 @@ namespace Dalritro.MO.DA
                     string sql = "SELECT TOP (1) name FROM batches WHERE(entitytypeid = @GS) ORDER BY ID DESC; ";
                     using (var cmd = DBHelpers.GetCommand(conn, System.Data.CommandType.Text, sql))
                     {
-                        DBHelpers.AddParameterWithValue(cmd, "@GS", EntityTypeID.GlyceralStock, System.Data.DbType.Byte);
+                        DBHelpers.AddParameterWithValue(cmd, "@GS", EntityTypeID.GlycerolStock, System.Data.DbType.Byte);
                         using (var rdr = DBHelpers.GetDataReader(cmd))
                         {
                             if (rdr.Read())
@@ -1565,7 +1565,7 @@ namespace Dalritro.MO.DA
 
                             markers = bacteria.Markers;
                             break;
-                        case EntityTypeID.CelegansStrain:
+                        case EntityTypeID.Worm:
                             if (entity.ID == 0)
                                 cmd.CommandText += ",worm_speciesid,genotype,cele_outcrosscount,cele_parentid) VALUES (@PID,@OID,@Type,@Name,@TrivName,@Desc,@LBName,@LBPage,@LBDate,@CTU,@SID,@GT,@OCC,@BID);";
                             else
@@ -1579,7 +1579,7 @@ namespace Dalritro.MO.DA
 
                             transgenes = worm.Transgenes;
                             break;
-                        case EntityTypeID.GlyceralStock:
+                        case EntityTypeID.GlycerolStock:
                             if (entity.ID == 0)
                                 cmd.CommandText += ",gs_constructid,gs_hostid) VALUES (@PID,@OID,@Type,@Name,@TrivName,@Desc,@LBName,@LBPage,@LBDate,@CTU,@CID,@HID);";
                             else

@@ -154,7 +154,7 @@ namespace Dalritro.MO.DA
 				{
                     using (DbCommand cmd = DBHelpers.GetCommand(conn, CommandType.Text, sql))
 					{
-						DBHelpers.AddParameterWithValue(cmd, "@Type", LocationTypeID.Root, DbType.Byte);
+						DBHelpers.AddParameterWithValue(cmd, "@Type", LocationTypeID.Dalritro, DbType.Byte);
 						using (DbDataReader rdr = DBHelpers.GetDataReader(cmd, true))
 						{
 							if (rdr.Read())
@@ -371,13 +371,13 @@ namespace Dalritro.MO.DA
                     string rowXY = null;
                     id++;
 
-                    if (box.SubLocationColumnSequencing == SubLocDimensionSequencing.Number && box.SubLocationRowSequencing == SubLocDimensionSequencing.Number)
+                    if (box.SubLocationColumnSequencing == SubLocDimensionSequencing.Numeric && box.SubLocationRowSequencing == SubLocDimensionSequencing.Numeric)
                     {
                         // With numbers on both axes each cell takes its running ID as its single
                         // label, giving 1 to 6 rather than a row and column pair.
                         subLocs.Add(new SubLocation(id,box, id, x, y));
                     }
-                    else if (box.SubLocationColumnSequencing == SubLocDimensionSequencing.Alpha && box.SubLocationRowSequencing == SubLocDimensionSequencing.Alpha && box.SubLocationRowCount == 1)
+                    else if (box.SubLocationColumnSequencing == SubLocDimensionSequencing.Alphabetic && box.SubLocationRowSequencing == SubLocDimensionSequencing.Alphabetic && box.SubLocationRowCount == 1)
                     {
                         // A single-row box with letters on both axes is labelled by column only:
                         // A, B, C and so on.
@@ -385,7 +385,7 @@ namespace Dalritro.MO.DA
                         rowXY = string.Empty;
                         subLocs.Add(new SubLocation(id, box, colXY, rowXY, x, y));
                     }
-                    else if (box.SubLocationColumnSequencing == SubLocDimensionSequencing.Alpha && box.SubLocationRowSequencing == SubLocDimensionSequencing.Alpha && box.SubLocationColumnCount == 1)
+                    else if (box.SubLocationColumnSequencing == SubLocDimensionSequencing.Alphabetic && box.SubLocationRowSequencing == SubLocDimensionSequencing.Alphabetic && box.SubLocationColumnCount == 1)
                     {
                         // A single-column box with letters on both axes is labelled by row only,
                         // from y.
@@ -395,13 +395,13 @@ namespace Dalritro.MO.DA
                     }
                     else
                     {
-                        if (box.SubLocationColumnSequencing == SubLocDimensionSequencing.Alpha)
+                        if (box.SubLocationColumnSequencing == SubLocDimensionSequencing.Alphabetic)
                             colXY = char.ConvertFromUtf32(65 + x);
-                        else if (box.SubLocationColumnSequencing == SubLocDimensionSequencing.Number)
+                        else if (box.SubLocationColumnSequencing == SubLocDimensionSequencing.Numeric)
                             colXY = (x + 1).ToString();
-                        if (box.SubLocationRowSequencing == SubLocDimensionSequencing.Alpha)
+                        if (box.SubLocationRowSequencing == SubLocDimensionSequencing.Alphabetic)
                             rowXY = char.ConvertFromUtf32(65 + y);
-                        else if (box.SubLocationRowSequencing == SubLocDimensionSequencing.Number)
+                        else if (box.SubLocationRowSequencing == SubLocDimensionSequencing.Numeric)
                             rowXY = (y + 1).ToString();
 						else
 							rowXY = string.Empty;
@@ -944,7 +944,7 @@ namespace Dalritro.MO.DA
                         SampleList samples = SampleDA.GetSamplesByLocation(dbloc, conn, trans, true);
                         foreach (Sample smp in samples)
                         {
-                            HistoryItem hi = new HistoryItem(HistoryItemType.Sample, HistoryActionType.LocationMoved, smp.ID, smp.Number);
+                            HistoryItem hi = new HistoryItem(HistoryItemType.Sample, HistoryActionType.LocationMovement, smp.ID, smp.Number);
                             string subLoc = "";
                             if (!string.IsNullOrWhiteSpace(smp.SubLocationXY))
                                 subLoc = " / " + smp.SubLocationXY;
@@ -1228,7 +1228,7 @@ namespace Dalritro.MO.DA
                         retVal.SampleCount = samples.Count;
 
                         IEnumerable<Sample> selectedSamples;
-                        selectedSamples = samples.Where(sl => sl.EntityTypeID == EntityTypeID.Oligonucleotide);
+                        selectedSamples = samples.Where(sl => sl.EntityTypeID == EntityTypeID.Oligo);
                         retVal.OligoCount = selectedSamples.Count();
                         selectedSamples = samples.Where(sl => sl.EntityTypeID == EntityTypeID.Vector);
                         retVal.VectorCount = selectedSamples.Count();

@@ -1,5 +1,4 @@
 using System;
-using Obledor.Utilities;
 using Dalritro.MO.BO;
 using System.Data;
 using System.Data.Common;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using Dalritro.MO.BO;
 using System.Data.Common;
 using System.Data;
-using Obledor.Utilities;
-using DynamicSugar;
 
 namespace Dalritro.MO.DA
 {

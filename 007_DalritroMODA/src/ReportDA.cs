@@ -42,19 +42,19 @@ namespace Dalritro.MO.DA
 								DBHelpers.AddParameterWithValue(cmd, "@DateFrom", dateFrom, DbType.DateTime);
 								DBHelpers.AddParameterWithValue(cmd, "@DateTo", dateTo, DbType.DateTime);
 								break;
-							case BuiltInReportID.SampleHistoryByBatch:
+							case BuiltInReportID.BatchHistory:
 								sql = "SELECT * from history WHERE batchnumber=@SearchText AND datetime BETWEEN @DateFrom AND @DateTo ORDER BY samplenumber, datetime;";
 								DBHelpers.AddParameterWithValue(cmd, "@SearchText", searchText, DbType.String);
 								DBHelpers.AddParameterWithValue(cmd, "@DateFrom", dateFrom, DbType.DateTime);
 								DBHelpers.AddParameterWithValue(cmd, "@DateTo", dateTo, DbType.DateTime);
 								break;
-							case BuiltInReportID.SampleHistoryByProject:
+							case BuiltInReportID.ProjectHistory:
 								sql = "SELECT * from history WHERE project=@SearchText AND datetime BETWEEN @DateFrom AND @DateTo ORDER BY batchnumber, samplenumber, datetime;";
 								DBHelpers.AddParameterWithValue(cmd, "@SearchText", searchText, DbType.String);
 								DBHelpers.AddParameterWithValue(cmd, "@DateFrom", dateFrom, DbType.DateTime);
 								DBHelpers.AddParameterWithValue(cmd, "@DateTo", dateTo, DbType.DateTime);
 								break;
-							case BuiltInReportID.UserHistory:
+							case BuiltInReportID.TechnicianHistory:
 								sql = "SELECT * from history WHERE username=@SearchText AND datetime BETWEEN @DateFrom AND @DateTo ORDER BY datetime;";
 								DBHelpers.AddParameterWithValue(cmd, "@SearchText", searchText, DbType.String);
 								DBHelpers.AddParameterWithValue(cmd, "@DateFrom", dateFrom, DbType.DateTime);
@@ -78,7 +78,7 @@ namespace Dalritro.MO.DA
 										  "WHERE (samples.disposed = 1) " +
 											  "ORDER BY locations.longlocation, samples.ID;";
 								break;
-							case BuiltInReportID.PercentAvailability:
+							case BuiltInReportID.SublocationStatus:
 								// The INNER JOIN means a box appears only if it holds at least one
 								// sample. TotalSubs is columns times rows, so a 9 x 9 box with 12
 								// samples gives TotalSubs 81 and EmptySubs 69.
@@ -91,7 +91,7 @@ namespace Dalritro.MO.DA
 								// filter in HAVING.
 								DBHelpers.AddParameterWithValue(cmd, "@Box", LocationTypeID.Box, DbType.Byte);
 								break;
-							case BuiltInReportID.SamplesWithBatch:
+							case BuiltInReportID.ExportBatch:
 								sql = "SELECT samples.samplenumber, locations.longlocation, samples.sublocation, projects.projectname, samples.sampletype, samples.batchnumber, samples.externalref, " +
 									   "samples.mass, samples.measurement, samples.reagent, samples.introdatetime, samples.bookinouttext, samples.lastbookout, samples.lastbookin, samples.notes, " +
 									   "samples.parent, samples.retired, samples.disposed, samples.user01, samples.user02, samples.user03, samples.user04, samples.user05, samples.user06, samples.user07, " +
@@ -102,7 +102,7 @@ namespace Dalritro.MO.DA
 											  "ORDER BY samplenumber";
 								DBHelpers.AddParameterWithValue(cmd, "@SearchText", searchText, DbType.String);
 								break;
-							case BuiltInReportID.SamplesWithProject:
+							case BuiltInReportID.ExportProject:
 								sql = "SELECT samples.samplenumber, locations.longlocation, samples.sublocation, projects.projectname, samples.sampletype, samples.batchnumber, samples.externalref, " +
 									   "samples.mass, samples.measurement, samples.reagent, samples.introdatetime, samples.bookinouttext, samples.lastbookout, samples.lastbookin, samples.notes, " +
 									   "samples.parent, samples.retired, samples.disposed, samples.user01, samples.user02, samples.user03, samples.user04, samples.user05, samples.user06, samples.user07, " +
@@ -124,7 +124,7 @@ namespace Dalritro.MO.DA
 							{
 								result = ds.Tables[0];
 
-								if (reportID == BuiltInReportID.PercentAvailability)
+								if (reportID == BuiltInReportID.SublocationStatus)
 								{
 									//add percent empty column
 									DataColumn col = new DataColumn("PercentEmpty", System.Type.GetType("System.Int32"));

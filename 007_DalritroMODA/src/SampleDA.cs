@@ -353,10 +353,10 @@ namespace Dalritro.MO.DA
                 if (sample.Status == SampleStatus.Disposed)
                     samples.ContainsDisposed = true;
 
-                if (sample.LockStatus == SampleLockStatus.Edit)
+                if (sample.LockStatus == SampleLockStatus.LockedEdit)
                     samples.ContainsLockedEdit = true;
 
-                if (sample.LockStatus == SampleLockStatus.Audit)
+                if (sample.LockStatus == SampleLockStatus.LockedAudit)
                     samples.ContainsLockedAudit = true;
 
                 samples.SampleNumbers = samples.SampleNumbers + sample.Number + ", ";
@@ -387,14 +387,14 @@ namespace Dalritro.MO.DA
                     "WHERE (samples.batchid = @BatchID) ";
 
                 // @Status is always bound. With the All filter it is not referenced in the SQL, so
-                // the Added default has no effect.
-                SampleStatus status = SampleStatus.Added;
+                // the Active default has no effect.
+                SampleStatus status = SampleStatus.Active;
                 if (filter != SampleGridListFilter.All)
                 {
                     sql += " AND (status=@Status) ";
-                    if (filter == SampleGridListFilter.AddedOnly)
-                        status = SampleStatus.Added;
-                    else if (filter == SampleGridListFilter.DisposedOnly)
+                    if (filter == SampleGridListFilter.Active)
+                        status = SampleStatus.Active;
+                    else if (filter == SampleGridListFilter.Disposed)
                         status = SampleStatus.Disposed;    
                 }
 
@@ -422,8 +422,8 @@ namespace Dalritro.MO.DA
                                 item.Concentration = concentration.Value.ToString("G");
 
                             var loc = new Location(DBHelpers.ToInt32(rdr, "locationid", 0), DBHelpers.ToString(rdr, "longlocation", null));
-                            item.Location = new Hyperlink(HyperlinkActionType.EditLocation, loc.FullPathNoRoot, loc);
-                            item.SubLocation = new Hyperlink(HyperlinkActionType.SubLocation, DBHelpers.ToString(rdr, "sublocation", null), loc);
+                            item.Location = new Hyperlink(HyperlinkActionType.GotoLocation, loc.FullPathNoRoot, loc);
+                            item.SubLocation = new Hyperlink(HyperlinkActionType.GotoSublocation, DBHelpers.ToString(rdr, "sublocation", null), loc);
                             item.Status = (SampleStatus)DBHelpers.ToByte(rdr, "status", 0);
                             gridList.Add(item);
                         }
@@ -464,15 +464,15 @@ namespace Dalritro.MO.DA
                     "INNER JOIN locations ON samples.locationid = locations.ID ON batches_gs.ID = samples.batchid INNER JOIN batches AS batch_host " +
                     "ON batches_gs.gs_hostid = batch_host.ID WHERE (batch_construct.ID = @BatchID) ";
 
-                SampleStatus status = SampleStatus.Added;
+                SampleStatus status = SampleStatus.Active;
                 if (filter != SampleGridListFilter.All)
                 {
                     // Rows produced by the left join for a child batch with no samples have a NULL
                     // status. The IS NULL test keeps those batches visible under a status filter.
                     sql += " AND (samples.status=@Status OR samples.status IS NULL) ";
-                    if (filter == SampleGridListFilter.AddedOnly)
-                        status = SampleStatus.Added;
-                    else if (filter == SampleGridListFilter.DisposedOnly)
+                    if (filter == SampleGridListFilter.Active)
+                        status = SampleStatus.Active;
+                    else if (filter == SampleGridListFilter.Disposed)
                         status = SampleStatus.Disposed;
                 }
 
@@ -490,7 +490,7 @@ namespace Dalritro.MO.DA
                             item.SampleID = DBHelpers.ToInt32(rdr, "ID", 0);
                             item.EntityID = DBHelpers.ToInt32(rdr, "batch_gs_id", 0);
 
-                            item.EcoliHostName = new Hyperlink(HyperlinkActionType.Batch, 
+                            item.EcoliHostName = new Hyperlink(HyperlinkActionType.OpenBatch, 
                                 DBHelpers.ToString(rdr, "hostname", null), DBHelpers.ToInt32(rdr, "hostid", 0));
 
                             item.EntityName = DBHelpers.ToString(rdr, "batch_gs_name", null);
@@ -515,8 +515,8 @@ namespace Dalritro.MO.DA
 
                                 var loc = new Location(DBHelpers.ToInt32(rdr, "locationid", 0), DBHelpers.ToString(rdr, "longlocation", null));
 
-                                item.Location = new Hyperlink(HyperlinkActionType.EditLocation, loc.FullPathNoRoot, loc);
-                                item.SubLocation = new Hyperlink(HyperlinkActionType.SubLocation, DBHelpers.ToString(rdr, "sublocation", null), loc);
+                                item.Location = new Hyperlink(HyperlinkActionType.GotoLocation, loc.FullPathNoRoot, loc);
+                                item.SubLocation = new Hyperlink(HyperlinkActionType.GotoSublocation, DBHelpers.ToString(rdr, "sublocation", null), loc);
                                 item.Status = (SampleStatus)DBHelpers.ToByte(rdr, "samplestatus", 0);
                             }
                             gridList.Add(item);

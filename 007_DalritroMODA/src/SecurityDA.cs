@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.Common;
 using System.Security.Cryptography;
-using MySql.Data.Types;
 using Obledor.Security;
 
 using Dalritro.MO.BO;
@@ -182,11 +181,11 @@ namespace Dalritro.MO.DA
 						while (rdr.Read())
 						{
 							SystemUser su = FillUser(rdr);
-							// The grouping of && and || here is intentional: All keeps every row,
-							// ActiveOnly keeps rows that are not retired. RetiredOnly is handled
+							// The grouping of && and || here is intentional: All and ByProject keep every row,
+							// Current keeps rows that are not retired. Retired is handled
 							// by the next line, so each row is added at most once.
-							if (filter == UserListFilter.All || filter == UserListFilter.ActiveOnly && !su.Retired) uList.Add(su);
-							if (filter == UserListFilter.RetiredOnly && su.Retired) uList.Add(su);
+							if (filter == UserListFilter.All || filter == UserListFilter.ByProject || filter == UserListFilter.Current && !su.Retired) uList.Add(su);
+							if (filter == UserListFilter.Retired && su.Retired) uList.Add(su);
 						}
 						rdr.Close();
 					}

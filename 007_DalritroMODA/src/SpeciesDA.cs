@@ -150,7 +150,7 @@ namespace Dalritro.MO.DA
 
 
 		/// <summary>
-		/// A species may be deleted only while no batch refers to it. Host species are checked
+		/// A species may be deleted only while no batch refers to it. Worm species are checked
 		/// against the worm column and all other types against the bacteria column. Errors yield
 		/// false.
 		/// </summary>
@@ -162,7 +162,7 @@ namespace Dalritro.MO.DA
 				using (DbConnection conn = DBHelpers.GetConnection())
 				{
 					string sql = "SELECT COUNT(ID) AS batchcount FROM batches WHERE (bacteria_speciesid = @SpeciesID);";
-					if (species.Type == SpeciesType.Host) // is a worm
+					if (species.Type == SpeciesType.Worm) // is a worm
 						sql = "SELECT COUNT(ID) AS batchcount FROM batches WHERE (worm_speciesid = @SpeciesID);";
 					using (DbCommand cmd = DBHelpers.GetCommand(conn, CommandType.Text, sql))
 					{
