@@ -336,7 +336,7 @@ namespace Dalritro.MO.UI
             else
             {
                 //get all the children (just number count)
-                loc.ChildLocations = LocationManager.GetChildren(loc);
+                loc.ChildLocations = LocationManager.GetChildren(loc, false);
                 if (loc.ChildLocationCount >= loc.MaxChildLocations)
                 {
                     Messaging.ShowExclamation("The selected parent location already has its maximum number of child locations.",

@@ -73,7 +73,7 @@ namespace Dalritro.MO.BL
                     // Set first interval replacement to Introduction Date text or Frozen Date text depending on which one the alert uses
                     switch (al.DateFieldID)
                     {
-                        case AlertDateField.IntroductionDate:
+                        case AlertDateField.AddedDateTime:
                             replacements[0] = "Introduction date";
                             break;
                         case AlertDateField.FrozenDate:
@@ -203,14 +203,14 @@ namespace Dalritro.MO.BL
             AlertSampleViewList list = AlertDA.GetGridList(alert);
 
             // Parse the sample list to assign the statuses.           
-            AlertItemStatus itemStatus = AlertItemStatus.NoStatus;
+            AlertItemStatus itemStatus = AlertItemStatus.OK;
 
             // A date-based alert gives the same status to every sample: Alert once today reaches
             // the date, otherwise NoStatus.
             bool dateBased = alert.Date != null;
             if (dateBased && DateTime.Today >= alert.Date)
             {
-                itemStatus = AlertItemStatus.Alert;
+                itemStatus = AlertItemStatus.Active;
                 alert.HasActive = true;
             }
 
@@ -221,12 +221,12 @@ namespace Dalritro.MO.BL
 
                     // Resets the status for each sample, so one sample's result does not carry
                     // over to the next.
-                    itemStatus = AlertItemStatus.NoStatus;
+                    itemStatus = AlertItemStatus.OK;
                     // Set the start date
                     DateTime? intervalDate = null;
                     switch (alert.DateFieldID)
                     {
-                        case AlertDateField.IntroductionDate:
+                        case AlertDateField.AddedDateTime:
                             intervalDate = list[i].AddedDateTime;
                             break;
                         case AlertDateField.FrozenDate:
@@ -260,7 +260,7 @@ namespace Dalritro.MO.BL
                         // added on 1 March with a 10-day interval is alerted from 11 March.
                         if (intDate <= DateTime.Today)
                         {
-                            itemStatus = AlertItemStatus.Alert;
+                            itemStatus = AlertItemStatus.Active;
                             alert.HasActive = true;
                         }
                     }
@@ -268,7 +268,7 @@ namespace Dalritro.MO.BL
                     {
                         // A sample that lacks the date field the alert relies on is flagged as
                         // having no date, not silently skipped.
-                        itemStatus = AlertItemStatus.SampleNoDate;
+                        itemStatus = AlertItemStatus.Unknown;
                     }
                 }
                 list[i].Status = itemStatus;

@@ -381,7 +381,7 @@ namespace Dalritro.MO.BL
 
                 // Initialize history item
                 HistoryItem item = new HistoryItem(
-                    HistoryItemType.Batch,
+                    HistoryItemType.Entity,
                     HistoryActionType.AttachmentAdded,
                     attachment.Entity.ID,
                     attachment.Entity.Name);
@@ -394,8 +394,8 @@ namespace Dalritro.MO.BL
             {
                 // Initialize history item
                 HistoryItem item = new HistoryItem(
-                    HistoryItemType.Batch,
-                    HistoryActionType.AttachmentUpdated,
+                    HistoryItemType.Entity,
+                    HistoryActionType.AttachmentEdited,
                     attachment.Entity.ID,
                     attachment.Entity.Name);
                 item.Details = attachment.HistoryDetails;
@@ -421,7 +421,7 @@ namespace Dalritro.MO.BL
 
                 // Create history item
                 HistoryItem item = new HistoryItem(
-                    HistoryItemType.Batch,
+                    HistoryItemType.Entity,
                     HistoryActionType.AttachmentDeleted,
                     batch.ID,
                     batch.Name);

@@ -1,6 +1,6 @@
 using Dalritro.MO.BO;
 using Dalritro.MO.DA;
-using Dalritro.MO.BO.Mobile;
+using static Dalritro.MO.BO.Mobile;
 using System;
 using System.Collections.Generic;
 using Obledor.Globalizer;
@@ -67,7 +67,7 @@ namespace Dalritro.MO.BL
                         detail.Sample = s;
                         detail.SystemLocation = loc;
                         detail.SystemSublocation = s.SubLocationXY;
-                        detail.Exception = AuditException.Unknown;
+                        detail.Exception = AuditException.NotTested;
                         detail.Status= AuditDetailStatus.NotScanned;
 
                         loc.AuditDetails.Add(detail);
@@ -133,7 +133,7 @@ namespace Dalritro.MO.BL
                         if (locationDetails.Count > 0)
                         {
                             // Set to error transaction status
-                            tr.Exception = MobileTransactionException.NullSample_ValidSubLocation_NoSamples;
+                            tr.Exception = MobileTransactionException.AuditSamplesMissing;
 
                             // Loop through audit details and mark them as not found
                             foreach (AuditDetail locationDetail in locationDetails)
@@ -144,7 +144,7 @@ namespace Dalritro.MO.BL
                                 locationDetail.ScannedDateTime = tr.DateTimeStamp;
                                 locationDetail.ScannedUserName = tr.UserName;
                                 locationDetail.Status = AuditDetailStatus.NotFound;
-                                locationDetail.Exception = AuditException.NotScanned;
+                                locationDetail.Exception = AuditException.Missing;
                                 locationDetail.ActualLocation = null;
 
                                 // Add to list of processed audit details
@@ -171,14 +171,14 @@ namespace Dalritro.MO.BL
                         returnList.Add(tr);
                     }
                     // Invalid sample transactions
-                    else if (tr.Exception == MobileTransactionException.InvalidSample)
+                    else if (tr.Exception == MobileTransactionException.SampleNotFound)
                     {
                         // Set exceptions occurred flag to true
                         exceptionsOccurred = true;
 
                         // Set to sample not on db error message
                         detail.Status = AuditDetailStatus.Scanned;
-                        detail.Exception = AuditException.NotInDatabase;
+                        detail.Exception = AuditException.SampleNotFound;
                         // Samples that are not on the database get no system location, so they
                         // cannot be compared for a mismatch.
                         detail.Sample.ID = tr.Sample.ID;
@@ -216,7 +216,7 @@ namespace Dalritro.MO.BL
 
                             detail.Status = AuditDetailStatus.Scanned;
                             detail.Exception = AuditException.LocationMismatch;
-                            tr.Exception = MobileTransactionException.XYZMismatch;
+                            tr.Exception = MobileTransactionException.AuditLocationMismatch;
                         }
 
                         returnList.Add(tr);
@@ -241,7 +241,7 @@ namespace Dalritro.MO.BL
                             exceptionsOccurred = true;
                             
                             sysDetail.Status = AuditDetailStatus.NotFound;
-                            sysDetail.Exception = AuditException.NotScanned;
+                            sysDetail.Exception = AuditException.Missing;
                             sysDetail.ActualLocation = null;
                             details.Add(sysDetail);
                         }

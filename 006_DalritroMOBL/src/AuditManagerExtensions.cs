@@ -43,17 +43,17 @@ namespace Dalritro.MO.BL
         {
             switch (exception)
             {
-                // Unknown returns null, so no exception text appears for samples that have not
+                // NotTested returns null, so no exception text appears for samples that have not
                 // been audited.
-                case AuditException.Unknown:
+                case AuditException.NotTested:
                     return null;
                 case AuditException.None:
                     return Translator.GetString("NONE_BRACKETS", "(None)");
-                case AuditException.NotInDatabase:
+                case AuditException.SampleNotFound:
                     return Translator.GetString("SAMPLE_NOT_ON_DB", "Sample does not exist on database");
                 case AuditException.LocationMismatch:
                     return Translator.GetString("LOCATION_MISMATCH", "Location mismatch");
-                case AuditException.NotScanned:
+                case AuditException.Missing:
                     return Translator.GetString("SAMPLE_MISSING", "Sample missing");
                 default:
                     return null;

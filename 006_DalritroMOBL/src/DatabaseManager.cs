@@ -28,14 +28,14 @@ namespace Dalritro.MO.BL
 		{
 			switch (databaseType)
 			{
-				case DatabaseType.SQLServer:
+				case DatabaseType.MSSQL:
 					DBHelpers.CurrentDBProvider = new DBProvider(DBProviderType.MSSQL);
 					break;
 				case DatabaseType.MySQL:
-					DBHelpers.CurrentDBProvider = new DBProvider(DBProviderType.MYSQL);
+					DBHelpers.CurrentDBProvider = new DBProvider(DBProviderType.MySQL);
 					break;
-				case DatabaseType.SQLite:
-					DBHelpers.CurrentDBProvider = new DBProvider(DBProviderType.SQLITE);
+				case DatabaseType.Local:
+					DBHelpers.CurrentDBProvider = new DBProvider(DBProviderType.MSSQLCompact40);
 					break;
 			}
 			// Connection details always come from the registry, so settings must be saved before
@@ -46,7 +46,7 @@ namespace Dalritro.MO.BL
 		#region ConfigurationManager
 
 		/// <summary>
-		/// Server databases need server, database, user and password all non-empty; SQLite needs
+		/// Server databases need server, database, user and password all non-empty; the local database needs
 		/// only a local path. Any other type reports false.
 		/// </summary>
 		public static bool ConnectionSaved(DatabaseType databaseType)
@@ -55,10 +55,10 @@ namespace Dalritro.MO.BL
 			switch (databaseType)
 			{
 				case DatabaseType.MySQL:
-				case DatabaseType.SQLServer:
+				case DatabaseType.MSSQL:
 					// A Windows-auth setup with a blank password still counts as unsaved here.
 					return (!string.IsNullOrEmpty(ci.ServerName) && !string.IsNullOrEmpty(ci.DatabaseName) && !string.IsNullOrEmpty(ci.UserName) && !string.IsNullOrEmpty(ci.Password));
-				case DatabaseType.SQLite:
+				case DatabaseType.Local:
 					return !string.IsNullOrEmpty(ci.LocalDBPath);
 			}
 			return false;
@@ -71,17 +71,17 @@ namespace Dalritro.MO.BL
 		private static DBConnectionInfo GetSavedConnectionInfo()
 		{
 			DBConnectionInfo ci = new DBConnectionInfo();
-			ci.ServerName = RegistryManager.GetValue(RegistryValue.DatabaseServerName, "").ToString();
-			ci.DatabaseName = RegistryManager.GetValue(RegistryValue.DatabaseName, "").ToString();
-			ci.LocalDBPath = RegistryManager.GetValue(RegistryValue.DatabaseTempPath, "").ToString();
-			ci.LocalArchiveDBPath = RegistryManager.GetValue(RegistryValue.DatabaseArchivePath, "").ToString();
-			ci.UserName = RegistryManager.GetValue(RegistryValue.DatabaseUserName, "").ToString();
+			ci.ServerName = RegistryManager.GetValue(RegistryValue.DBServerName, "").ToString();
+			ci.DatabaseName = RegistryManager.GetValue(RegistryValue.DBServerDBName, "").ToString();
+			ci.LocalDBPath = RegistryManager.GetValue(RegistryValue.LocalDBPath, "").ToString();
+			ci.LocalArchiveDBPath = RegistryManager.GetValue(RegistryValue.LocalArchiveDBPath, "").ToString();
+			ci.UserName = RegistryManager.GetValue(RegistryValue.DBServerUserName, "").ToString();
 			// The stored password is encrypted; it is decrypted here so the provider receives
 			// plain text.
-			ci.Password = AesEncrypter.DecryptString(RegistryManager.GetValue(RegistryValue.DatabasePassword, "").ToString());
-			ci.ArchiveDatabaseName = RegistryManager.GetValue(RegistryValue.DatabaseArchiveName, "").ToString();
-			ci.LocalArchiveDBPath = RegistryManager.GetValue(RegistryValue.DatabaseArchivePath, "").ToString(); 
-			ci.MSSQLUseWinAuth = Convert.ToBoolean(RegistryManager.GetValue(RegistryValue.DatabaseMSSQLUseWinAuth, "false"));
+			ci.Password = AesEncrypter.DecryptString(RegistryManager.GetValue(RegistryValue.DBPassword, "").ToString());
+			ci.ArchiveDatabaseName = RegistryManager.GetValue(RegistryValue.DBServerArchiveDBName, "").ToString();
+			ci.LocalArchiveDBPath = RegistryManager.GetValue(RegistryValue.LocalArchiveDBPath, "").ToString(); 
+			ci.MSSQLUseWinAuth = Convert.ToBoolean(RegistryManager.GetValue(RegistryValue.DBServerWinAuth, "false"));
 			return ci;
 		}
 
@@ -105,16 +105,16 @@ namespace Dalritro.MO.BL
 		/// </summary>
 		public static bool SaveConnectionInfo(string serverName = "", string dbName = "", string localDBPath = "", string localArchiveDBPath = "", string archiveDBName = "", string userName = "", string password = "", bool useWinAuth = false)
 		{
-			RegistryManager.SetValue(RegistryValue.DatabaseServerName, serverName);
-			RegistryManager.SetValue(RegistryValue.DatabaseName, dbName);
-			RegistryManager.SetValue(RegistryValue.DatabaseTempPath, localDBPath);
-			RegistryManager.SetValue(RegistryValue.DatabaseArchivePath, localArchiveDBPath);
+			RegistryManager.SetValue(RegistryValue.DBServerName, serverName);
+			RegistryManager.SetValue(RegistryValue.DBServerDBName, dbName);
+			RegistryManager.SetValue(RegistryValue.LocalDBPath, localDBPath);
+			RegistryManager.SetValue(RegistryValue.LocalArchiveDBPath, localArchiveDBPath);
 
-			RegistryManager.SetValue(RegistryValue.DatabaseArchiveName, archiveDBName);
-			RegistryManager.SetValue(RegistryValue.DatabaseUserName, userName);
+			RegistryManager.SetValue(RegistryValue.DBServerArchiveDBName, archiveDBName);
+			RegistryManager.SetValue(RegistryValue.DBServerUserName, userName);
 			// Encrypted before storage to match the decryption in GetSavedConnectionInfo.
-			RegistryManager.SetValue(RegistryValue.DatabasePassword, AesEncrypter.EncryptString(password));
-			RegistryManager.SetValue(RegistryValue.DatabaseMSSQLUseWinAuth, useWinAuth);
+			RegistryManager.SetValue(RegistryValue.DBPassword, AesEncrypter.EncryptString(password));
+			RegistryManager.SetValue(RegistryValue.DBServerWinAuth, useWinAuth.ToString());
 
 			// Without a provider, only the registry is updated; SetProvider picks the values up
 			// later.
@@ -133,7 +133,7 @@ namespace Dalritro.MO.BL
         {
             DBConnectionInfo ci = GetSavedConnectionInfo();
             // Assumes SetProvider has already run; a null provider throws here.
-            if (DBHelpers.CurrentDBProvider.Type == DBProviderType.MSSQL || DBHelpers.CurrentDBProvider.Type == DBProviderType.MYSQL)
+            if (DBHelpers.CurrentDBProvider.Type == DBProviderType.MSSQL || DBHelpers.CurrentDBProvider.Type == DBProviderType.MySQL)
             {
                 serverConnected = false;
                 serverDBExists = false;

@@ -128,7 +128,7 @@ namespace Dalritro.MO.BL
 			if (batch.ID == 0)
 			{
 				// Glycerol stocks always get a generated name, replacing whatever the caller set.
-				if (batch.EntityTypeID == EntityTypeID.GStock)
+				if (batch.EntityTypeID == EntityTypeID.GlycerolStock)
 				{
 					batch.Name = GetGStockEntityName();
 				}
@@ -194,7 +194,7 @@ namespace Dalritro.MO.BL
 		/// </summary>
 		private static void AddNewEntityHistory(Entity entity)
 		{
-			HistoryItem history = new HistoryItem(HistoryItemType.Entity, HistoryActionType.Add, entity.ID, entity.Name);
+			HistoryItem history = new HistoryItem(HistoryItemType.Entity, HistoryActionType.NewEntity, entity.ID, entity.Name);
 			history.AppendDetails("Project: " + entity.Project.Name, true);
 			history.AppendDetails("Owner: " + entity.Owner.UserName, true);
 			history.AppendDetails("Trivial name: " + (string.IsNullOrWhiteSpace(entity.TrivialName) ? "(Unspecified)" : entity.TrivialName), true);
@@ -260,7 +260,7 @@ namespace Dalritro.MO.BL
 					}
 					break;
 
-				case EntityTypeID.PCR:
+				case EntityTypeID.PCRProduct:
 					PCRProduct pcr = (PCRProduct)entity;
 					// TemplateTypeID 0 means a free-text template type.
 					if (pcr.TemplateTypeID == 0)
@@ -319,7 +319,7 @@ namespace Dalritro.MO.BL
 					history.AppendDetails("Markers: " + markers, false);
 					break;
 
-				case EntityTypeID.GStock:
+				case EntityTypeID.GlycerolStock:
 					GlycerolStock gstock = (GlycerolStock)entity;
 					// Construct and host are optional here: each is logged only when found.
 					gstock.ConstructEntity = GetBase(gstock.ConstructEntityID);
@@ -447,7 +447,7 @@ namespace Dalritro.MO.BL
 		/// </summary>
 		public static bool Dispose(Entity entity, Reason disposalReason = null)
 		{
-			HistoryItem history = new HistoryItem(HistoryItemType.Entity, HistoryActionType.Dispose, entity.ID, entity.Name);
+			HistoryItem history = new HistoryItem(HistoryItemType.Entity, HistoryActionType.Disposed, entity.ID, entity.Name);
 			if (disposalReason != null)
 			{
 				history.Details = history.Details + ". " + Translator.GetString("REASON", "Reason") + ": " + disposalReason.Text;

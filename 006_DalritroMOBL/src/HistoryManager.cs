@@ -626,10 +626,10 @@ namespace Dalritro.MO.BL
         /// returned as it is.
         /// </summary>
         public static HistoryDisplayItemList GetHistory(HistoryItemType type, int itemID,
-            HistoryActionFilter filter = HistoryActionFilter.None)
+            HistoryActionFilter filter = HistoryActionFilter.All)
         {
             HistoryDisplayItemList list = HistoryDA.GetHistory(type, itemID);
-            if (filter == HistoryActionFilter.None) return list;
+            if (filter == HistoryActionFilter.All) return list;
 
             HistoryDisplayItemList filteredList = new HistoryDisplayItemList();
             foreach (HistoryDisplayItem hitem in list)
@@ -639,23 +639,23 @@ namespace Dalritro.MO.BL
                 // without a case here yields an empty list.
                 switch (filter)
                 {
-                    case HistoryActionFilter.Edited:
+                    case HistoryActionFilter.Edits:
                         if (hitem.ActionType.Contains("Edit")) filteredList.Add(hitem);
                         break;
-                    case HistoryActionFilter.Movement:
+                    case HistoryActionFilter.Movements:
                         if (hitem.ActionType.Contains("Movement")) filteredList.Add(hitem);
                         break;
-                    case HistoryActionFilter.Book:
+                    case HistoryActionFilter.BookInOut:
                         if (hitem.ActionType.Contains("Book")) filteredList.Add(hitem);
                         break;
-                    case HistoryActionFilter.DisposalRetire:
+                    case HistoryActionFilter.RetireDispose:
                         if (hitem.ActionType.Contains("Retired") ||
                             hitem.ActionType.Contains("Disposed")) filteredList.Add(hitem);
                         break;
-                    case HistoryActionFilter.Audited:
+                    case HistoryActionFilter.Audits:
                         if (hitem.ActionType.Contains("Audited")) filteredList.Add(hitem);
                         break;
-                    case HistoryActionFilter.Label:
+                    case HistoryActionFilter.LabelPrints:
                         if (hitem.ActionType.Contains("Label")) filteredList.Add(hitem);
                         break;
                 }

@@ -14,7 +14,7 @@ namespace Dalritro.MO.BL
 		public static int Add(Insert insert)
 		{
 			Entity entity = EntityManager.GetBase(insert.HostEntityID);
-			HistoryItem hi = new HistoryItem(HistoryItemType.Edit, HistoryActionType.Insert, insert.HostEntityID, entity.Name);
+			HistoryItem hi = new HistoryItem(HistoryItemType.Entity, HistoryActionType.Edit, insert.HostEntityID, entity.Name);
 			// Insert entity ID 0 means a free-text "Other" insert, recorded by its description
 			// rather than by looking up an entity.
 			if (insert.InsertEntityID == 0)

@@ -251,7 +251,7 @@ namespace Dalritro.MO.BL
                     HistoryItemList hl = new HistoryItemList();
                     foreach (Sample sample in SamplesToPrint)
                     {
-                        HistoryItem item = new HistoryItem(HistoryItemType.Sample, HistoryActionType.SamplePrinted, sample.ID, sample.Number);
+                        HistoryItem item = new HistoryItem(HistoryItemType.Sample, HistoryActionType.LabelPrinted, sample.ID, sample.Number);
                         hl.Add(item);
 
                     }
@@ -329,19 +329,19 @@ namespace Dalritro.MO.BL
                             // the text keeps the same top-left corner on the page.
                             switch (el.Rotation)
                             {
-                                case RotationDegrees.None:
+                                case RotationDegrees.Zero:
                                     break;
-                                case RotationDegrees.Clockwise90:
+                                case RotationDegrees.Ninety:
                                     left = top0;
                                     top = -left0 - strSize.Height;
                                     e.Graphics.RotateTransform(90);
                                     break;
-                                case RotationDegrees.UpsideDown:
+                                case RotationDegrees.OneEighty:
                                     left = -left0 - strSize.Width;
                                     top = -top0 - strSize.Height;
                                     e.Graphics.RotateTransform(180);
                                     break;
-                                case RotationDegrees.CounterCW90:
+                                case RotationDegrees.TwoSeventy:
                                     left = -top0 - strSize.Width;
                                     top = left0;
                                     e.Graphics.RotateTransform(270);

@@ -104,7 +104,7 @@ namespace Dalritro.MO.BL
         public static License GetCurrent()
         {
             // An absent registry value gives "", which GetLicense treats like the "-" shortcut.
-            string regPath = RegistryManager.GetValue(RegistryValue.LicFilePath, "").ToString();
+            string regPath = RegistryManager.GetValue(RegistryValue.LicenseFilePath, "").ToString();
             License lic = LicenseManager.GetLicense(regPath);
             return lic;
         }

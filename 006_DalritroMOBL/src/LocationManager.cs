@@ -28,7 +28,7 @@ namespace Dalritro.MO.BL
         {
             return LocationDA.GetList(topItemText);
         }
-        public static LocationList GetChildren(Location parentLoc, bool includeSubLocs)
+        public static LocationList GetChildren(Location parentLoc, bool includeSubLocs = false)
         {
             return LocationDA.GetChildren(parentLoc, includeSubLocs);
         }

@@ -54,7 +54,7 @@ namespace Dalritro.MO.BL
 		}
 
 		/// <summary>
-		/// Sets IsSelected on every source marker as a side effect. Unselected mode drops inherited
+		/// Sets IsSelected on every source marker as a side effect. EditNew mode drops inherited
 		/// markers; the other two modes return every source marker. selectedMarkers must not be
 		/// null.
 		/// </summary>
@@ -71,11 +71,11 @@ namespace Dalritro.MO.BL
 			{
 				mkr.IsSelected = (selectedMarkers.Find(m => m.ID == mkr.ID) != null);
 
-				if (mode == MarkerSelectionMode.Selected)
+				if (mode == MarkerSelectionMode.EditInherited)
 				{
 					selectionList.Add(mkr);
 				}
-				else if (mode == MarkerSelectionMode.Unselected)
+				else if (mode == MarkerSelectionMode.EditNew)
 				{
 					bool isInherited = false;
 					if (inheritedMarkers != null)
@@ -83,7 +83,7 @@ namespace Dalritro.MO.BL
 					if (!isInherited)
 						selectionList.Add(mkr);
 				}
-				else if (mode == MarkerSelectionMode.FilteredOut)
+				else if (mode == MarkerSelectionMode.All)
 				{
 					selectionList.Add(mkr);
 				}

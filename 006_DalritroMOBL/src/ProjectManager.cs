@@ -12,12 +12,12 @@ namespace Dalritro.MO.BL
 
             return p;
         }
-        public static ProjectList GetList(int userID = 0, string topItemText = null, ProjectPermissionFilter permFilter = ProjectPermissionFilter.None)
+        public static ProjectList GetList(int userID = 0, string topItemText = null, ProjectPermissionFilter permFilter = ProjectPermissionFilter.All)
         {
             ProjectList plAll = ProjectDA.GetList(userID, topItemText);
 
-            // None includes Full<-Add & Edit (i.e. all projects)
-            if (permFilter == ProjectPermissionFilter.None) return plAll;
+            // All includes Full<-Add & Edit (i.e. all projects)
+            if (permFilter == ProjectPermissionFilter.All) return plAll;
 
             // return only Add or only Edit permissions
             ProjectList plFiltered = new ProjectList();

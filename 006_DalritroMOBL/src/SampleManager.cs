@@ -25,7 +25,7 @@ namespace Dalritro.MO.BL
 
             // If the Sample is already locked by another user, still return it but specify that it is locked by someone else,
             // so the form can read-only the controls
-            if (result.LockStatus == SampleLockStatus.Locked)
+            if (result.LockStatus == SampleLockStatus.LockedEdit)
             {
                 result.LockedOtherUser = true;
             }
@@ -34,7 +34,7 @@ namespace Dalritro.MO.BL
                 // If there is no lock specified and lockEdit is true, update the lock status to locked, and set Samples.LockedOtherUser property to false
                 if (lockEdit == true)
                 {
-                    SampleDA.SetLockStatus(result, SampleLockStatus.Locked);
+                    SampleDA.SetLockStatus(result, SampleLockStatus.LockedEdit);
                     result.LockedOtherUser = false;
                 }
             }
@@ -61,17 +61,17 @@ namespace Dalritro.MO.BL
 
             foreach (Sample sample in samples)
             {
-                if (sample.LockStatus == SampleLockStatus.Locked)
+                if (sample.LockStatus == SampleLockStatus.LockedEdit)
                 {
                     sample.LockedOtherUser = true;
                 }
                 else
                 {
-                    // A sample that is neither Locked nor Unlocked is left as it is, even when
+                    // A sample that is neither LockedEdit nor Unlocked is left as it is, even when
                     // lockEdit is true.
                     if (sample.LockStatus == SampleLockStatus.Unlocked && lockEdit == true)
                     {
-                        SampleDA.SetLockStatus(sample, SampleLockStatus.Locked);
+                        SampleDA.SetLockStatus(sample, SampleLockStatus.LockedEdit);
                         sample.LockedOtherUser = false;
                     }
                 }
@@ -177,7 +177,7 @@ namespace Dalritro.MO.BL
                 StorageSampleDisplayItem item = new StorageSampleDisplayItem();
                 item.SampleID = s.ID;
                 item.EntityTypeName = s.Entity.EntityType.Name;
-                item.EntityName = new Hyperlink(HyperlinkActionType.ViewEntityDetails, s.Entity.Name, s.BatchID);
+                item.EntityName = new Hyperlink(HyperlinkActionType.OpenBatch, s.Entity.Name, s.BatchID);
 
                 if (s.FrozenDateTime.HasValue)
                 {
@@ -216,7 +216,7 @@ namespace Dalritro.MO.BL
                 // Every sample in one import call is stamped with the time at which it is
                 // processed in this loop.
                 s.AddedDateTime = DateTime.Now;
-                HistoryItem hi = new HistoryItem(HistoryItemType.Sample, HistoryActionType.Imported, s.ID, s.Number);
+                HistoryItem hi = new HistoryItem(HistoryItemType.Sample, HistoryActionType.ImportNew, s.ID, s.Number);
                 if (s.FrozenDateTime.HasValue)
                 {
                     hi.AppendDetails("Date frozen: " + s.FrozenDateTime.Value.ToShortDateString(), true);
@@ -239,7 +239,7 @@ namespace Dalritro.MO.BL
 
             // All imported samples share one batch-level history entry, which is passed to the
             // data layer alongside them.
-            sampleHistoryItem = new HistoryItem(HistoryItemType.Batch, HistoryActionType.Updated, batch.ID, batch.Name);
+            sampleHistoryItem = new HistoryItem(HistoryItemType.Entity, HistoryActionType.SamplesAddedToEntity, batch.ID, batch.Name);
 
             return SampleDA.Add(samples, sampleHistoryItem);
         }
@@ -254,7 +254,7 @@ namespace Dalritro.MO.BL
             // Add history to the samples
             foreach (Sample s in samples)
             {
-                HistoryItem hi = new HistoryItem(HistoryItemType.Sample, HistoryActionType.Edited, s.ID, s.Number);
+                HistoryItem hi = new HistoryItem(HistoryItemType.Sample, HistoryActionType.Edit, s.ID, s.Number);
 
                 // Date frozen added if updated
                 if (s.FrozenDateTime != s.OldFrozenDateTime)
@@ -331,7 +331,7 @@ namespace Dalritro.MO.BL
         {
             for (int i = 0; i < samples.Count; i++)
             {
-                HistoryItem hi = new HistoryItem(HistoryItemType.Sample, HistoryActionType.Moved, samples[i].ID, samples[i].Number);
+                HistoryItem hi = new HistoryItem(HistoryItemType.Sample, HistoryActionType.Movement, samples[i].ID, samples[i].Number);
                 string subLoc = "";
                 // Each sample is paired with the sub-location at the same index, so for this
                 // location type subLocs must hold at least as many entries as samples; otherwise
@@ -398,7 +398,7 @@ namespace Dalritro.MO.BL
                 }
                 // A sample may be both disposed and locked; it is then counted in both tallies but
                 // is still left out only once.
-                if (s.LockStatus == SampleLockStatus.Locked)
+                if (s.LockStatus == SampleLockStatus.LockedEdit)
                 {
                     result.LockedEditCount++;
                     isStillViable = false;
@@ -520,7 +520,7 @@ namespace Dalritro.MO.BL
 
         #region Sample History
 
-        public static HistoryItemList GetHistory(int sampleID, HistoryActionFilter filter = HistoryActionFilter.AllActions)
+        public static HistoryItemList GetHistory(int sampleID, HistoryActionFilter filter = HistoryActionFilter.All)
         {
             HistoryItemList historyItems = new HistoryItemList();
             return historyItems;

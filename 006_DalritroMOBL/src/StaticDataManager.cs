@@ -32,17 +32,17 @@ namespace Dalritro.MO.BL
 		public static StaticDataItemList GetMatchFieldOptions()
 		{
 			StaticDataItemList items = new StaticDataItemList();
-			items.Add(new StaticDataItem((int)Finder.SearchOption.AnyFieldPart, "Any part of field"));
-			items.Add(new StaticDataItem((int)Finder.SearchOption.WholeField, "Whole field"));
+			items.Add(new StaticDataItem((int)FindMatchOptions.AnyPartOfField, "Any part of field"));
+			items.Add(new StaticDataItem((int)FindMatchOptions.WholeField, "Whole field"));
 			return items;
 		}
 
 		public static StaticDataItemList GetFindOwnerOptions(string currentUserName)
 		{
 			StaticDataItemList items = new StaticDataItemList();
-			items.Add(new StaticDataItem((int)Finder.SearchOwner.AnyOwner, "(Any)"));
+			items.Add(new StaticDataItem((int)FindOwnerOptions.AnyUser, "(Any)"));
 			string cuText = "Current user (" + currentUserName + ")";
-			items.Add(new StaticDataItem((int)Finder.SearchOwner.CurrentUser, cuText));
+			items.Add(new StaticDataItem((int)FindOwnerOptions.CurrentUser, cuText));
 			return items;
 		}
 
@@ -113,13 +113,13 @@ namespace Dalritro.MO.BL
 		public static object GetHistoryFilters()
 		{
 			var hfs = new[] {
-				new { ID = (int)HistoryFilter.All, Text = Translator.GetString("ALL", "All") },
-				new { ID = (int)HistoryFilter.Edits, Text = Translator.GetString("HISTORY_EDIT", "Edits") },
-				new { ID = (int)HistoryFilter.Movements, Text = Translator.GetString("HISTORY_MOVE", "Movements") },
-				new { ID = (int)HistoryFilter.BookInOut, Text = Translator.GetString("HISTORY_BOOK", "Book In/Out") },
-				new { ID = (int)HistoryFilter.RetireDispose, Text = Translator.GetString("HISTORY_RETIRE", "Retire/Dispose/Un-retire") },
-				new { ID = (int)HistoryFilter.Audits, Text = Translator.GetString("AUDITS", "Audits") },
-				new { ID = (int)HistoryFilter.LabelPrints, Text = Translator.GetString("HISTORY_LABEL", "Label prints") },
+				new { ID = (int)HistoryActionFilter.All, Text = Translator.GetString("ALL", "All") },
+				new { ID = (int)HistoryActionFilter.Edits, Text = Translator.GetString("HISTORY_EDIT", "Edits") },
+				new { ID = (int)HistoryActionFilter.Movements, Text = Translator.GetString("HISTORY_MOVE", "Movements") },
+				new { ID = (int)HistoryActionFilter.BookInOut, Text = Translator.GetString("HISTORY_BOOK", "Book In/Out") },
+				new { ID = (int)HistoryActionFilter.RetireDispose, Text = Translator.GetString("HISTORY_RETIRE", "Retire/Dispose/Un-retire") },
+				new { ID = (int)HistoryActionFilter.Audits, Text = Translator.GetString("AUDITS", "Audits") },
+				new { ID = (int)HistoryActionFilter.LabelPrints, Text = Translator.GetString("HISTORY_LABEL", "Label prints") },
 			};
 			return hfs;
 		}

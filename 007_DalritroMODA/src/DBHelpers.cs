@@ -48,8 +48,8 @@ namespace Dalritro.MO.DA
         internal static DBConnectionInfo GetSavedSQLCEPaths()
         {
             DBConnectionInfo info = new DBConnectionInfo();
-            info.LocalDBPath = RegistryManager.GetValue(RegistryValue.SQLCELocalDatabasePath, "").ToString();
-            info.LocalArchiveDBPath = RegistryManager.GetValue(RegistryValue.SQLCELocalArchivePath, "").ToString();
+            info.LocalDBPath = RegistryManager.GetValue(RegistryValue.LocalDBPath, "").ToString();
+            info.LocalArchiveDBPath = RegistryManager.GetValue(RegistryValue.LocalArchiveDBPath, "").ToString();
             return info;
         }
 

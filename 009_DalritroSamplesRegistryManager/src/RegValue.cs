@@ -29,6 +29,8 @@ namespace Dalritro.Samples.RegistryManager
 
         public static void SetValue(RegistryValue regValue, object value, RegistryValueKind dataType = RegistryValueKind.String)
         {
+            // Text values are stored as their text, as the Windows registry does; Mono refuses other types.
+            if (dataType == RegistryValueKind.String) value = Convert.ToString(value) ?? "";
             Microsoft.Win32.Registry.SetValue(ROOT_KEY, regValue.ToString(), value, dataType);
         }
 
