@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Dalritro.MO.BL;
 using Dalritro.MO.BO;
+using Dalritro.Samples.RegistryManager;
 using Obledor.Globalizer;
 
 namespace Dalritro.MO.UI
@@ -129,7 +130,9 @@ namespace Dalritro.MO.UI
             SetValue(nudColumnGap, l.ColumnGap);
             SetValue(nudHorizontalOffset, l.HorizontalOffset);
             SetValue(nudVerticalOffset, l.VerticalOffset);
-            int printer = string.IsNullOrEmpty(l.DefaultPrinterName) ? 0 : cboPrinter.FindStringExact(l.DefaultPrinterName);
+            // The default printer of a label is kept per user in the registry.
+            string printerName = exists ? RegistryManager.GetDefaultLabelPrinterName(l.ID) : null;
+            int printer = string.IsNullOrEmpty(printerName) ? 0 : cboPrinter.FindStringExact(printerName);
             cboPrinter.SelectedIndex = Math.Max(printer, 0);
             Loading = false;
 
@@ -189,7 +192,7 @@ namespace Dalritro.MO.UI
             CurrentLabel.ColumnGap = (int)nudColumnGap.Value;
             CurrentLabel.HorizontalOffset = (int)nudHorizontalOffset.Value;
             CurrentLabel.VerticalOffset = (int)nudVerticalOffset.Value;
-            CurrentLabel.DefaultPrinterName = cboPrinter.SelectedIndex > 0 ? cboPrinter.Text : null;
+            CurrentLabel.DefaultPrinterName = cboPrinter.SelectedIndex > 0 ? cboPrinter.Text : string.Empty;
 
             int result = LabelManager.Save(CurrentLabel);
             if (result <= 0)
@@ -197,7 +200,8 @@ namespace Dalritro.MO.UI
                 Messaging.ShowExclamation("The label could not be saved.", "Label Designer", "LABEL_NOT_SAVED", "LABEL_DESIGNER");
                 return;
             }
-            ShowInList(CurrentLabel.ID > 0 ? CurrentLabel.ID : result, CurrentLabel.Type);
+            RegistryManager.SetDefaultLabelPrinterName(result, CurrentLabel.DefaultPrinterName);
+            ShowInList(result, CurrentLabel.Type);
         }
 
         /// <summary>

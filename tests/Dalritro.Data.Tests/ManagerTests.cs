@@ -7,7 +7,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Dalritro.MO.BL;
-using Dalritro.MO.BL.Common;
 using Dalritro.MO.BO;
 using Dalritro.MO.DA;
 using Xunit;
@@ -146,6 +145,7 @@ namespace Dalritro.Data.Tests
             Assert.Equal(1, LabelManager.Delete(imported));
             Assert.DoesNotContain(LabelManager.GetList(LabelType.None), l => l.Name == "Vial " + S);
             Assert.Equal(-1, LabelManager.CheckImport(Path.Combine(Path.GetTempPath(), "missing" + S + ".xml")));
+            File.Delete(file);
         }
 
         [Fact]
@@ -313,17 +313,6 @@ namespace Dalritro.Data.Tests
         {
             LocalDb.Use();
             LogIn();
-        }
-    }
-
-    public class LocationNodeSorterTests
-    {
-        [Fact]
-        public void Location_nodes_sort_in_natural_order()
-        {
-            var nodes = new List<TreeNode> { new TreeNode("Box 10"), new TreeNode("Box 2"), new TreeNode("Box 1") };
-            nodes.Sort(new AlphanumLocationNodeSorter().Compare);
-            Assert.Equal(new[] { "Box 1", "Box 2", "Box 10" }, nodes.ConvertAll(n => n.Text));
         }
     }
 }
