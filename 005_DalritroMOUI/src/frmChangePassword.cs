@@ -72,9 +72,9 @@ namespace Dalritro.MO.UI
             Common.SetForm(this);
             lblTitle.Translate("CHANGE_PASSWORD");
             lblInfo.Translate("CHANGE_PASSWORD_INFO");
-            lblCurrent.Translate("CURRENT_PASSWORD", ":");
-            lblNew.Translate("NEW_PASSWORD", ":");
-            lblConfirm.Translate("CONFIRM_PASSWORD", ":");
+            lblCurrent.Translate("CURRENT_PASSWORD");
+            lblNew.Translate("NEW_PASSWORD");
+            lblConfirm.Translate("CONFIRM_PASSWORD");
             cmdOK.Translate("OK");
             cmdCancel.Translate("CANCEL");
 

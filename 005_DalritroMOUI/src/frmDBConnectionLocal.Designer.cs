@@ -50,7 +50,7 @@ namespace Dalritro.MO.UI
             this.lblInfo.Name = "lblInfo";
             this.lblInfo.Size = new System.Drawing.Size(410, 30);
             this.lblInfo.TabIndex = 1;
-            this.lblInfo.Text = "Wormflow keeps its data in a local database file. Choose an option and click OK.";
+            this.lblInfo.Text = "Choose where Wormflow keeps its local database and click OK.";
             // 
             // radNew
             // 

@@ -27,11 +27,11 @@ namespace Dalritro.MO.UI
             Common.SetForm(this);
             lblTitle.Translate("SERVER_DATABASE");
             lblInfo.Translate("SERVER_DATABASE_INFO");
-            lblServer.Translate("SERVER", ":");
-            lblDBName.Translate("DATABASE", ":");
-            lblArchiveDBName.Translate("ARCHIVE_DATABASE", ":");
-            lblUser.Translate("USER_NAME", ":");
-            lblPassword.Translate("PASSWORD", ":");
+            lblServer.Translate("SERVER");
+            lblDBName.Translate("DATABASE");
+            lblArchiveDBName.Translate("ARCHIVE_DATABASE");
+            lblUser.Translate("USER_NAME");
+            lblPassword.Translate("PASSWORD");
             cmdOK.Translate("OK");
             cmdCancel.Translate("CANCEL");
             txtDBName.Text = Config.DefaultDBName;

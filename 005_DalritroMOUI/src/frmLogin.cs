@@ -29,8 +29,8 @@ namespace Dalritro.MO.UI
             Common.SetForm(this);
             lblTitle.Translate("LOG_IN");
             lblInfo.Translate("LOG_IN_INFO");
-            lblUserName.Translate("USER_NAME", ":");
-            lblPassword.Translate("PASSWORD", ":");
+            lblUserName.Translate("USER_NAME");
+            lblPassword.Translate("PASSWORD");
             cmdOK.Translate("LOG_IN");
             cmdCancel.Translate("CANCEL");
         }

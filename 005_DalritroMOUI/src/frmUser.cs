@@ -34,10 +34,10 @@ namespace Dalritro.MO.UI
         {
             Common.SetForm(this);
             lblInfo.Translate("USER_INFO");
-            lblFirstName.Translate("FIRST_NAME", ":");
-            lblLastName.Translate("LAST_NAME", ":");
-            lblUserName.Translate("USER_NAME", ":");
-            lblGroup.Translate("GROUP", ":");
+            lblFirstName.Translate("FIRST_NAME");
+            lblLastName.Translate("LAST_NAME");
+            lblUserName.Translate("USER_NAME");
+            lblGroup.Translate("GROUP");
             grpPermissions.Translate("PERMISSIONS");
             cmdOK.Translate("SAVE");
             cmdCancel.Translate("CANCEL");
