@@ -110,7 +110,7 @@ namespace Dalritro.MO.UI
             this.Controls.Add(this.lblCellID);
             this.Margin = new System.Windows.Forms.Padding(0);
             this.Name = "BoxGridCell";
-            this.Padding = new System.Windows.Forms.Padding(2);
+            this.Padding = new System.Windows.Forms.Padding(1);
             this.Size = new System.Drawing.Size(70, 70);
             this.ResumeLayout(false);
 

@@ -23,6 +23,8 @@ namespace Dalritro.MO.UI
         public FindBatchControl()
         {
             InitializeComponent();
+            // Mono sizes a tool strip text box by its text, so an empty one would take no room.
+            tsTxtFindText.TextBox.MinimumSize = new System.Drawing.Size(200, 0);
         }
 
         #endregion
