@@ -64,6 +64,7 @@ namespace Dalritro.MO.UI
             this.tsbDelete});
             this.tsAlerts.AutoSize = false;
             this.tsAlerts.Dock = System.Windows.Forms.DockStyle.None;
+            this.tsAlerts.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.tsAlerts.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.tsAlerts.Location = new System.Drawing.Point(12, 40);
             this.tsAlerts.Name = "tsAlerts";

@@ -125,6 +125,7 @@ namespace Dalritro.MO.UI
             this.tsbTestPrint});
             this.tsLabels.AutoSize = false;
             this.tsLabels.Dock = System.Windows.Forms.DockStyle.None;
+            this.tsLabels.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.tsLabels.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.tsLabels.Location = new System.Drawing.Point(12, 40);
             this.tsLabels.Name = "tsLabels";
@@ -492,6 +493,7 @@ namespace Dalritro.MO.UI
             this.tsbDeleteElement});
             this.tsElements.AutoSize = false;
             this.tsElements.Dock = System.Windows.Forms.DockStyle.None;
+            this.tsElements.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.tsElements.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.tsElements.Location = new System.Drawing.Point(6, 17);
             this.tsElements.Name = "tsElements";

@@ -772,7 +772,9 @@ namespace Dalritro.MO.UI
             frmUsers frmUsers = new frmUsers();
             frmUsers.ShowDialog();
             //update possible changes to security
+            bool isDalritroUser = Config.CurrentUser.IsDalritroUser;
             Config.CurrentUser = SecurityManager.GetUser(Config.CurrentUser.UserName);
+            Config.CurrentUser.IsDalritroUser = isDalritroUser;
             SetMenus();
         }
 

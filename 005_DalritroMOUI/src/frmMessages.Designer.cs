@@ -68,6 +68,7 @@ namespace Dalritro.MO.UI
             this.tsbRefresh});
             this.tsMessages.AutoSize = false;
             this.tsMessages.Dock = System.Windows.Forms.DockStyle.None;
+            this.tsMessages.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.tsMessages.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.tsMessages.Location = new System.Drawing.Point(12, 40);
             this.tsMessages.Name = "tsMessages";

@@ -138,6 +138,7 @@ namespace Dalritro.MO.UI
             this.tsbDelete});
             this.tsProjects.AutoSize = false;
             this.tsProjects.Dock = System.Windows.Forms.DockStyle.None;
+            this.tsProjects.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.tsProjects.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.tsProjects.Location = new System.Drawing.Point(6, 6);
             this.tsProjects.Name = "tsProjects";
