@@ -245,8 +245,7 @@ namespace Dalritro.MO.UI
             // 
             // EditCommonBatchFields
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.Controls.Add(this.lblNameAsterisk);
             this.Controls.Add(this.lblProjectAsterisk);
             this.Controls.Add(this.lblOwnerAsterisk);

@@ -40,6 +40,7 @@ namespace Dalritro.MO.UI
             // Generated names (glycerol stocks) are shown but never typed.
             this.AutoName = batch.AutoGenerateName;
             this.txtName.ReadOnly = this.AutoName;
+            this.lblNameAsterisk.Visible = !this.AutoName;
 
             ProjectPermissionFilter filter = (mode == EditMode.Add ? ProjectPermissionFilter.Add : ProjectPermissionFilter.Edit);
             ProjectList projects = ProjectManager.GetList(Config.CurrentUser.ID, "(Select)".Translate("SELECT_BRACKETS"), filter) ?? new ProjectList();

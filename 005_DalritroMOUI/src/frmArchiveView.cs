@@ -25,7 +25,8 @@ namespace Dalritro.MO.UI
         private void frmArchiveView_Load(object sender, EventArgs e)
         {
             Common.SetForm(this);
-            dtpDateFrom.Value = DateTime.Today.AddYears(-1);
+            // Archived history is old by nature, so the search starts well back.
+            dtpDateFrom.Value = DateTime.Today.AddYears(-10);
             dtpDateTo.Value = DateTime.Today;
         }
 

@@ -52,6 +52,7 @@ namespace Dalritro.MO.UI
                 // Only the description of a stored attachment can change.
                 this.cmdBrowse.Enabled = false;
                 this.cboStorage.Enabled = false;
+                this.ActiveControl = this.txtDescription;
             }
             EnableSave();
         }

@@ -24,6 +24,7 @@ namespace Dalritro.MO.UI
         private void frmGlycerol_View_Load(object sender, EventArgs e)
         {
             Common.SetForm(this);
+            this.ActiveControl = this.cmdClose;
             GlycerolStock stock = (GlycerolStock)this.CurrentBatch;
             this.lblTitle.Text = "Glycerol Stock - " + stock.Name;
 

@@ -53,7 +53,7 @@ namespace Dalritro.MO.UI
             this.txtHelp.Name = "txtHelp";
             this.txtHelp.ReadOnly = true;
             this.txtHelp.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.txtHelp.Size = new System.Drawing.Size(536, 330);
+            this.txtHelp.Size = new System.Drawing.Size(536, 200);
             this.txtHelp.TabIndex = 1;
             this.txtHelp.TabStop = false;
             // 
@@ -61,7 +61,7 @@ namespace Dalritro.MO.UI
             // 
             this.cmdClose.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right));
             this.cmdClose.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.cmdClose.Location = new System.Drawing.Point(426, 387);
+            this.cmdClose.Location = new System.Drawing.Point(426, 257);
             this.cmdClose.Name = "cmdClose";
             this.cmdClose.Size = new System.Drawing.Size(122, 26);
             this.cmdClose.TabIndex = 0;
@@ -75,7 +75,7 @@ namespace Dalritro.MO.UI
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AcceptButton = this.cmdClose;
             this.CancelButton = this.cmdClose;
-            this.ClientSize = new System.Drawing.Size(560, 425);
+            this.ClientSize = new System.Drawing.Size(560, 295);
             this.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;

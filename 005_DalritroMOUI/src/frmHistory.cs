@@ -31,6 +31,8 @@ namespace Dalritro.MO.UI
             Common.SetForm(this);
             this.lblTitle.Text = "History - ".Translate("HISTORY") + this.ItemName;
             this.grdHistory.ApplyAppStyle();
+            // Details run over several lines; rows grow to show them.
+            this.grdHistory.Styles["Normal"].WordWrap = true;
             this.cboFilter.DataSource = StaticDataManager.GetHistoryFilters();
             Loading = false;
             FillGrid();

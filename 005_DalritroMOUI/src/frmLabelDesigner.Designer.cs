@@ -211,6 +211,7 @@ namespace Dalritro.MO.UI
             // 
             // lstLabels
             // 
+            this.lstLabels.BackColor = System.Drawing.Color.White;
             this.lstLabels.FormattingEnabled = true;
             this.lstLabels.IntegralHeight = false;
             this.lstLabels.Location = new System.Drawing.Point(12, 98);
@@ -311,13 +312,13 @@ namespace Dalritro.MO.UI
             // lblHeight
             // 
             this.lblHeight.AutoSize = true;
-            this.lblHeight.Location = new System.Drawing.Point(180, 75);
+            this.lblHeight.Location = new System.Drawing.Point(175, 75);
             this.lblHeight.Name = "lblHeight";
             this.lblHeight.Text = "Height (mm)";
             // 
             // nudHeight
             // 
-            this.nudHeight.Location = new System.Drawing.Point(265, 72);
+            this.nudHeight.Location = new System.Drawing.Point(277, 72);
             this.nudHeight.Maximum = new decimal(new int[] {
             500,
             0,
@@ -329,7 +330,7 @@ namespace Dalritro.MO.UI
             0,
             0});
             this.nudHeight.Name = "nudHeight";
-            this.nudHeight.Size = new System.Drawing.Size(55, 21);
+            this.nudHeight.Size = new System.Drawing.Size(45, 21);
             this.nudHeight.TabIndex = 3;
             this.nudHeight.Value = new decimal(new int[] {
             25,
@@ -369,20 +370,20 @@ namespace Dalritro.MO.UI
             // lblColumnGap
             // 
             this.lblColumnGap.AutoSize = true;
-            this.lblColumnGap.Location = new System.Drawing.Point(180, 101);
+            this.lblColumnGap.Location = new System.Drawing.Point(175, 101);
             this.lblColumnGap.Name = "lblColumnGap";
             this.lblColumnGap.Text = "Column gap (mm)";
             // 
             // nudColumnGap
             // 
-            this.nudColumnGap.Location = new System.Drawing.Point(265, 98);
+            this.nudColumnGap.Location = new System.Drawing.Point(277, 98);
             this.nudColumnGap.Maximum = new decimal(new int[] {
             100,
             0,
             0,
             0});
             this.nudColumnGap.Name = "nudColumnGap";
-            this.nudColumnGap.Size = new System.Drawing.Size(55, 21);
+            this.nudColumnGap.Size = new System.Drawing.Size(45, 21);
             this.nudColumnGap.TabIndex = 5;
             // 
             // lblHorizontalOffset
@@ -412,13 +413,13 @@ namespace Dalritro.MO.UI
             // lblVerticalOffset
             // 
             this.lblVerticalOffset.AutoSize = true;
-            this.lblVerticalOffset.Location = new System.Drawing.Point(180, 127);
+            this.lblVerticalOffset.Location = new System.Drawing.Point(175, 127);
             this.lblVerticalOffset.Name = "lblVerticalOffset";
             this.lblVerticalOffset.Text = "Top offset (mm)";
             // 
             // nudVerticalOffset
             // 
-            this.nudVerticalOffset.Location = new System.Drawing.Point(265, 124);
+            this.nudVerticalOffset.Location = new System.Drawing.Point(277, 124);
             this.nudVerticalOffset.Maximum = new decimal(new int[] {
             100,
             0,
@@ -430,7 +431,7 @@ namespace Dalritro.MO.UI
             0,
             -2147483648});
             this.nudVerticalOffset.Name = "nudVerticalOffset";
-            this.nudVerticalOffset.Size = new System.Drawing.Size(55, 21);
+            this.nudVerticalOffset.Size = new System.Drawing.Size(45, 21);
             this.nudVerticalOffset.TabIndex = 7;
             // 
             // lblPrinter

@@ -352,6 +352,12 @@ namespace Dalritro.MO.UI
                 cboRotation.SelectedValue = (int)el.Rotation;
                 chkShowHumanReadable.Checked = el.ShowHumanReadable;
             }
+            else
+            {
+                txtData.Clear();
+                chkDataIsFieldName.Checked = chkShowHumanReadable.Checked = false;
+                cboFont.SelectedIndex = -1;
+            }
             cboDataField.Enabled = has && chkDataIsFieldName.Checked;
             Loading = false;
         }
@@ -368,8 +374,8 @@ namespace Dalritro.MO.UI
             el.Label = CurrentLabel;
             el.LabelID = CurrentLabel.ID;
             el.Type = type;
-            el.Left = 10;
-            el.Top = 10;
+            // Each new element starts a little lower and further right, so it does not hide the last one.
+            el.Left = el.Top = 10 + 15 * (CurrentLabel.Elements.Count % 5);
             el.Rotation = RotationDegrees.Zero;
             el.Font = "Arial";
             el.PointSize = 8;

@@ -573,7 +573,7 @@ namespace Dalritro.MO.UI
             // project and user permissions.
             rbnBtnEntitiesNew.Visible = true;
             rbnSeparatorAddNew.Visible = true;
-            if (CurrentEntityType != null) rbnBtnEntitiesImport.Visible = CurrentEntityType.EntityType.AllowImport;
+            if (CurrentEntityType != null && CurrentEntityType.EntityType != null) rbnBtnEntitiesImport.Visible = CurrentEntityType.EntityType.AllowImport;
 
             switch (newTypeID)
             {

@@ -60,6 +60,7 @@ namespace Dalritro.MO.UI
             // 
             // clbRecipients
             // 
+            this.clbRecipients.BackColor = System.Drawing.Color.White;
             this.clbRecipients.CheckOnClick = true;
             this.clbRecipients.FormattingEnabled = true;
             this.clbRecipients.IntegralHeight = false;

@@ -43,10 +43,7 @@ namespace Dalritro.MO.UI
 
             UserList users = SecurityManager.GetUserList(UserListFilter.Current);
             foreach (SystemUser user in users)
-            {
-                if (user.UserName != Config.CurrentUser.UserName)
-                    clbRecipients.Items.Add(user.UserName);
-            }
+                clbRecipients.Items.Add(user.UserName);
 
             if (Mode == MessageSendMode.Reply && ReplyTo != null)
             {

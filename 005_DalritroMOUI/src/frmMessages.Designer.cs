@@ -114,10 +114,10 @@ namespace Dalritro.MO.UI
             // 
             // radInbox
             // 
-            this.radInbox.AutoSize = true;
             this.radInbox.Checked = true;
             this.radInbox.Location = new System.Drawing.Point(14, 72);
             this.radInbox.Name = "radInbox";
+            this.radInbox.Size = new System.Drawing.Size(70, 17);
             this.radInbox.TabIndex = 2;
             this.radInbox.TabStop = true;
             this.radInbox.Text = "Inbox";
@@ -125,9 +125,9 @@ namespace Dalritro.MO.UI
             // 
             // radSent
             // 
-            this.radSent.AutoSize = true;
             this.radSent.Location = new System.Drawing.Point(90, 72);
             this.radSent.Name = "radSent";
+            this.radSent.Size = new System.Drawing.Size(70, 17);
             this.radSent.TabIndex = 3;
             this.radSent.Text = "Sent";
             this.radSent.CheckedChanged += new System.EventHandler(this.Folder_CheckedChanged);

@@ -80,6 +80,8 @@ namespace Dalritro.MO.UI
             nudMaxChildLocations.Value = 0;
 
             gbBox.Visible = (type.ID == LocationTypeID.Box);
+            // The form is only as tall as the box positions need; the buttons follow the bottom edge.
+            this.ClientSize = new System.Drawing.Size(this.ClientSize.Width, (gbBox.Visible ? gbBox.Bottom : gbBox.Top) + 48);
             if (gbBox.Visible) ShowPreview();
         }
 

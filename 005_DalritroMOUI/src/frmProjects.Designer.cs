@@ -173,6 +173,7 @@ namespace Dalritro.MO.UI
             // 
             // lstProjects
             // 
+            this.lstProjects.BackColor = System.Drawing.Color.White;
             this.lstProjects.FormattingEnabled = true;
             this.lstProjects.IntegralHeight = false;
             this.lstProjects.Location = new System.Drawing.Point(6, 36);
