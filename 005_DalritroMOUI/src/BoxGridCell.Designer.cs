@@ -58,8 +58,6 @@ namespace Dalritro.MO.UI
             this.lnkSample.Name = "lnkSample";
             this.lnkSample.Size = new System.Drawing.Size(66, 27);
             this.lnkSample.TabIndex = 1;
-            this.lnkSample.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lnkSample.Visible = false;
             this.lnkSample.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkSample_LinkClicked);
             // 
             // lblData

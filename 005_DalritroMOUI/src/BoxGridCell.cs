@@ -117,11 +117,7 @@ namespace Dalritro.MO.UI
 
         public string LinkText
         {
-            set
-            {
-                lnkSample.Text = value;
-                lnkSample.Visible = !string.IsNullOrEmpty(value);
-            }
+            set { lnkSample.Text = value; }
         }
 
         public CellStatus Status

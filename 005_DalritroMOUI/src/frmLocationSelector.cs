@@ -152,7 +152,7 @@ namespace Dalritro.MO.UI
 				{
 					// A base node is shown only for the sample base, unless ShowDisposed asks for
 					// the others too.
-					if ((o.TypeID == Dalritro.MO.BO.LocationTypeID.SampleBase) || (this.ShowDisposed))
+					if ((o.TypeID == Dalritro.MO.BO.LocationTypeID.Dalritro) || (this.ShowDisposed))
 					{
 						objNode = treLocations.Nodes.Add(o.Name);
 						objNode.Name = o.ID.ToString();

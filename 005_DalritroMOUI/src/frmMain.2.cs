@@ -387,7 +387,8 @@ namespace Dalritro.MO.UI
                 // Check once a minute
                 timer.Interval = 60000;
 
-                // Turn on the event method
+                // Turn on the event method (once: this also runs after the settings dialog)
+                timer.Tick -= CheckTimeOut;
                 timer.Tick += new System.EventHandler(CheckTimeOut);
                 timer.Enabled = true;
 

@@ -365,12 +365,12 @@ namespace Dalritro.MO.UI
 				bool gridLoc = SelectedLocation.TypeID == LocationTypeID.Box;
 				bool isVirtualBase = SelectedLocation.TypeID == LocationTypeID.Virtual;
 				bool isProject = SelectedLocation.TypeID == LocationTypeID.Project;
-				bool isBase = SelectedLocation.TypeID == LocationTypeID.UniversalStorage;
+				bool isBase = SelectedLocation.TypeID == LocationTypeID.Dalritro;
 
 				bool notVirtual = !(isVirtualBase || isProject);
 				
 				// New is allowed for projects and for real non-box locations. Move is not allowed
-				// for UniversalStorage bases. Virtual bases and projects only get Print label and
+				// for the root base. Virtual bases and projects only get Print label and
 				// Expand.
 				rbnBtnLocationsNew.Enabled = (notVirtual && !gridLoc) || isProject;
 				rbnBtnLocationsDuplicate.Enabled = (notVirtual);

@@ -23,15 +23,36 @@ namespace Dalritro.MO.BL
                 lic.LicenseFilePath = filePath;
                 lic.LicenseSaved = true;
 
-                // check the file type
-                if (!filePath.ToLower().EndsWith("Wormflow.lic".ToLower())) return lic;
+                // check the file type: any other file is not a licence
+                if (!filePath.ToLower().EndsWith("Wormflow.lic".ToLower()))
+                {
+                    lic.InvalidFile = true;
+                    return lic;
+                }
 
                 if (!File.Exists(filePath)) return lic;
 
                 lic.LicenseFileExists = true;
 
                 // read the license file
-                StreamReader sr = new StreamReader(filePath);
+                ReadLicense(new StreamReader(filePath), lic);
+            }
+            catch (System.Exception ex)
+            {
+                LogManager.WriteErrorLog(ex, "LicenseManager.GetLicense(filePath)");
+                lic = null;
+            }
+            return lic;
+        }
+
+        /// <summary>
+        /// Reads an opened licence file into lic; a wrong header or database type marks it invalid.
+        /// A short file throws, which GetLicense turns into null.
+        /// </summary>
+        public static void ReadLicense(TextReader sr, License lic)
+        {
+            using (sr)
+            {
                 string line;
                 line = sr.ReadLine();
 
@@ -40,7 +61,7 @@ namespace Dalritro.MO.BL
                 {
                     lic.InvalidFile = true;
                     sr.Close();
-                    return lic;
+                    return;
                 }
 
                 // license key
@@ -70,7 +91,7 @@ namespace Dalritro.MO.BL
                     default:
                         lic.InvalidFile = true;
                         sr.Close();
-                        return lic;
+                        return;
                 }
 
                 // licensed to
@@ -85,12 +106,6 @@ namespace Dalritro.MO.BL
                 sr.Dispose();
 
             }
-            catch (System.Exception ex)
-            {
-                LogManager.WriteErrorLog(ex, "LicenseManager.GetLicense(filePath)");
-                lic = null;
-            }
-            return lic;
         }
         public static License GetDealer(DatabaseType databaseType)
         {

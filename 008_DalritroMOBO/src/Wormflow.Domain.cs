@@ -384,9 +384,7 @@ namespace Dalritro.MO.BO
         // Pseudo types and special bases, kept clear of the stored type numbers.
         Library = 240,
         Project = 241,
-        SampleBase = 242,
         TankSubLocation = 243,
-        UniversalStorage = 244,
         Virtual = 245,
         NONE = 252,
         ALL = 253,
