@@ -95,7 +95,6 @@ namespace Dalritro.MO.UI
 					break;
 
 				case Dalritro.MO.BO.LocationSelectorMode.MoveSample:
-				case Dalritro.MO.BO.LocationSelectorMode.TransferToRange:
 					lblMode.Text = "Select new location for samples:";
 					lblModeInfo.Text = null;
 					break;
@@ -257,7 +256,7 @@ namespace Dalritro.MO.UI
 						this.SetNewSampleInfo();
 						SelectedLocation.NewSampleSubLocations = new Dalritro.MO.BO.SubLocationList();
 						// Store asks only for what is still left after the pending samples, while
-						// Split and TransferToRange ask for the full SelectSampleCount.
+						// Split and MoveSample ask for the full SelectSampleCount.
 						this.LocationBoxGridView.MustSelectCount = this.NewSampleRemainingCount;
 						this.LocationBoxGridView.Fill(SelectedLocation, this.pnlBoxView, BoxGridViewDisplayMode.SelectEmptyCells, null);
 						this.LocationBoxGridView.SelectedCellsChanged += new BoxGridView.SelectedCellsChangedHandler(BoxGridView_SelectedCellsChanged);
@@ -298,7 +297,7 @@ namespace Dalritro.MO.UI
 
 					break;
 
-				case Dalritro.MO.BO.LocationSelectorMode.TransferToRange:
+				case Dalritro.MO.BO.LocationSelectorMode.MoveSample:
 					this.lblStorageDisallowed.Visible = !SelectedLocation.AllowSampleStorage;
 					if (SelectedLocation.HasSubLocations)
 					{
@@ -403,10 +402,9 @@ namespace Dalritro.MO.UI
 			switch (this.Mode)
 			{
 				case Dalritro.MO.BO.LocationSelectorMode.AddSampleLocation:
-				case Dalritro.MO.BO.LocationSelectorMode.TransferToRange:
 				case Dalritro.MO.BO.LocationSelectorMode.MoveSample:
 					// OK may be enabled here even for a location that disallows storage in
-					// Transfer mode, so this check is the one that blocks it.
+					// Move mode, so this check is the one that blocks it.
 					if (!this.SelectedLocation.AllowSampleStorage)
 					{
 						Messaging.ShowExclamation("You cannot store samples directly in the selected location.", "Sample Storage");

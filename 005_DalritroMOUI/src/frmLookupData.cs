@@ -1044,7 +1044,7 @@ namespace Dalritro.MO.UI
             gbWFPCRTemplateTypes.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             gbWFPCRTemplateTypes.Location = new System.Drawing.Point(15, 6);
             gbWFPCRTemplateTypes.Name = "gbWFPCRTemplateTypes";
-            gbWFPCRTemplateTypes.Size = new System.Drawing.Size(479, 277);
+            gbWFPCRTemplateTypes.Size = new System.Drawing.Size(479, 250);
             gbWFPCRTemplateTypes.TabIndex = 237;
             gbWFPCRTemplateTypes.TabStop = false;
             gbWFPCRTemplateTypes.Text = "Wormflow Entity Types";
@@ -1110,7 +1110,7 @@ namespace Dalritro.MO.UI
             gbExternalPCRTemplateTypes.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             gbExternalPCRTemplateTypes.Location = new System.Drawing.Point(15, 262);
             gbExternalPCRTemplateTypes.Name = "gbExternalPCRTemplateTypes";
-            gbExternalPCRTemplateTypes.Size = new System.Drawing.Size(479, 220);
+            gbExternalPCRTemplateTypes.Size = new System.Drawing.Size(479, 193);
             gbExternalPCRTemplateTypes.TabIndex = 236;
             gbExternalPCRTemplateTypes.TabStop = false;
             gbExternalPCRTemplateTypes.Text = "Other Entity Types";

@@ -66,6 +66,8 @@ namespace Dalritro.MO.UI
                 this.lvwGroups.Items.Add(item);
             }
             this.lvwGroups.EndUpdate();
+            // Mono's Clear raises no SelectedIndexChanged: set the buttons for the empty selection.
+            lvwGroups_SelectedIndexChanged(this, EventArgs.Empty);
         }
 
         #endregion Groups

@@ -336,7 +336,7 @@ namespace Dalritro.MO.BL
                 // Each sample is paired with the sub-location at the same index, so for this
                 // location type subLocs must hold at least as many entries as samples; otherwise
                 // indexing it throws.
-                if (moveToLocation.Type.ID == LocationTypeID.TankSubLocation)
+                if (moveToLocation.Type.ID == LocationTypeID.Box)
                     subLoc = " / " + subLocs[i].XY;
 
                 // The constructor-built Details is used as a format string: {0} receives the

@@ -458,7 +458,8 @@ namespace Dalritro.MO.DA
                         //Assign security to all users that could access the original project:
                         foreach (SystemUser usr in sourceProject.Users)
                         {
-                            if (usr.UserName != "ADMIN")
+                            // Save has already given the admin a full row (matched as GetAdminUser's SQL does, ignoring case)
+                            if (!string.Equals(usr.UserName, "ADMIN", StringComparison.OrdinalIgnoreCase))
                                 ProjectDA.AddUserPermission(usr.ID, newProjectID, conn, trans);
                         }
 

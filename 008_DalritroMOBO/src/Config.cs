@@ -160,7 +160,8 @@ namespace Dalritro.MO.BO
         public static string TrialDBInstallPath { get { return TemplatesFolder + TrialDBName; } }
         public static string TempAttachmentFileFolder { get { return LocalAppDataFolder + "\\Attachments\\"; } }
         public static string DefLocationTypeIconFolder { get { return WinForms.Application.StartupPath + "\\icons\\locationtypes\\"; } }
-        public static string AttachmentFileIconFolder { get { return WinForms.Application.StartupPath + "\\icons\\attachments\\"; } }
+        // Read by GDI+, which takes no backslashes outside Windows.
+        public static string AttachmentFileIconFolder { get { return System.IO.Path.Combine(WinForms.Application.StartupPath, "icons", "attachments") + System.IO.Path.DirectorySeparatorChar; } }
 
         public static string ReportPrinter { get; set; }
         public static string LabelPrinter { get; set; }

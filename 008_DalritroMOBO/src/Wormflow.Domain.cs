@@ -363,8 +363,7 @@ namespace Dalritro.MO.BO
         AuditLocation,
         MobileUploadLocation,
         MoveNewSampleLocation,
-        ByCapableOfSamples,
-        TransferToRange
+        ByCapableOfSamples
     }
 
     /// <summary>
@@ -384,7 +383,6 @@ namespace Dalritro.MO.BO
         // Pseudo types and special bases, kept clear of the stored type numbers.
         Library = 240,
         Project = 241,
-        TankSubLocation = 243,
         Virtual = 245,
         NONE = 252,
         ALL = 253,

@@ -72,29 +72,43 @@ namespace Dalritro.Data.Tests
             }
         }
 
-        [Fact]
-        public void Start_without_licence_takes_the_trial_and_connects_the_saved_database()
+        /// <summary>
+        /// Startup.StartApp without a licence, taking Trial Mode. The test host's StartupPath has no
+        /// templates or language folder, so the trial's run copy is made here (as ConfigureTrial
+        /// does) and the language is already chosen.
+        /// </summary>
+        private static bool StartInTrial(out List<string> seen, out string registerInfo)
         {
-            // The test host's StartupPath has no templates or language folder, so the trial's run
-            // copy is made here (as ConfigureTrial does) and the language is already chosen.
             string trial = Path.Combine(Path.GetTempPath(), "dt_" + Guid.NewGuid().ToString("N") + ".sdf");
             File.Copy(Path.Combine(LocalDb.TemplatesFolder, Config.TrialDBName), trial);
             RegistryManager.SetValue(RegistryValue.TrialDBPath, trial, RegistryValueKind.String);
             RegistryManager.SetValue(RegistryValue.LicenseFilePath, "", RegistryValueKind.String);
             RegistryManager.SetValue(RegistryValue.InstallDate, "", RegistryValueKind.String);
             Translator.CurrentCulture = "en-GB";
-            LocalDb.Use();
             string info = null;
             using (var dialogs = new Dialogs())
             {
                 dialogs.Act = f =>
                 {
+                    if (!(f is frmRegister)) { f.Close(); return; }
                     info = Field<Label>(f, "lblInfo").Text;
                     f.DialogResult = DialogResult.No;
                 };
-                Assert.True(Startup.StartApp(), string.Join(" | ", dialogs.Seen));
-                Assert.Equal(new[] { "frmRegister" }, dialogs.Seen);
+                bool started = Startup.StartApp();
+                seen = dialogs.Seen;
+                registerInfo = info;
+                return started;
             }
+        }
+
+        [Fact]
+        public void Start_without_licence_takes_the_trial_and_connects_the_saved_database()
+        {
+            LocalDb.Use();
+            List<string> seen;
+            string info;
+            Assert.True(StartInTrial(out seen, out info), string.Join(" | ", seen));
+            Assert.Equal(new[] { "frmRegister" }, seen);
             Assert.Equal("You have 30 days left of your 30 day trial period.", info);
             Assert.True(Config.IsTrialVersion);
             Assert.Equal(DatabaseType.Local, Config.DBType);
@@ -103,6 +117,21 @@ namespace Dalritro.Data.Tests
             ConfigManager.SetGlobal();
             Assert.NotEqual("1.00", version);
             Assert.Equal(version, Config.DBVersion);
+        }
+
+        [Fact]
+        public void Newer_database_version_stops_the_start()
+        {
+            LocalDb.Use();
+            ConfigManager.SetGlobal();
+            Config.DBVersion = "99.0";
+            ConfigManager.Save();
+            List<string> seen;
+            string info;
+            Assert.False(StartInTrial(out seen, out info));
+            Assert.Equal(new[] { "frmRegister", "There is a newer version of this application (99.0) which must be installed before the system can be used." }, seen);
+            ConfigManager.SetGlobal();
+            Assert.Equal("99.0", Config.DBVersion);
         }
 
         [Fact]
@@ -117,6 +146,7 @@ namespace Dalritro.Data.Tests
             {
                 dialogs.Act = f =>
                 {
+                    if (!(f is frmRegister)) { f.Close(); return; }
                     info = Field<Label>(f, "lblInfo").Text;
                     trialEnabled = Field<Button>(f, "cmdDemo").Enabled;
                     f.DialogResult = DialogResult.Cancel;
