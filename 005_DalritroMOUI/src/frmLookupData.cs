@@ -1026,10 +1026,10 @@ namespace Dalritro.MO.UI
             tabPCRTemplateTypes.BackColor = System.Drawing.SystemColors.Control;
             tabPCRTemplateTypes.Controls.Add(this.gbWFPCRTemplateTypes);
             tabPCRTemplateTypes.Controls.Add(this.gbExternalPCRTemplateTypes);
-            tabPCRTemplateTypes.Location = new System.Drawing.Point(4, 28);
+            tabPCRTemplateTypes.Location = new System.Drawing.Point(4, 52);
             tabPCRTemplateTypes.Name = "tabPCRTemplateTypes";
             tabPCRTemplateTypes.Padding = new System.Windows.Forms.Padding(3);
-            tabPCRTemplateTypes.Size = new System.Drawing.Size(510, 500);
+            tabPCRTemplateTypes.Size = new System.Drawing.Size(510, 476);
             tabPCRTemplateTypes.TabIndex = 1;
             tabPCRTemplateTypes.Text = "PCR Template Types";
             // 
@@ -1053,7 +1053,7 @@ namespace Dalritro.MO.UI
             // 
             lblWFPCRTemplateTypesSaved.AutoSize = true;
             lblWFPCRTemplateTypesSaved.ForeColor = System.Drawing.Color.SeaGreen;
-            lblWFPCRTemplateTypesSaved.Location = new System.Drawing.Point(163, 216);
+            lblWFPCRTemplateTypesSaved.Location = new System.Drawing.Point(163, 189);
             lblWFPCRTemplateTypesSaved.Name = "lblWFPCRTemplateTypesSaved";
             lblWFPCRTemplateTypesSaved.Size = new System.Drawing.Size(104, 13);
             lblWFPCRTemplateTypesSaved.TabIndex = 235;
@@ -1067,7 +1067,7 @@ namespace Dalritro.MO.UI
             cmdSaveWFPCRTemplateTypes.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             cmdSaveWFPCRTemplateTypes.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             cmdSaveWFPCRTemplateTypes.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            cmdSaveWFPCRTemplateTypes.Location = new System.Drawing.Point(343, 236);
+            cmdSaveWFPCRTemplateTypes.Location = new System.Drawing.Point(343, 209);
             cmdSaveWFPCRTemplateTypes.Name = "cmdSaveWFPCRTemplateTypes";
             cmdSaveWFPCRTemplateTypes.Size = new System.Drawing.Size(122, 26);
             cmdSaveWFPCRTemplateTypes.TabIndex = 234;
@@ -1087,7 +1087,7 @@ namespace Dalritro.MO.UI
             lvwWFPCRTemplateTypes.Location = new System.Drawing.Point(17, 21);
             lvwWFPCRTemplateTypes.MultiSelect = false;
             lvwWFPCRTemplateTypes.Name = "lvwWFPCRTemplateTypes";
-            lvwWFPCRTemplateTypes.Size = new System.Drawing.Size(448, 209);
+            lvwWFPCRTemplateTypes.Size = new System.Drawing.Size(448, 182);
             lvwWFPCRTemplateTypes.TabIndex = 231;
             lvwWFPCRTemplateTypes.UseCompatibleStateImageBehavior = false;
             lvwWFPCRTemplateTypes.View = System.Windows.Forms.View.Details;
@@ -1110,7 +1110,7 @@ namespace Dalritro.MO.UI
             gbExternalPCRTemplateTypes.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             gbExternalPCRTemplateTypes.Location = new System.Drawing.Point(15, 262);
             gbExternalPCRTemplateTypes.Name = "gbExternalPCRTemplateTypes";
-            gbExternalPCRTemplateTypes.Size = new System.Drawing.Size(479, 193);
+            gbExternalPCRTemplateTypes.Size = new System.Drawing.Size(479, 196);
             gbExternalPCRTemplateTypes.TabIndex = 236;
             gbExternalPCRTemplateTypes.TabStop = false;
             gbExternalPCRTemplateTypes.Text = "Other Entity Types";
@@ -1130,7 +1130,7 @@ namespace Dalritro.MO.UI
             lvwExternalPCRTemplateTypes.Location = new System.Drawing.Point(17, 21);
             lvwExternalPCRTemplateTypes.MultiSelect = false;
             lvwExternalPCRTemplateTypes.Name = "lvwExternalPCRTemplateTypes";
-            lvwExternalPCRTemplateTypes.Size = new System.Drawing.Size(448, 150);
+            lvwExternalPCRTemplateTypes.Size = new System.Drawing.Size(448, 126);
             lvwExternalPCRTemplateTypes.TabIndex = 232;
             lvwExternalPCRTemplateTypes.UseCompatibleStateImageBehavior = false;
             lvwExternalPCRTemplateTypes.View = System.Windows.Forms.View.Details;
@@ -1147,7 +1147,7 @@ namespace Dalritro.MO.UI
             cmdEditPCRTemplateType.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             cmdEditPCRTemplateType.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             cmdEditPCRTemplateType.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            cmdEditPCRTemplateType.Location = new System.Drawing.Point(215, 179);
+            cmdEditPCRTemplateType.Location = new System.Drawing.Point(215, 155);
             cmdEditPCRTemplateType.Name = "cmdEditPCRTemplateType";
             cmdEditPCRTemplateType.Size = new System.Drawing.Size(122, 26);
             cmdEditPCRTemplateType.TabIndex = 234;
@@ -1160,7 +1160,7 @@ namespace Dalritro.MO.UI
             cmdDeletePCRTemplateType.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             cmdDeletePCRTemplateType.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             cmdDeletePCRTemplateType.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            cmdDeletePCRTemplateType.Location = new System.Drawing.Point(343, 179);
+            cmdDeletePCRTemplateType.Location = new System.Drawing.Point(343, 155);
             cmdDeletePCRTemplateType.Name = "cmdDeletePCRTemplateType";
             cmdDeletePCRTemplateType.Size = new System.Drawing.Size(122, 26);
             cmdDeletePCRTemplateType.TabIndex = 235;
@@ -1173,7 +1173,7 @@ namespace Dalritro.MO.UI
             cmdAddPCRTemplateType.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             cmdAddPCRTemplateType.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             cmdAddPCRTemplateType.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            cmdAddPCRTemplateType.Location = new System.Drawing.Point(87, 179);
+            cmdAddPCRTemplateType.Location = new System.Drawing.Point(87, 155);
             cmdAddPCRTemplateType.Name = "cmdAddPCRTemplateType";
             cmdAddPCRTemplateType.Size = new System.Drawing.Size(122, 26);
             cmdAddPCRTemplateType.TabIndex = 233;
@@ -1187,10 +1187,10 @@ namespace Dalritro.MO.UI
             tabConcUnits.Controls.Add(this.cmdDeleteConcUnit);
             tabConcUnits.Controls.Add(this.cmdAddConcUnit);
             tabConcUnits.Controls.Add(this.lstConcUnits);
-            tabConcUnits.Location = new System.Drawing.Point(4, 28);
+            tabConcUnits.Location = new System.Drawing.Point(4, 52);
             tabConcUnits.Name = "tabConcUnits";
             tabConcUnits.Padding = new System.Windows.Forms.Padding(3);
-            tabConcUnits.Size = new System.Drawing.Size(510, 500);
+            tabConcUnits.Size = new System.Drawing.Size(510, 476);
             tabConcUnits.TabIndex = 4;
             tabConcUnits.Text = "Concentration Units";
             // 
@@ -1199,7 +1199,7 @@ namespace Dalritro.MO.UI
             cmdEditConcUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             cmdEditConcUnit.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             cmdEditConcUnit.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            cmdEditConcUnit.Location = new System.Drawing.Point(176, 456);
+            cmdEditConcUnit.Location = new System.Drawing.Point(176, 432);
             cmdEditConcUnit.Name = "cmdEditConcUnit";
             cmdEditConcUnit.Size = new System.Drawing.Size(122, 26);
             cmdEditConcUnit.TabIndex = 104;
@@ -1211,7 +1211,7 @@ namespace Dalritro.MO.UI
             cmdDeleteConcUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             cmdDeleteConcUnit.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             cmdDeleteConcUnit.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            cmdDeleteConcUnit.Location = new System.Drawing.Point(304, 456);
+            cmdDeleteConcUnit.Location = new System.Drawing.Point(304, 432);
             cmdDeleteConcUnit.Name = "cmdDeleteConcUnit";
             cmdDeleteConcUnit.Size = new System.Drawing.Size(122, 26);
             cmdDeleteConcUnit.TabIndex = 105;
@@ -1223,7 +1223,7 @@ namespace Dalritro.MO.UI
             cmdAddConcUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             cmdAddConcUnit.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             cmdAddConcUnit.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            cmdAddConcUnit.Location = new System.Drawing.Point(48, 456);
+            cmdAddConcUnit.Location = new System.Drawing.Point(48, 432);
             cmdAddConcUnit.Name = "cmdAddConcUnit";
             cmdAddConcUnit.Size = new System.Drawing.Size(122, 26);
             cmdAddConcUnit.TabIndex = 103;
@@ -1239,7 +1239,7 @@ namespace Dalritro.MO.UI
             lstConcUnits.FormattingEnabled = true;
             lstConcUnits.Location = new System.Drawing.Point(15, 15);
             lstConcUnits.Name = "lstConcUnits";
-            lstConcUnits.Size = new System.Drawing.Size(411, 407);
+            lstConcUnits.Size = new System.Drawing.Size(411, 383);
             lstConcUnits.TabIndex = 98;
             lstConcUnits.ValueMember = "ID";
             // 

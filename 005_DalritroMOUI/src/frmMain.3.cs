@@ -908,6 +908,7 @@ namespace Dalritro.MO.UI
             frmMessages frmMsg = new frmMessages();
             frmMsg.ShowDialog();
             frmMsg.Dispose();
+            CheckMessages(); //to change label
         }
 
         /// <summary>
