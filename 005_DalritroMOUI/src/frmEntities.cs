@@ -49,6 +49,8 @@ namespace Dalritro.MO.UI
         private void LoadEntities()
         {
             var entityTypes = EntityTypeManager.GetList(null);
+            // A type stored without a unit shows the "(None)" entry (a null SelectedValue throws).
+            foreach (EntityType et in entityTypes) if (et.SampleConcentrationUnit == null) et.SampleConcentrationUnit = "(None)";
 
             // SelectedValue is matched against each item's Text, so the stored unit must equal one
             // of the listed texts to be selected.
