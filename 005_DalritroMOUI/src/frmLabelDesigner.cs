@@ -161,7 +161,6 @@ namespace Dalritro.MO.UI
                 el.Control.Left = Convert.ToInt32(el.Left * ZoomFactor);
                 el.Control.Top = Convert.ToInt32(el.Top * ZoomFactor);
                 el.Control.Tag = el;
-                el.Control.MouseDown += Element_MouseDown;
                 el.Control.MouseUp += Element_MouseUp;
                 pnlLabel.Controls.Add(el.Control);
             }
@@ -287,19 +286,15 @@ namespace Dalritro.MO.UI
 
         #region Elements
 
-        private void Element_MouseDown(object sender, MouseEventArgs e)
-        {
-            Control ctl = (Control)sender;
-            SelectElement((LabelElement)ctl.Tag, ctl);
-        }
-
         /// <summary>
-        /// A drag ends here: the new position is stored, unzoomed.
+        /// A click selects the element; a drag ends here and the new position is stored, unzoomed.
+        /// Selecting sets the border, which under Mono recreates the control's window, so it waits for the mouse up.
         /// </summary>
         private void Element_MouseUp(object sender, MouseEventArgs e)
         {
             Control ctl = (Control)sender;
             LabelElement el = (LabelElement)ctl.Tag;
+            SelectElement(el, ctl);
             BarcodeElement barcode = ctl as BarcodeElement;
             TextElement text = ctl as TextElement;
             bool moved = (barcode != null && barcode.HasMoved) || (text != null && text.HasMoved);
