@@ -355,7 +355,7 @@ namespace Dalritro.MO.UI
 			// to do this...treat all selected as new samples
 			List<int> ids = C1FlexGridColumnManager.GetSelectedGridIDs(grdSamples, "SampleID");
 			// The picker is asked for exactly as many positions as there are selected samples.
-			this.SelectedLocation = Common.GetLocation(LocationSelectorMode.MoveNewSampleLocation,
+			this.SelectedLocation = Common.GetLocation(LocationSelectorMode.SplitSampleLocation,
 					null
 					, null
 					, null
