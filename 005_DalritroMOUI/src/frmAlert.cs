@@ -231,8 +231,8 @@ namespace Dalritro.MO.UI
         private void FillIntervalCombo()
         {
             cboInterval.DataSource = StaticDataManager.GetAlertIntervals();
-            cboInterval.DisplayMember = "DisplayName";
-            cboInterval.ValueMember = "IntervalID";
+            cboInterval.DisplayMember = "Text";
+            cboInterval.ValueMember = "ID";
             cboInterval.SelectedIndex = 0;
         }
 

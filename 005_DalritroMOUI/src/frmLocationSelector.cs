@@ -301,7 +301,8 @@ namespace Dalritro.MO.UI
 					this.lblStorageDisallowed.Visible = !SelectedLocation.AllowSampleStorage;
 					if (SelectedLocation.HasSubLocations)
 					{
-						this.cmdOK.Enabled = this.SelectedLocation.AllowSampleStorage;
+						// OK waits until one empty cell per sample is ticked.
+						this.cmdOK.Enabled = false;
 
 						this.lblBoxInfo.Text = "Select empty sub-locations  (" + this.SelectSampleCount.ToString() + ")";
 						SelectedLocation.NewSampleSubLocations = new Dalritro.MO.BO.SubLocationList();
@@ -403,8 +404,6 @@ namespace Dalritro.MO.UI
 			{
 				case Dalritro.MO.BO.LocationSelectorMode.AddSampleLocation:
 				case Dalritro.MO.BO.LocationSelectorMode.MoveSample:
-					// OK may be enabled here even for a location that disallows storage in
-					// Move mode, so this check is the one that blocks it.
 					if (!this.SelectedLocation.AllowSampleStorage)
 					{
 						Messaging.ShowExclamation("You cannot store samples directly in the selected location.", "Sample Storage");

@@ -687,7 +687,8 @@ namespace Dalritro.MO.UI
 			//Handle root node
 			Alert selAlert;
 			// If a detail line is selected, its parent alert is printed. The "No alerts"
-			// placeholder has a null Tag and stops the print.
+			// placeholder has a null Tag and stops the print; so does no selection (the tree was refilled).
+			if (tvAlerts.SelectedNode == null) return;
 			if (tvAlerts.SelectedNode.Parent != null) selAlert = (Alert)tvAlerts.SelectedNode.Parent.Tag;
 			else selAlert = (Alert)tvAlerts.SelectedNode.Tag;
 			if (selAlert == null) return;

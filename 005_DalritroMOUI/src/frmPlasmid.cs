@@ -274,7 +274,7 @@ namespace Dalritro.MO.UI
             this.ctlDepMgr_Inserts.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.ctlDepMgr_Inserts.CurrentEntityTypeID = Dalritro.MO.BO.EntityTypeID.None;
-            this.ctlDepMgr_Inserts.HostBatchStatus = Dalritro.MO.BO.BatchStatus.Active;
+            this.ctlDepMgr_Inserts.HostBatchStatus = Dalritro.MO.BO.BatchStatus.None;
             this.ctlDepMgr_Inserts.HostEntityID = 0;
             this.ctlDepMgr_Inserts.InsertDisplayItems = null;
             this.ctlDepMgr_Inserts.Location = new System.Drawing.Point(3, 18);

@@ -197,15 +197,14 @@ namespace Dalritro.MO.BL
 	
 
 		/// <summary>
-		/// Queries starting with lower-case "select" return a table; everything else runs as a
-		/// command and returns null with the affected count. An upper-case "SELECT" takes the
-		/// command path, and a null sql throws.
+		/// Queries starting with "select" (any case) return a table; everything else runs as a
+		/// command and returns null with the affected count. A null sql throws.
 		/// </summary>
 		public static DataTable ExecuteSQL(string sql, out int recordsAffected)
 		{
 			DataTable dt = null;
 			recordsAffected = 0;
-				if (sql.StartsWith("select"))
+				if (sql.StartsWith("select", StringComparison.OrdinalIgnoreCase))
 					dt = DBHelpers.GetDataTable(sql, out recordsAffected);
 				else
 					recordsAffected = DBHelpers.ExecuteSQL(sql);
