@@ -1,0 +1,329 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Dalritro.MO.BL;
+using Dalritro.MO.BO;
+using Dalritro.MO.DA;
+using Dalritro.MO.UI;
+using Xunit;
+
+namespace Dalritro.Data.Tests
+{
+    /// <summary>
+    /// Sample and storage jobs (issue 10) on the local database: Building > Room > Freezer > Rack >
+    /// Box (3 columns x 2 rows, rows lettered), samples of one oligo batch in it, and the jobs on them.
+    /// </summary>
+    public class StorageJobTests
+    {
+        private readonly Location building, rack, box;
+        private readonly Entity batch;
+
+        public StorageJobTests()
+        {
+            LocalDb.Use();
+            Config.CurrentUser = SecurityManager.GetUser("admin");
+            int project = ProjectManager.Save(new Project { Name = "Cold store" });
+            using (DbConnection conn = DBHelpers.GetConnection())
+            using (DbCommand cmd = DBHelpers.GetCommand(conn, CommandType.Text, "INSERT INTO batches (projectid, ownerid, entitytypeid, name) VALUES (@P, @O, @T, 'OL-1');"))
+            {
+                DBHelpers.AddParameterWithValue(cmd, "@P", project, DbType.Int32);
+                DBHelpers.AddParameterWithValue(cmd, "@O", Config.CurrentUser.ID, DbType.Int32);
+                DBHelpers.AddParameterWithValue(cmd, "@T", EntityTypeID.Oligo, DbType.Byte);
+                Assert.Equal(1, DBHelpers.ExecuteCmd(cmd));
+                batch = EntityManager.GetSingle(DBHelpers.GetInsertID(cmd, "batches"));
+            }
+            building = AddLocation(LocationManager.GetRootLocation(), "Main", LocationTypeID.Building);
+            Location freezer = AddLocation(AddLocation(building, "Lab 1", LocationTypeID.Room), "Freezer A", LocationTypeID.Freezer);
+            rack = AddLocation(freezer, "Rack 1", LocationTypeID.Rack);
+            box = AddLocation(rack, "Box 1", LocationTypeID.Box, 3, 2);
+        }
+
+        private static Location AddLocation(Location parent, string name, LocationTypeID type, int cols = 0, int rows = 0)
+        {
+            var loc = new Location { Name = name, TypeID = type, ParentID = parent.ID, FullPath = parent.FullPath + " / " + name, AllowSampleStorage = true,
+                SubLocationColumnCount = cols, SubLocationRowCount = rows,
+                SubLocationColumnSequencing = SubLocDimensionSequencing.Numeric, SubLocationRowSequencing = SubLocDimensionSequencing.Alphabetic };
+            Assert.True(LocationManager.Save(loc) > 0);
+            return LocationManager.GetSingle(loc.ID);
+        }
+
+        /// <summary>Adds samples of the batch at the given positions of a box, as frmNewSamples does.</summary>
+        private List<int> AddSamples(Location at, params string[] xy)
+        {
+            var samples = new SampleList();
+            foreach (string p in xy)
+                samples.Add(new Sample { BatchID = batch.ID, Entity = batch, Location = at, LocationID = at.ID, SubLocationXY = p, Concentration = 5 });
+            Assert.Equal(xy.Length, SampleManager.Add(samples, batch));
+            return samples.Select(s => s.ID).ToList();
+        }
+
+        private static Location ForMove(Location target, params string[] xy)
+        {
+            Location loc = LocationManager.GetGridViewLocation(target.ID, Config.CurrentUser);
+            loc.NewSampleSubLocations = new SubLocationList();
+            foreach (string p in xy) loc.NewSampleSubLocations.Add(loc.SubLocations.Find(s => s.XY == p));
+            return loc;
+        }
+
+        private static string Positions(Location loc)
+        {
+            return string.Join(",", LocationManager.GetGridViewLocation(loc.ID, Config.CurrentUser).SubLocations.Where(s => s.Sample != null).Select(s => s.Sample.Number + "@" + s.XY));
+        }
+
+        private static List<string> History(int sampleID)
+        {
+            return HistoryManager.GetHistory(HistoryItemType.Sample, sampleID).Select(h => h.Details).ToList();
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        private static void Click(object o, string handler)
+        {
+            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void Box_positions_follow_the_row_and_column_sequencing()
+        {
+            Func<int, int, SubLocDimensionSequencing, SubLocDimensionSequencing, string> xy = (cols, rows, c, r) =>
+                string.Join(",", LocationManager.GetSubLocations(new Location { SubLocationColumnCount = cols, SubLocationRowCount = rows,
+                    SubLocationColumnSequencing = c, SubLocationRowSequencing = r }).Select(s => s.XY));
+            Assert.Equal("A1,A2,A3,B1,B2,B3", xy(3, 2, SubLocDimensionSequencing.Numeric, SubLocDimensionSequencing.Alphabetic));
+            Assert.Equal("1,2,3,4,5,6", xy(3, 2, SubLocDimensionSequencing.Numeric, SubLocDimensionSequencing.Numeric));
+            Assert.Equal("A,B,C", xy(3, 1, SubLocDimensionSequencing.Alphabetic, SubLocDimensionSequencing.Alphabetic));
+        }
+
+        [Fact]
+        public void ST3_new_location_form_builds_a_box_that_is_saved_under_its_parent()
+        {
+            Location newBox;
+            using (var f = new frmNewLocation { ParentLocation = rack })
+            {
+                f.Show();
+                Field<TextBox>(f, "txtName").Text = "Box 2";
+                ComboBox type = Field<ComboBox>(f, "cboType");
+                type.SelectedIndex = type.Items.Count - 1;
+                Field<NumericUpDown>(f, "nudColumns").Value = 4;
+                Field<NumericUpDown>(f, "nudRows").Value = 2;
+                Click(f, "cmdOK_Click");
+                newBox = f.NewLocation;
+            }
+            Assert.Equal(LocationTypeID.Box, newBox.TypeID);
+            Assert.Equal(rack.FullPath + " / Box 2", newBox.FullPath);
+            Assert.True(LocationManager.Save(newBox) > 0);
+            Assert.Equal(8, LocationManager.GetGridViewLocation(newBox.ID, Config.CurrentUser).SubLocations.Count);
+            Assert.False(LocationManager.CheckName("Box 2", rack.ID));
+            Assert.Equal(2, LocationManager.GetLocationInfo(rack.ID).BoxCount);
+        }
+
+        [Fact]
+        public void ST1_location_info_counts_children_by_type_and_the_samples_below()
+        {
+            AddSamples(box, "A1", "B2");
+            LocationInfo info = LocationManager.GetLocationInfo(building.ID);
+            Assert.Equal(new[] { 4, 1, 1, 1, 1, 2, 2 }, new[] { info.ChildLocationCount, info.RoomCount, info.FreezerCount, info.RackCount, info.BoxCount, info.SampleCount, info.OligoCount });
+            info = LocationManager.GetLocationInfo(box.ID);
+            Assert.Equal(6, info.ChildLocationCount);
+            Assert.Equal(4, info.BoxEmptyCount);
+        }
+
+        [Fact]
+        public void S1_added_samples_get_numbers_their_positions_and_history()
+        {
+            List<int> ids = AddSamples(box, "A1", "A2", "B1");
+            Assert.Equal("S" + ids[0].ToString("00000000") + "@A1,S" + ids[1].ToString("00000000") + "@A2,S" + ids[2].ToString("00000000") + "@B1", Positions(box));
+            Assert.Equal(new[] { "A3", "B2", "B3" }, LocationManager.GetSingle(box.ID).AvailableSubLocations.Select(s => s.XY));
+            Assert.Contains(History(ids[2]), d => d.Contains("Location: " + box.FullPath + " / B1"));
+            Assert.Contains(HistoryManager.GetHistory(HistoryItemType.Entity, batch.ID), h => h.Details.Contains("S" + ids[2].ToString("00000000")));
+        }
+
+        [Fact]
+        public void S2_edited_samples_keep_the_new_values_with_edit_history()
+        {
+            List<int> ids = AddSamples(box, "A1", "A2");
+            SampleList samples = SampleManager.GetList(ids, true);
+            foreach (Sample s in samples) s.Concentration = 3.25m;
+            Assert.True(SampleManager.Update(samples) > 0);
+            Assert.All(SampleManager.GetList(ids), s => Assert.Equal(3.25m, s.Concentration));
+            Assert.Contains(History(ids[1]), d => d.Contains("Concentration: 3.25"));
+        }
+
+        [Fact]
+        public void S3_moved_samples_take_the_chosen_positions_with_history()
+        {
+            List<int> ids = AddSamples(box, "A1", "A2");
+            Location other = AddLocation(rack, "Box 2", LocationTypeID.Box, 2, 1);
+            Assert.True(Common.MoveSamples(ids, box, ForMove(other, "A2", "A1"), false));
+            Assert.Equal("", Positions(box));
+            Assert.Equal(SampleManager.GetSingle(ids[1]).Number + "@A1," + SampleManager.GetSingle(ids[0]).Number + "@A2", Positions(other));
+            Assert.Contains(History(ids[0]), d => d == "Sample moved to " + other.FullPathNoRoot + " / A2");
+        }
+
+        [Fact]
+        public void S3_move_selector_offers_only_free_cells_and_waits_for_one_per_sample()
+        {
+            AddSamples(box, "A1", "B2");
+            using (var f = new frmLocationSelector { Mode = LocationSelectorMode.MoveSample, SelectSampleCount = 2 })
+            {
+                f.Show();
+                TreeView tree = Field<TreeView>(f, "treLocations");
+                tree.SelectedNode = tree.Nodes.Find(box.ID.ToString(), true).Single();
+                List<BoxGridCell> cells = Field<Panel>(f, "pnlBoxView").Controls.OfType<TableLayoutPanel>().Single().Controls.Cast<BoxGridCell>().ToList();
+                Assert.Equal(new[] { "A2", "A3", "B1", "B3" }, cells.Where(c => Field<CheckBox>(c, "chkSelected").Visible).Select(c => c.SubLocation.XY));
+                Assert.False(Field<Button>(f, "cmdOK").Enabled);
+                Field<CheckBox>(cells[1], "chkSelected").Checked = true;
+                Assert.False(Field<Button>(f, "cmdOK").Enabled);
+                Field<CheckBox>(cells[5], "chkSelected").Checked = true;
+                Click(f, "cmdOK_Click");
+                Assert.Equal("A2, B3", f.SelectedLocation.NewSampleSubLocations.CommaSeparatedList);
+            }
+        }
+
+        [Fact]
+        public void S3_a_drop_on_the_box_grid_fills_free_cells_from_the_drop_cell_in_row_order()
+        {
+            List<int> ids = AddSamples(box, "A1", "A2");
+            var grid = new BoxGridView();
+            var cells = new List<BoxGridCell>();
+            grid.GridCreated += tlp => cells.AddRange(tlp.Controls.Cast<BoxGridCell>());
+            List<BoxGridCell> targets = null;
+            grid.MoveSamplesEvent += (moved, to) => targets = to;
+            using (var panel = new Panel { Width = 300, Height = 200 })
+                grid.Fill(LocationManager.GetGridViewLocation(box.ID, Config.CurrentUser), panel, BoxGridViewDisplayMode.Storage);
+            foreach (BoxGridCell c in cells.Take(2)) { c.Selected = true; grid.CellSelection_Changed(c); }
+
+            grid.CellDragDrop(cells.Single(c => c.SubLocation.XY == "A3"), null);
+            Assert.Equal(new[] { "A3", "B1" }, targets.Select(c => c.SubLocation.XY));
+
+            // frmMain.BoxGridView_MoveSamplesDrop: the targets become the new positions in the same box
+            Location same = LocationManager.GetGridViewLocation(box.ID, Config.CurrentUser);
+            same.NewSampleSubLocations = new SubLocationList();
+            same.NewSampleSubLocations.AddRange(targets.Select(c => c.SubLocation));
+            Assert.True(Common.MoveSamples(grid.SelectedSampleIDs, same, same, false));
+            Assert.Equal(SampleManager.GetSingle(ids[0]).Number + "@A3," + SampleManager.GetSingle(ids[1]).Number + "@B1", Positions(box));
+        }
+
+        [Fact]
+        public void S4_disposed_samples_leave_the_box_for_the_disposed_location_with_the_reason()
+        {
+            List<int> ids = AddSamples(box, "A1", "A2");
+            var reason = new Reason(ReasonManager.Add(ReasonType.Disposal, "Thawed"), ReasonType.Disposal, "Thawed");
+            Assert.Equal(1, SampleManager.Dispose(new List<int> { ids[0] }, reason).SuccessCount);
+
+            Sample gone = SampleManager.GetSingle(ids[0]);
+            Assert.Equal(SampleStatus.Disposed, gone.Status);
+            Assert.Equal(LocationManager.GetDisposedLocation().ID, gone.LocationID);
+            Assert.Null(gone.SubLocationXY);
+            Assert.Contains(History(ids[0]), d => d.EndsWith("Reason: Thawed"));
+            SampleList viable;
+            SampleUpdateResult again = SampleManager.GetDisposeResult(ids, out viable);
+            Assert.Equal(new[] { 1, 1 }, new[] { again.AlreadyDisposedCount, again.SuccessCount });
+            Assert.Equal(SampleManager.GetSingle(ids[1]).Number + "@A2", Positions(box));
+        }
+
+        [Fact]
+        public void S5_S6_S8_history_and_the_batch_grid_show_each_sample_with_its_location_links()
+        {
+            List<int> ids = AddSamples(box, "A1", "A2");
+            SampleManager.Dispose(new List<int> { ids[1] });
+            Assert.Equal(new[] { "Disposed", "Import (new)" }, HistoryManager.GetHistory(HistoryItemType.Sample, ids[1]).Select(h => h.ActionType).OrderBy(a => a));
+
+            SampleDisplayItem active = Assert.Single(SampleManager.GetSampleGridList(batch, SampleGridListFilter.Active));
+            Assert.Single(SampleManager.GetSampleGridList(batch, SampleGridListFilter.Disposed));
+            // S8: the sub-location link carries the box and the cell that GotoLocation highlights
+            Assert.Equal(HyperlinkActionType.GotoSublocation, active.SubLocation.ActionType);
+            Assert.Equal("A1", active.SubLocation.Text);
+            Assert.Equal(box.ID, ((Location)active.SubLocation.Tag).ID);
+        }
+
+        [Fact]
+        public void S7_find_vial_shows_where_a_sample_is_and_misses_unknown_numbers()
+        {
+            List<int> ids = AddSamples(box, "B3");
+            using (var f = new frmFindVial())
+            {
+                Field<TextBox>(f, "txtBarcode").Text = " S" + ids[0].ToString("00000000");
+                Click(f, "cmdFind_Click");
+                Assert.Equal(new[] { ids[0], batch.ID, box.ID }, new[] { f.SampleID, f.BatchID, f.SampleLocation.ID });
+                Assert.Equal("B3", f.SampleSubLocation);
+                Assert.True(Field<Button>(f, "cmdGoToSample").Enabled);
+
+                Field<TextBox>(f, "txtBarcode").Text = "S99999999";
+                Click(f, "cmdFind_Click");
+                Assert.Equal(0, f.SampleID);
+                Assert.Equal("Vial not found", Field<Label>(f, "lblFindResult").Text);
+            }
+        }
+
+        [Fact]
+        public void ST4_ST6_renamed_or_moved_locations_rewrite_the_paths_below_with_sample_history()
+        {
+            List<int> ids = AddSamples(box, "A1");
+            Location r = LocationManager.GetSingle(rack.ID);
+            r.Name = "Rack Alpha";
+            Assert.True(LocationManager.Save(r, "Rack 1") > 0);
+            Assert.Equal(building.FullPath + " / Lab 1 / Freezer A / Rack Alpha / Box 1", LocationManager.GetSingle(box.ID).FullPath);
+            Assert.Contains(History(ids[0]), d => d.StartsWith("Sample location changed to ") && d.EndsWith("Rack Alpha / Box 1 / A1"));
+
+            Location rack2 = AddLocation(LocationManager.GetSingle(r.ParentID), "Rack 2", LocationTypeID.Rack);
+            Assert.True(LocationManager.Move(LocationManager.GetSingle(box.ID), rack2) > 0);
+            Assert.Equal(rack2.FullPath + " / Box 1", LocationManager.GetSingle(box.ID).FullPath);
+            Assert.Contains(History(ids[0]), d => d.EndsWith("Rack 2 / Box 1 / A1"));
+            AddLocation(r, "Box 1", LocationTypeID.Box, 1, 1);
+            Assert.Equal(-1, LocationManager.Move(LocationManager.GetSingle(box.ID), r));
+        }
+
+        [Fact]
+        public void ST5_ST7_a_duplicate_is_an_empty_copy_and_only_empty_locations_are_deleted()
+        {
+            AddSamples(box, "A1");
+            LocationList copies;
+            Assert.True(LocationManager.Duplicate(rack, "Rack 2", out copies) > 0);
+            Assert.Equal(new[] { "Rack 2", "Box 1" }, copies.Select(l => l.Name));
+            Location copy = LocationManager.GetSingle(copies[1].ID);
+            Assert.Equal(rack.ParentPath + " / Rack 2 / Box 1", copy.FullPath);
+            Assert.Equal(6, copy.AvailableSubLocations.Count);
+
+            Assert.False(LocationManager.CheckDelete(box.ID));
+            Assert.False(LocationManager.CheckDelete(copies[0].ID));
+            Assert.True(LocationManager.CheckDelete(copy.ID));
+            Assert.True(LocationManager.Delete(copy.ID));
+            Assert.Null(LocationManager.GetSingle(copy.ID));
+        }
+
+        [Fact]
+        public void LB1_LB2_label_preview_fills_the_fields_of_the_first_sample_or_location()
+        {
+            List<int> ids = AddSamples(box, "A1");
+            Func<LabelType, string, int> label = (type, field) =>
+            {
+                var l = new DalritroLabel { Name = field, Type = type, WidthMM = 50, HeightMM = 25, Columns = 1 };
+                l.Elements.Add(new LabelElement { Type = LabelElementType.Text, Left = 10, Top = 10, PointSize = 8, Font = "Arial", DataIsFieldName = true, DataFieldName = field, Data = "x" });
+                l.Elements.Add(new LabelElement { Type = LabelElementType.OneDBarcode, Left = 10, Top = 40, Height = 5, DataIsFieldName = true, DataFieldName = field, Data = "x" });
+                return LabelManager.Save(l);
+            };
+            Func<LabelType, List<int>, string> preview = (type, items) =>
+            {
+                using (var f = new frmLabelPrint { LabelType = type, ItemIDs = items })
+                {
+                    f.Show();
+                    Field<ListBox>(f, "lstLabels").SelectedIndex = 0;
+                    Panel pnl = Field<Panel>(f, "pnlLabel");
+                    Assert.Contains(pnl.Controls.Cast<Control>(), c => c is OneDBarcode);
+                    return pnl.Controls.OfType<TextElement>().Single().Text;
+                }
+            };
+            label(LabelType.Sample, "batchname");
+            label(LabelType.Location, "longlocation");
+            Assert.Equal("OL-1", preview(LabelType.Sample, ids));
+            Assert.Equal(box.FullPathNoRoot, preview(LabelType.Location, new List<int> { box.ID }));
+        }
+    }
+}
