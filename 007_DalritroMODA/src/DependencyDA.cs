@@ -342,14 +342,14 @@ namespace Dalritro.MO.DA
                                 theVectorDescendantDependency.ParentEntityName = parentBatchName;
 
                             theVectorDescendantDependencyList.Add(theVectorDescendantDependency);
-
-                            // now run GetVectorDescendantDependencies again with the daughter batch ID to look for grand children!!
-                            theVectorDescendantDependencyList.AddRange(GetVectorDescendantDependencies(theVectorDescendantDependency.DescendantEntityID, conn, lastGeneration + 1, theVectorDescendantDependency.DescendantEntityName.Text));
-
                         }
                         dr.Close();
                     }
                 }
+                // now look for grand children, once the reader is closed (MySQL allows one open
+                // reader per connection)
+                foreach (VectorDescendantDependencyDisplayItem daughter in theVectorDescendantDependencyList.ToArray())
+                    theVectorDescendantDependencyList.AddRange(GetVectorDescendantDependencies(daughter.DescendantEntityID, conn, lastGeneration + 1, daughter.DescendantEntityName.Text));
             }
             catch (Exception ex)
             {

@@ -145,6 +145,7 @@ namespace Dalritro.MO.DA
                     using (var cmd = DBHelpers.GetCommand(conn, System.Data.CommandType.Text, sql))
                     {
                         AddCommonParameters(currentUser, projectID, EntityTypeID.Plasmid, findText, status, cmd);
+                        var plasmidParents = new Dictionary<PlasmidDisplayItem, int>();
 
                         using (var rdr = DBHelpers.GetDataReader(cmd))
                         {
@@ -169,9 +170,9 @@ namespace Dalritro.MO.DA
                                     di.ParentEntityName = pName;
                                     int pPid = DBHelpers.ToInt32(rdr, "plas_parentid");
                                     // Only a plasmid parent needs the walk up the chain to its
-                                    // base vector. For any other parent type, the parent itself is
-                                    // shown as the vector.
-                                    di.VectorEntityName = GetPlasmidBaseVectorName(pPid, conn);
+                                    // base vector (read below, once this reader is closed). For any
+                                    // other parent type, the parent itself is shown as the vector.
+                                    plasmidParents.Add(di, pPid);
                                 }
                                 else
                                 {
@@ -182,6 +183,9 @@ namespace Dalritro.MO.DA
                             }
                             rdr.Close();
                         }
+                        // MySQL allows one open reader per connection.
+                        foreach (var parent in plasmidParents)
+                            parent.Key.VectorEntityName = GetPlasmidBaseVectorName(parent.Value, conn);
                     }
                 }
             }
@@ -1267,13 +1271,14 @@ namespace Dalritro.MO.DA
                         {
                             Plasmid pm = new Plasmid(DBHelpers.ToInt32(rdr, "ID"));
                             eList.Add(pm);
-                            // The recursive call opens another reader on the same connection while
-                            // this reader is still open.
-                            eList.AddRange(GetPlasmidDescendants(pm.ID, conn));
                         }
                         rdr.Close();
                     }
                 }
+                // Each daughter's descendants are read once the reader is closed (MySQL allows one
+                // open reader per connection).
+                foreach (Entity pm in eList.ToArray())
+                    eList.AddRange(GetPlasmidDescendants(pm.ID, conn));
             }
             catch (Exception ex)
             {

@@ -159,8 +159,8 @@ namespace Dalritro.MO.BO
         public static string TrialDBRunPath { get { return LocalAppDataFolder + TrialDBName; } }
         public static string TrialDBInstallPath { get { return TemplatesFolder + TrialDBName; } }
         public static string TempAttachmentFileFolder { get { return LocalAppDataFolder + "\\Attachments\\"; } }
-        public static string DefLocationTypeIconFolder { get { return WinForms.Application.StartupPath + "\\icons\\locationtypes\\"; } }
-        // Read by GDI+, which takes no backslashes outside Windows.
+        // Both icon folders are read by GDI+, which takes no backslashes outside Windows.
+        public static string DefLocationTypeIconFolder { get { return System.IO.Path.Combine(WinForms.Application.StartupPath, "icons", "locationtypes") + System.IO.Path.DirectorySeparatorChar; } }
         public static string AttachmentFileIconFolder { get { return System.IO.Path.Combine(WinForms.Application.StartupPath, "icons", "attachments") + System.IO.Path.DirectorySeparatorChar; } }
 
         public static string ReportPrinter { get; set; }

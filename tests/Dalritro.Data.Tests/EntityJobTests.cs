@@ -4,6 +4,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using Dalritro.MO.BL;
@@ -189,7 +191,7 @@ namespace Dalritro.Data.Tests
             Assert.Equal(HyperlinkActionType.OpenBatch, used.PCRName.ActionType);
             Assert.IsType<PCRProduct>(EntityManager.GetSingle((int)used.PCRName.Tag));
             Assert.Equal(pcr.ID, (int)used.PCRName.Tag);
-            Assert.Equal(p.ID, (int)Assert.Single(((Plasmid)Reload(p)).PCRDependencies).PCRName.Tag);
+            Assert.Equal(p.ID, (int)Assert.Single(((Plasmid)Reload(p)).PCRDependencies).PCRTemplateName.Tag);
             Assert.Equal(p.ID, ((PCRProduct)Reload(pcr)).TemplateEntity.ID);
             Assert.Equal(v.ID, ((Plasmid)Reload(p)).ParentEntity.ID);
         }
@@ -224,7 +226,7 @@ namespace Dalritro.Data.Tests
         [Fact]
         public void B6_history_lists_the_new_edit_and_dispose_of_a_batch()
         {
-            Bacteria b = AddBacteria("BL21");
+            Bacteria b = Reload(AddBacteria("BL21"));
             b.Genotype = "F- ompT";
             Assert.True(EntityManager.Save(b) > 0);
             Assert.True(EntityManager.Dispose(b));
@@ -239,8 +241,8 @@ namespace Dalritro.Data.Tests
         public void B8_B9_B10_attachments_are_stored_or_linked_opened_from_a_temp_copy_and_deleted_with_history()
         {
             Vector v = AddVector("pAtt");
-            string file = Path.Combine(Path.GetTempPath(), "map" + S + ".txt");
-            File.WriteAllText(file, "vector map " + S);
+            string file = Path.Combine(Path.GetTempPath(), "map" + S + ".png");
+            using (var map = new Bitmap(40, 20)) map.Save(file, ImageFormat.Png);
             var stored = new EntityAttachment { BatchID = v.ID, Entity = v, TypeID = EntityAttachmentFileType.Other, AttachMethod = EntityAttachmentMethod.Database, FileName = file, Description = "Map" };
             var linked = new EntityAttachment { BatchID = v.ID, Entity = v, TypeID = EntityAttachmentFileType.Other, AttachMethod = EntityAttachmentMethod.FilePath, FileName = file, Description = "Linked" };
             Assert.True(AttachmentManager.SaveBatchAttachment(stored) > 0);
@@ -254,7 +256,7 @@ namespace Dalritro.Data.Tests
 
             string error;
             AttachmentManager.OpenBatchAttachment(stored.ID, out error);
-            Assert.Equal("vector map " + S, File.ReadAllText(Config.TempAttachmentFileFolder + Path.GetFileName(file)));
+            Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(Config.TempAttachmentFileFolder + Path.GetFileName(file)));
 
             stored = AttachmentManager.GetBatchAttachment(stored.ID);
             stored.Entity = v;
@@ -327,7 +329,11 @@ namespace Dalritro.Data.Tests
             Assert.Equal(v.ID, shown.BaseVector.ID);
             Assert.Equal(2, shown.InsertList.Count);
             Assert.Equal(child.ID, Assert.Single(((Plasmid)Reload(parent)).DaughterDependencies).DaughterEntityID);
-            Assert.Equal(new[] { 1, 2 }, ((Vector)Reload(v)).DescendantDependencies.Select(d => d.Generation).OrderBy(g => g));
+            Assert.Equal(new[] { 1, 2 }, ((Vector)Reload(v)).DescendantDependencies.Select(d => d.Generation));
+            int total;
+            PlasmidDisplayItem row = Assert.Single(EntityManager.GetFindList_Plasmid(admin, project.ID, FindOwnerOptions.AnyUser, "pChild", FindMatchOptions.AnyPartOfField, BatchStatus.Active, out total));
+            Assert.Equal(parent.Name, row.ParentEntityName);
+            Assert.Equal(v.Name, row.VectorEntityName);
             // a plasmid and its descendants are not offered as its own parent
             List<int> offered = EntityManager.GetSelectorList(EntityTypeID.Plasmid, project.ID, FindOwnerOptions.AnyUser, parent.ID, true).Select(b => b.ID).ToList();
             Assert.DoesNotContain(parent.ID, offered);
