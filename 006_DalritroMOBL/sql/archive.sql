@@ -1,5 +1,6 @@
 -- Wormflow archive database: history moved out of the main database (ArchiveDA).
--- Same type words as schema.sql. samplenumber and batchname are searched by ArchiveDA.GetHistory.
+-- Same type words as schema.sql. samplenumber and batchname are searched by ArchiveDA.GetHistory;
+-- they are computed from the item name, which ArchiveDA.Archive writes.
 CREATE TABLE history (
   ID              INT AUTOID,
   actiondatetime  DATETIME NOT NULL,
@@ -10,7 +11,11 @@ CREATE TABLE history (
   actiontypetext  VARCHAR(100) NULL,
   details         TEXT NULL,
   username        VARCHAR(100) NULL,
-  samplenumber    VARCHAR(20) NULL,
-  batchname       VARCHAR(255) NULL
+--mysql: samplenumber VARCHAR(255) AS (CASE WHEN type = 'Sample' THEN itemname END) VIRTUAL,
+--mysql: batchname VARCHAR(255) AS (CASE WHEN type = 'Entity' THEN itemname END) VIRTUAL
+--sqlite: samplenumber VARCHAR(255) AS (CASE WHEN type = 'Sample' THEN itemname END) VIRTUAL,
+--sqlite: batchname VARCHAR(255) AS (CASE WHEN type = 'Entity' THEN itemname END) VIRTUAL
+--mssql: samplenumber AS (CASE WHEN type = 'Sample' THEN itemname END),
+--mssql: batchname AS (CASE WHEN type = 'Entity' THEN itemname END)
 );
 CREATE INDEX ix_history_date ON history (actiondatetime);

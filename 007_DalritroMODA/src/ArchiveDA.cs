@@ -74,7 +74,7 @@ namespace Dalritro.MO.DA
                 {
                     using (DbTransaction trans = conn.BeginTransaction())
                     {
-                        string sql = "INSERT INTO history (actiondatetime,type,itemid,itemname,actiontype,actiontypetext,details,username,samplenumber,batchname) VALUES (@DateTime,@Type,@ItemID,@ItemName,@ActionType,@ActionTypeText,@Details,@Username,@SampleNo,@BatchName)";
+                        string sql = "INSERT INTO history (actiondatetime,type,itemid,itemname,actiontype,actiontypetext,details,username) VALUES (@DateTime,@Type,@ItemID,@ItemName,@ActionType,@ActionTypeText,@Details,@Username)";
                         using (DbCommand cmd = DBHelpers.GetCommand(conn, CommandType.Text, sql, trans))
                         {
                             foreach (HistoryItem item in list)
@@ -94,9 +94,6 @@ namespace Dalritro.MO.DA
                                 DBHelpers.AddParameterWithValue(cmd, "@ActionTypeText", item.ActionTypeText, DbType.String);
                                 DBHelpers.AddParameterWithValue(cmd, "@Details", item.Details, DbType.String);
                                 DBHelpers.AddParameterWithValue(cmd, "@Username", item.UserName, DbType.String);
-                                // The item name is the sample number or the entity name, which GetHistory searches.
-                                DBHelpers.AddParameterWithValue(cmd, "@SampleNo", item.Type == HistoryItemType.Sample ? DBHelpers.DBNullIfNullOrEmpty(item.ItemName) : DBNull.Value, DbType.String);
-                                DBHelpers.AddParameterWithValue(cmd, "@BatchName", item.Type == HistoryItemType.Entity ? DBHelpers.DBNullIfNullOrEmpty(item.ItemName) : DBNull.Value, DbType.String);
 
                                 //Finalize
                                 actInsert += DBHelpers.ExecuteCmd(cmd);
