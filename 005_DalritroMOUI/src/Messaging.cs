@@ -23,15 +23,15 @@ namespace Dalritro.MO.UI
 
 
         /// <summary>
-        /// Only text and caption reach the message box; the translator keys, args and suffix
-        /// parameters are accepted but never read here.
+        /// The args fill the text's {0}, {1}...; the translator keys and suffix parameters are
+        /// accepted but never read here.
         /// </summary>
         public static void ShowInformation(
             String text, String caption,
             string translatorTextKey = null, string translatorCaptionKey = null, String[] args = null,
             string suffixText = null, string argCaption = null, string suffixCaption = null )
         {
-
+            if (args != null) text = string.Format(text, args);
             MessageBox.Show( text, caption, MessageBoxButtons.OK, MessageBoxIcon.Information );
         }
 
@@ -40,6 +40,7 @@ namespace Dalritro.MO.UI
             string translatorTextKey = null, string translatorCaptionKey = null, String[] args = null,
             string suffixText = null, string argCaption = null, string suffixCaption = null )
         {
+            if (args != null) text = string.Format(text, args);
             MessageBox.Show( text, caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation );
         }
 
@@ -64,7 +65,7 @@ namespace Dalritro.MO.UI
             string suffixText = null, string argCaption = null, string suffixCaption = null,
             MessageBoxIcon icon = MessageBoxIcon.Question )
         {
-
+            if (args != null) text = string.Format(text, args);
             return MessageBox.Show( text, caption, MessageBoxButtons.YesNo, icon );
         }
 

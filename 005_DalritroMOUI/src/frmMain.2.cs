@@ -666,9 +666,10 @@ namespace Dalritro.MO.UI
             // Bacteria and Worm assign no PCR dependency manager. The attachment and sample
             // managers are null-checked for the same reason.
             if (CurrentEntityType.Controls.AttachmentManager != null) CurrentEntityType.Controls.AttachmentManager.SetTabVisibility(newTypeID);
-            // CurrentEntity follows whatever batch the newly chosen find control already holds, so
+            // CurrentEntity follows the batch the type's details pane shows (a link may have opened
+            // another than the find grid's selection), else the find grid's selection, so
             // switching type keeps each type's own selection.
-            CurrentEntity = CurrentEntityType.Controls.FindBatchManager.GetCurrentEntity();
+            CurrentEntity = CurrentEntityType.Controls.BatchDetailsManager.CurrentBatch ?? CurrentEntityType.Controls.FindBatchManager.GetCurrentEntity();
             CurrentEntityType.Controls.FindBatchManager.RunFindOnTextChanged = Config.RunFindOnTextChanged;
             if (CurrentEntityType.Controls.SampleManager != null) CurrentEntityType.Controls.SampleManager.RefreshGrid(false, 0);
         }

@@ -945,9 +945,11 @@ namespace Dalritro.MO.UI
         /// </summary>
         private void rbnBtnDalritroChangePW_Click(System.Object sender, System.EventArgs e)
         {
-            frmChangePassword frmChPW = new frmChangePassword();
-            frmChPW.DalritroAdmin = true;
-            frmChPW.ShowDialog();
+            using (frmChangePassword frmChPW = new frmChangePassword())
+            {
+                frmChPW.DalritroAdmin = true;
+                frmChPW.ShowDialog();
+            }
         }
 
         private void rbnBtnDalritroGridColourTester_Click(object sender, EventArgs e)
@@ -974,6 +976,8 @@ namespace Dalritro.MO.UI
                 bool success = DatabaseManager.ResetDatabases(Config.DBType, out err);
                 if (success)
                 {
+                    // The reset database's settings are loaded as start-up loads them.
+                    ConfigManager.SetGlobal();
                     FillLocationTree();
                     Messaging.ShowInformation("Databases were successfully reset.", "Reset Databases");
                 }

@@ -417,6 +417,8 @@ namespace Dalritro.MO.UI
 
         private void SetLocationLabel()
         {
+            // SelectedLocation is a reloaded copy; the tree node's location holds the new path.
+            lblStorageFullPath.Text = GetSelectedLocation().FullPath.ToUpper(CultureInfo.CurrentCulture);
         }
 
 		#endregion

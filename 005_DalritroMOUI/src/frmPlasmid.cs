@@ -787,6 +787,12 @@ namespace Dalritro.MO.UI
 
             this.lblInheritedMarkersData.Text = "(None)";
             this.lblMarkersData.Text = "(None)";
+            // The markers go with the labels, except while LoadBatch sets the stored construction.
+            if (!this.Loading)
+            {
+                this.CurrentPlasmid.InheritedMarkers = new Dalritro.MO.BO.MarkerList();
+                this.CurrentPlasmid.Markers = new Dalritro.MO.BO.MarkerList();
+            }
 
             this.cmdParentPlasmid.Enabled = this.radParentPlasmid.Checked;
             this.cmdParentVector.Enabled = this.radParentVector.Checked;

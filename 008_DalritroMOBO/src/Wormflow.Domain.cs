@@ -380,10 +380,12 @@ namespace Dalritro.MO.BO
         Rack = 5,
         Drawer = 6,
         Box = 7,
-        // Pseudo types and special bases, kept clear of the stored type numbers.
+        // Pseudo types, kept clear of the stored type numbers.
         Library = 240,
-        Project = 241,
-        Virtual = 245,
+        // The storage tree's base kinds: the root is the project base (New and Print label only)
+        // and Disposed the virtual base.
+        Project = Dalritro,
+        Virtual = Disposed,
         NONE = 252,
         ALL = 253,
         Other = 254,
