@@ -346,7 +346,7 @@ namespace Dalritro.MO.UI
 			var sampleList = new SampleDisplayList();
 			foreach (var sample in CurrentBatch.SamplesGridList)
 			{
-				// The None filter shows only Active samples and Disposed shows only Disposed ones.
+				// The Active filter shows only Active samples and Disposed shows only Disposed ones.
 				// Any other status is never listed.
 				if ((StatusFilter == SampleGridListFilter.Active) && (sample.Status == SampleStatus.Active))
 					sampleList.Add(sample);
@@ -449,7 +449,7 @@ namespace Dalritro.MO.UI
 			if (Initializing)
 				return;
 
-			// Index 0 is "Active" and maps to None; every other index means Disposed. This depends
+			// Index 0 is "Active" and maps to Active; every other index means Disposed. This depends
 			// on the item order added in Initialize.
 			StatusFilter = (tscShow.SelectedIndex == 0) ? SampleGridListFilter.Active : SampleGridListFilter.Disposed;
 			if (_sampleMode == SampleManagerMode.GlycerolStock)

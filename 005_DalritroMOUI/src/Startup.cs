@@ -556,7 +556,7 @@ namespace Dalritro.MO.UI
         {
             using (frmDBConnectionServer frm = new frmDBConnectionServer())
             {
-                // Any type other than MsSql2008 is labelled as MySQL.
+                // Any type other than MSSQL is labelled as MySQL.
                 if (databaseType == DatabaseType.MSSQL)
                     frm.lblDatabaseType.Text = "Microsoft SQL Server 2008 or later";
                 else

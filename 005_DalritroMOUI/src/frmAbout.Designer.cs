@@ -45,7 +45,7 @@ namespace Dalritro.MO.UI
             this.lblAppName.Location = new System.Drawing.Point(16, 16);
             this.lblAppName.Name = "lblAppName";
             this.lblAppName.Size = new System.Drawing.Size(388, 32);
-            this.lblAppName.Text = "Wormflow";
+            this.lblAppName.Text = "Samples Registry";
             // 
             // lblVersion
             // 

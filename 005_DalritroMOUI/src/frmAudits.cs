@@ -84,7 +84,7 @@ namespace Dalritro.MO.UI
             tscShow.ComboBox.DisplayMember = "Name";
             tscShow.ComboBox.ValueMember = "ID";
             // The value is an int because ValueMember is ID; FillAuditList casts it back to
-            // AuditStatus. Pending is the default view.
+            // AuditStatus. Open is the default view.
             tscShow.ComboBox.SelectedValue = (int)AuditStatus.Open;
 
             FillAuditList();
@@ -220,9 +220,9 @@ namespace Dalritro.MO.UI
                 // go with output
                 foreach (AuditDetail D in L.AuditDetails)
                     {
-                    // Both None and NoException count as "not an exception". Only NoException rows
-                    // are coloured green; None rows keep the default style.
-                    bool isE = D.Exception != AuditException.None && D.Exception != AuditException.None;
+                    // Both NotTested and None count as "not an exception". Only None rows
+                    // are coloured green; NotTested rows keep the default style.
+                    bool isE = D.Exception != AuditException.NotTested && D.Exception != AuditException.None;
                     if (chkExceptions.Checked && !isE)
                         continue;
 
@@ -304,7 +304,7 @@ namespace Dalritro.MO.UI
             title += ", Status: " + CurrentAudit.Status.Description();
             // "g" gives the short date and time in the UI culture.
             title += ", Created: " + CurrentAudit.OpenedDateTime.ToString("g", Thread.CurrentThread.CurrentUICulture);
-            // The closed time is only added for complete audits that have one.
+            // The closed time is only added for closed audits that have one.
             if (CurrentAudit.Status == AuditStatus.Closed && CurrentAudit.ClosedDateTime != null)
                 title += ", Closed: " + CurrentAudit.ClosedDateTime.Value.ToString("g", Thread.CurrentThread.CurrentUICulture);
 

@@ -47,7 +47,7 @@ namespace Dalritro.MO.UI
             this.lblInfo.Name = "lblInfo";
             this.lblInfo.Size = new System.Drawing.Size(410, 45);
             this.lblInfo.TabIndex = 1;
-            this.lblInfo.Text = "The Wormflow database on the server has not been built yet. Click Build to create its tables and the archive database.";
+            this.lblInfo.Text = "The main database on the server has not been built yet. Click Build to create its tables and the archive database.";
             // 
             // cmdBuild
             // 

@@ -56,13 +56,13 @@ namespace Dalritro.MO.UI
 
             if (built)
             {
-                Messaging.ShowInformation("The Wormflow databases were built successfully.".Translate("BUILD_DATABASE_OK"), caption);
+                Messaging.ShowInformation("The databases were built successfully.".Translate("BUILD_DATABASE_OK"), caption);
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }
             else
             {
-                Messaging.ShowCriticalStop("The Wormflow databases could not be built.".Translate("BUILD_DATABASE_FAILED") + "\r\n\r\n" + errorMsg, caption);
+                Messaging.ShowCriticalStop("The databases could not be built.".Translate("BUILD_DATABASE_FAILED") + "\r\n\r\n" + errorMsg, caption);
             }
         }
 

@@ -50,7 +50,7 @@ namespace Dalritro.MO.UI
             this.lblInfo.Name = "lblInfo";
             this.lblInfo.Size = new System.Drawing.Size(410, 30);
             this.lblInfo.TabIndex = 1;
-            this.lblInfo.Text = "Choose where Wormflow keeps its local database and click OK.";
+            this.lblInfo.Text = "Choose where the program keeps its local database and click OK.";
             // 
             // radNew
             // 
@@ -70,7 +70,7 @@ namespace Dalritro.MO.UI
             this.radExisting.Name = "radExisting";
             this.radExisting.Size = new System.Drawing.Size(280, 17);
             this.radExisting.TabIndex = 3;
-            this.radExisting.Text = "Use an existing Wormflow database file";
+            this.radExisting.Text = "Use an existing database file of the program";
             // 
             // cmdOK
             // 

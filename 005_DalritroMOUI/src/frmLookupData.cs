@@ -873,10 +873,10 @@ namespace Dalritro.MO.UI
             tabDNASourceTypes.BackColor = System.Drawing.SystemColors.Control;
             tabDNASourceTypes.Controls.Add(this.groupBox2);
             tabDNASourceTypes.Controls.Add(this.groupBox1);
-            tabDNASourceTypes.Location = new System.Drawing.Point(4, 28);
+            tabDNASourceTypes.Location = new System.Drawing.Point(4, 52);
             tabDNASourceTypes.Name = "tabDNASourceTypes";
             tabDNASourceTypes.Padding = new System.Windows.Forms.Padding(3);
-            tabDNASourceTypes.Size = new System.Drawing.Size(510, 500);
+            tabDNASourceTypes.Size = new System.Drawing.Size(510, 476);
             tabDNASourceTypes.TabIndex = 0;
             tabDNASourceTypes.Text = "DNA Source Types";
             // 

@@ -39,7 +39,7 @@ namespace Dalritro.MO.UI
             // An owner entry with ID 0 stands for the current user. Any other selection searches
             // across all users.
             FindOwnerOptions ownerOption = (owner.ID == 0 ? FindOwnerOptions.CurrentUser : FindOwnerOptions.AnyUser);
-            // A user ID of 0 goes with AllUsers, so the entry forms receive 0 rather than a real
+            // A user ID of 0 goes with AnyUser, so the entry forms receive 0 rather than a real
             // user when no single owner is selected.
             int userID = (ownerOption == FindOwnerOptions.CurrentUser ? Config.CurrentUser.ID : 0);
 

@@ -311,8 +311,8 @@ namespace Dalritro.MO.UI
                 // whose Tag holds a Project or a StaticDataItem.
                 Project selProject = (Project)rbnCboEntitiesProject.SelectedItem.Tag;
                 StaticDataItem selOwner = (StaticDataItem)rbnCboEntitiesOwner.SelectedItem.Tag;
-                // An owner item with ID 0 limits the stock manager to public records. Any other
-                // owner also includes private ones.
+                // An owner item with ID 0 gives CurrentUser to the stock manager. Any other
+                // owner gives AnyUser.
                 FindOwnerOptions ownerOption = selOwner.ID == 0 ? FindOwnerOptions.CurrentUser : FindOwnerOptions.AnyUser;
 
                 ctlGStockMgr_Vector.CurrentProjectID = selProject.ID;

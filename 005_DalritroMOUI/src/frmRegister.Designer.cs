@@ -42,7 +42,7 @@ namespace Dalritro.MO.UI
             this.lblTitle.Name = "lblTitle";
             this.lblTitle.Size = new System.Drawing.Size(424, 33);
             this.lblTitle.TabIndex = 0;
-            this.lblTitle.Text = "Register Wormflow";
+            this.lblTitle.Text = "Register the program";
             this.lblTitle.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // lblInfo
@@ -52,7 +52,7 @@ namespace Dalritro.MO.UI
             this.lblInfo.Name = "lblInfo";
             this.lblInfo.Size = new System.Drawing.Size(410, 30);
             this.lblInfo.TabIndex = 1;
-            this.lblInfo.Text = "This copy of Wormflow is not registered.";
+            this.lblInfo.Text = "This copy of the program is not registered.";
             // 
             // lblRegister
             // 
@@ -76,7 +76,7 @@ namespace Dalritro.MO.UI
             this.lblCancel.Name = "lblCancel";
             this.lblCancel.Size = new System.Drawing.Size(410, 17);
             this.lblCancel.TabIndex = 4;
-            this.lblCancel.Text = "- exit Wormflow by clicking Cancel.";
+            this.lblCancel.Text = "- exit the program by clicking Cancel.";
             // 
             // cmdRegister
             // 

@@ -39,7 +39,7 @@ namespace Dalritro.MO.UI
             this.lblProduct.Name = "lblProduct";
             this.lblProduct.Size = new System.Drawing.Size(420, 50);
             this.lblProduct.TabIndex = 0;
-            this.lblProduct.Text = "Wormflow";
+            this.lblProduct.Text = "Samples Registry";
             this.lblProduct.Click += new System.EventHandler(this.frmSplash_Click);
             // 
             // lblVersion

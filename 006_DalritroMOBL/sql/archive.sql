@@ -1,4 +1,4 @@
--- Wormflow archive database: history moved out of the main database (ArchiveDA).
+-- Archive database: history moved out of the main database (ArchiveDA).
 -- Same type words as schema.sql. samplenumber and batchname are searched by ArchiveDA.GetHistory;
 -- they are computed from the item name, which ArchiveDA.Archive writes.
 CREATE TABLE history (

@@ -1,4 +1,4 @@
--- Wormflow main database: tables and the rows the code assumes.
+-- Main database: tables and the rows the code assumes.
 -- One source for three engines. DatabaseBuilder (MySQL, SQL Server) and Templates.targets (SQLite
 -- templates) replace these type words; everything else is plain SQL:
 --   AUTOID      identity key   MySQL AUTO_INCREMENT PRIMARY KEY | SQL Server IDENTITY PRIMARY KEY | SQLite INTEGER PRIMARY KEY AUTOINCREMENT

@@ -114,7 +114,7 @@ namespace Dalritro.MO.BL
 			RegistryManager.SetValue(RegistryValue.DBServerUserName, userName);
 			// Encrypted before storage to match the decryption in GetSavedConnectionInfo.
 			RegistryManager.SetValue(RegistryValue.DBPassword, AesEncrypter.EncryptString(password));
-			RegistryManager.SetValue(RegistryValue.DBServerWinAuth, useWinAuth.ToString());
+			RegistryManager.SetValue(RegistryValue.DBServerWinAuth, useWinAuth);
 
 			// Without a provider, only the registry is updated; SetProvider picks the values up
 			// later.

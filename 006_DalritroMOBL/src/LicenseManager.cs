@@ -35,24 +35,7 @@ namespace Dalritro.MO.BL
                 lic.LicenseFileExists = true;
 
                 // read the license file
-                ReadLicense(new StreamReader(filePath), lic);
-            }
-            catch (System.Exception ex)
-            {
-                LogManager.WriteErrorLog(ex, "LicenseManager.GetLicense(filePath)");
-                lic = null;
-            }
-            return lic;
-        }
-
-        /// <summary>
-        /// Reads an opened licence file into lic; a wrong header or database type marks it invalid.
-        /// A short file throws, which GetLicense turns into null.
-        /// </summary>
-        public static void ReadLicense(TextReader sr, License lic)
-        {
-            using (sr)
-            {
+                StreamReader sr = new StreamReader(filePath);
                 string line;
                 line = sr.ReadLine();
 
@@ -61,7 +44,7 @@ namespace Dalritro.MO.BL
                 {
                     lic.InvalidFile = true;
                     sr.Close();
-                    return;
+                    return lic;
                 }
 
                 // license key
@@ -91,7 +74,7 @@ namespace Dalritro.MO.BL
                     default:
                         lic.InvalidFile = true;
                         sr.Close();
-                        return;
+                        return lic;
                 }
 
                 // licensed to
@@ -106,6 +89,12 @@ namespace Dalritro.MO.BL
                 sr.Dispose();
 
             }
+            catch (System.Exception ex)
+            {
+                LogManager.WriteErrorLog(ex, "LicenseManager.GetLicense(filePath)");
+                lic = null;
+            }
+            return lic;
         }
         public static License GetDealer(DatabaseType databaseType)
         {

@@ -28,7 +28,7 @@ namespace Dalritro.MO.BL
         {
             return LocationDA.GetList(topItemText);
         }
-        public static LocationList GetChildren(Location parentLoc, bool includeSubLocs = false)
+        public static LocationList GetChildren(Location parentLoc, bool includeSubLocs)
         {
             return LocationDA.GetChildren(parentLoc, includeSubLocs);
         }

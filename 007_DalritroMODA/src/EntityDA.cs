@@ -30,7 +30,7 @@ namespace Dalritro.MO.DA
                 {
                     totalRecs = GetFindTotalRecordCount(EntityTypeID.Oligo, currentUser, projectID, owner, status, conn);
                     // The total count is taken before this early return, so totalRecs is set even
-                    // when no search runs. When a match option other than Empty has blank text, an
+                    // when no search runs. When a match option other than ShowAll has blank text, an
                     // empty list comes back instead of every record.
                     if(findOption != FindMatchOptions.ShowAll && string.IsNullOrWhiteSpace(findText))
                         return dList;
@@ -410,7 +410,7 @@ namespace Dalritro.MO.DA
                     AddProjectOwnerWhereClauses(projectID, owner, ref sql);
                     // Glycerol stocks have no name column in the display, so this filter searches
                     // description, construct name and host name instead of the shared name fields.
-                    // Here, Empty or an empty text both mean no filter.
+                    // Here, ShowAll or an empty text both mean no filter.
                     if (string.IsNullOrEmpty(findText) || findOption == FindMatchOptions.ShowAll)
                     {
                         sql += " ORDER BY name;";

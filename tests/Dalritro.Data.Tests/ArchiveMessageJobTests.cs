@@ -220,16 +220,21 @@ namespace Dalritro.Data.Tests
         }
 
         [Fact]
-        public void Licence_text_needs_its_header_and_a_known_database_type()
+        public void Licence_file_needs_its_header_and_a_known_database_type()
         {
-            License lic = new License();
-            LicenseManager.ReadLicense(new StringReader("Lab notes\r\n"), lic);
-            Assert.True(lic.InvalidFile);
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + "Wormflow.lic");
+            try
+            {
+                File.WriteAllText(file, "Lab notes\r\n");
+                Assert.True(LicenseManager.GetLicense(file).InvalidFile);
 
-            lic = new License();
-            LicenseManager.ReadLicense(new StringReader("[Pro-curo Wormflow License File]\r\nKey:  -\r\nDatabase: ORACLE\r\n"), lic);
-            Assert.True(lic.InvalidFile);
-            Assert.Equal(DatabaseType.None, lic.DatabaseType);
+                File.WriteAllText(file, "[Pro-curo Wormflow License File]\r\nKey:  -\r\nDatabase: ORACLE\r\n");
+                License lic = LicenseManager.GetLicense(file);
+                Assert.True(lic.LicenseFileExists);
+                Assert.True(lic.InvalidFile);
+                Assert.Equal(DatabaseType.None, lic.DatabaseType);
+            }
+            finally { File.Delete(file); }
         }
 
         [Fact]
@@ -268,7 +273,7 @@ namespace Dalritro.Data.Tests
                 };
                 Assert.True(ConnectDatabase(DatabaseType.MySQL));
                 Assert.Equal(new[] { "frmDBConnectionServer", "Database connection successfully tested and saved.",
-                    "frmBuildServerDB", "The Wormflow databases were built successfully." }, dialogs.Seen);
+                    "frmBuildServerDB", "The databases were built successfully." }, dialogs.Seen);
             }
             Assert.True(DatabaseManager.ConnectionSaved(DatabaseType.MySQL));
             Assert.True(DBHelpers.SQLDatabaseExists(db.Archive));
