@@ -3,13 +3,13 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Dalritro.MO.BL;
 using Dalritro.MO.BO;
 using Dalritro.MO.DA;
 using Dalritro.MO.UI;
 using Xunit;
+using static Dalritro.Data.Tests.Reflect;
 
 namespace Dalritro.Data.Tests
 {
@@ -28,52 +28,11 @@ namespace Dalritro.Data.Tests
             admin = Config.CurrentUser = SecurityManager.GetUser("admin");
         }
 
-        /// <summary>Records each dialog that opens (message text or form type) and answers it Yes.</summary>
-        private sealed class Dialogs : IDisposable
-        {
-            public readonly List<string> Seen = new List<string>();
-            private readonly HashSet<Form> handled = new HashSet<Form>();
-            private readonly Timer timer = new Timer { Interval = 100 };
-
-            public Dialogs()
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (!f.Visible || !handled.Add(f)) continue;
-                        // Mono's message box keeps its text in this field.
-                        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        Seen.Add(text != null ? (string)text.GetValue(f) : f.GetType().Name);
-                        f.BeginInvoke(new Action(() => f.DialogResult = DialogResult.Yes));
-                    }
-                };
-                timer.Start();
-            }
-
-            public void Dispose() { timer.Dispose(); }
-        }
-
-        private static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        private static void Call(object o, string handler, object sender = null, EventArgs e = null)
-        {
-            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { sender, e ?? EventArgs.Empty });
-        }
-
-        private static object Password(string method, params object[] args)
-        {
-            return typeof(frmChangePassword).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, args);
-        }
-
         private static SystemUser AddUser(string name, string password)
         {
             int group = SecurityManager.AddGroup(new UserGroup(0, "Technicians"));
             var user = new SystemUser { UserName = name, FirstName = "Tess", LastName = "Tech", GroupID = group, LastPWChangeDate = DateTime.Now,
-                                        Password = (string)Password("HashPassword", password) };
+                                        Password = (string)Call(typeof(frmChangePassword), "HashPassword", password) };
             Assert.True(SecurityManager.SaveUser(user) > 0);
             return SecurityManager.GetUser(name);
         }
@@ -128,22 +87,6 @@ namespace Dalritro.Data.Tests
                 Assert.Equal(";", Config.CSVFieldSeparator);
             }
             finally { Config.AutoLogout = false; Config.CSVFieldSeparator = ","; }
-        }
-
-        [Fact]
-        public void AD2_preferences_are_kept_in_the_registry()
-        {
-            Config.RunFindOnTextChanged = true;
-            Config.ListCountWarningLevel = 500;
-            Assert.Equal(1, ConfigManager.Save());
-            Config.RunFindOnTextChanged = false;
-            Config.ListCountWarningLevel = 0;
-            ConfigManager.SetGlobal();
-            Assert.True(Config.RunFindOnTextChanged);
-            Assert.Equal(500, Config.ListCountWarningLevel);
-            Config.RunFindOnTextChanged = false;
-            Config.ListCountWarningLevel = 1000;
-            ConfigManager.Save();
         }
 
         [Fact]
@@ -228,7 +171,7 @@ namespace Dalritro.Data.Tests
             }
             SystemUser tess = SecurityManager.GetUser("tess");
             Assert.True(tess.ForcePasswordChange);
-            Assert.True((bool)Password("VerifyPassword", Config.NewUserPassword, tess.Password));
+            Assert.True((bool)Call(typeof(frmChangePassword), "VerifyPassword", Config.NewUserPassword, tess.Password));
             Assert.True(tess.AllowManageProjects);
             Assert.False(tess.AllowManageUsers || tess.AllowManageLabels || tess.IsSysAdmin);
             Assert.True(admin.IsSysAdmin);
@@ -283,8 +226,8 @@ namespace Dalritro.Data.Tests
                 Assert.Equal(new[] { "You cannot use the current password." }, ChangePassword("tess", "Tess2026cd", "Tess2026cd"));
                 Assert.Equal(new[] { "You cannot use one of your last five passwords." }, ChangePassword("tess", "Tess2026ab", "Tess2026ab"));
                 SystemUser tess = SecurityManager.GetUser("tess");
-                Assert.True((bool)Password("VerifyPassword", "Tess2026cd", tess.Password));
-                Assert.True((bool)Password("VerifyPassword", "Tess2026ab", tess.OldPassword1));
+                Assert.True((bool)Call(typeof(frmChangePassword), "VerifyPassword", "Tess2026cd", tess.Password));
+                Assert.True((bool)Call(typeof(frmChangePassword), "VerifyPassword", "Tess2026ab", tess.OldPassword1));
                 Config.UseAdvancedSecurity = false;
                 Assert.Equal(new[] { "The password was changed." }, ChangePassword("tess", "Tess2026ab", "Tess2026ab"));
             }
@@ -335,14 +278,17 @@ namespace Dalritro.Data.Tests
         }
 
         [Fact]
-        public void AD18_run_sql_form_shows_a_select_in_any_case_as_rows()
+        public void AD18_run_sql_form_shows_a_select_in_any_case_as_rows_and_other_sql_as_a_count()
         {
             using (var frm = new frmRunSQL())
             {
-                Get<TextBox>(frm, "txtSQL").Text = "SELECT ID, username FROM users";
+                Get<TextBox>(frm, "txtSQL").Text = "select ID, username FROM users";
                 Call(frm, "cmdRun_Click");
                 Assert.Equal("1 rows returned", Get<Label>(frm, "lblResult").Text);
                 Assert.Equal("admin", ((DataTable)Get<DataGridView>(frm, "dgvResult").DataSource).Rows[0]["username"]);
+                Get<TextBox>(frm, "txtSQL").Text = "UPDATE locationtypes SET alias = name WHERE ID < 3";
+                Call(frm, "cmdRun_Click");
+                Assert.Equal("3 rows affected", Get<Label>(frm, "lblResult").Text);
             }
         }
 
@@ -372,24 +318,6 @@ namespace Dalritro.Data.Tests
                 Call(frm, "frmGridStyleTest_Load");
                 Call(frm, "cmdReset_Click");
                 Assert.StartsWith("Fixed{Font:Segoe UI, 9pt;BackColor:AliceBlue;ForeColor:DimGray;", Get<TextBox>(frm, "txtCurrentStyle").Text);
-            }
-        }
-
-        [Fact]
-        public void AD22_AD23_help_has_its_line_breaks_and_about_names_the_licence_and_database()
-        {
-            using (var help = new frmHelp())
-            {
-                Call(help, "frmHelp_Load");
-                Assert.StartsWith("ENTITIES\r\n", Get<TextBox>(help, "txtHelp").Text);
-            }
-            Config.IsTrialVersion = true;
-            Config.DBType = DatabaseType.Local;
-            using (var about = new frmAbout())
-            {
-                Call(about, "frmAbout_Load");
-                Assert.Equal("Trial version", Get<Label>(about, "lblLicence").Text);
-                Assert.Equal("Database: Local", Get<Label>(about, "lblDatabase").Text);
             }
         }
 

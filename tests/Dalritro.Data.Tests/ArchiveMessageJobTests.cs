@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Dalritro.MO.BL;
 using Dalritro.MO.BO;
@@ -12,6 +11,7 @@ using Dalritro.Samples.RegistryManager;
 using Microsoft.Win32;
 using Obledor.Globalizer;
 using Xunit;
+using static Dalritro.Data.Tests.Reflect;
 
 namespace Dalritro.Data.Tests
 {
@@ -25,43 +25,6 @@ namespace Dalritro.Data.Tests
         private readonly MariaDb db;
         public ArchiveMessageJobTests(MariaDb db) { this.db = db; }
 
-        /// <summary>Records each dialog that opens (message text or form type) and hands it to Act.</summary>
-        private sealed class Dialogs : IDisposable
-        {
-            public readonly List<string> Seen = new List<string>();
-            public Action<Form> Act = f => f.DialogResult = DialogResult.Yes;
-            private readonly HashSet<Form> handled = new HashSet<Form>();
-            private readonly Timer timer = new Timer { Interval = 100 };
-
-            public Dialogs()
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (!f.Visible || !handled.Add(f)) continue;
-                        // Mono's message box keeps its text in this field.
-                        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        Seen.Add(text != null ? (string)text.GetValue(f) : f.GetType().Name);
-                        f.BeginInvoke(Act, f);
-                    }
-                };
-                timer.Start();
-            }
-
-            public void Dispose() { timer.Dispose(); }
-        }
-
-        private static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        private static void Call(object o, string handler)
-        {
-            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
-        }
-
         private static void AddHistory(HistoryItemType type, string name, DateTime when)
         {
             HistoryDA.AddHistory(new HistoryItem { ActionDateTime = when, Type = type, ItemID = 1, ItemName = name,
@@ -70,7 +33,7 @@ namespace Dalritro.Data.Tests
 
         private static bool ConnectDatabase(DatabaseType type)
         {
-            return (bool)typeof(Startup).GetMethod("ConnectDatabase", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { type });
+            return (bool)Call(typeof(Startup), "ConnectDatabase", type);
         }
 
         private static void FillServer(Form f, string dbName, string archiveName)

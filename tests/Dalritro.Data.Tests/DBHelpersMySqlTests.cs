@@ -1,12 +1,12 @@
 using System;
 using System.Data;
 using System.Data.Common;
-using System.Reflection;
 using Dalritro.MO.BL;
 using Dalritro.MO.BO;
 using Dalritro.MO.DA;
 using MySql.Data.MySqlClient;
 using Xunit;
+using static Dalritro.Data.Tests.Reflect;
 
 namespace Dalritro.Data.Tests
 {
@@ -34,9 +34,8 @@ namespace Dalritro.Data.Tests
         [Fact]
         public void SetIdentitySeed_moves_the_next_id()
         {
-            MethodInfo setSeed = typeof(DBHelpers).GetMethod("SetIdentitySeed", BindingFlags.NonPublic | BindingFlags.Static);
             using (DbConnection conn = DBHelpers.GetConnection())
-                setSeed.Invoke(null, new object[] { conn, "species", 500, null });
+                Call(typeof(DBHelpers), "SetIdentitySeed", conn, "species", 500, null);
             Assert.Equal(500, SpeciesManager.Add(new Species { Type = SpeciesType.Bacteria, Name = "E. coli" }));
         }
 

@@ -8,10 +8,13 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Dalritro.MO.BL;
 using Dalritro.MO.BO;
 using Dalritro.MO.DA;
+using Dalritro.MO.UI;
 using Xunit;
+using static Dalritro.Data.Tests.Reflect;
 
 namespace Dalritro.Data.Tests
 {
@@ -29,12 +32,24 @@ namespace Dalritro.Data.Tests
             project = ProjectManager.GetSingle(ProjectManager.Save(new Project { Name = "Lab " + S }));
         }
 
-        /// <summary>A new batch with the common fields as EditCommonBatchFields.FillBatch leaves them.</summary>
+        /// <summary>A new batch whose common fields EditCommonBatchFields fills, with only the name typed.</summary>
         protected T New<T>(EntityTypeID type, string name, Project inProject = null) where T : Entity, new()
         {
-            Project p = inProject ?? project;
-            return new T { EntityTypeID = type, Name = name + S, Project = p, ProjectID = p.ID, Owner = admin, OwnerID = admin.ID,
-                           TrivialName = Config.NoneString, LabBookName = Config.NoneString, LabBookPage = Config.NoneString, Description = "" };
+            return CommonFields(new T { EntityTypeID = type }, EditMode.Add, name, inProject);
+        }
+
+        /// <summary>Passes the batch through EditCommonBatchFields as the entity forms do: Initialise, the name typed if given, FillBatch.</summary>
+        protected T CommonFields<T>(T batch, EditMode mode, string name = null, Project inProject = null) where T : Entity
+        {
+            using (var host = new Form())
+            using (var fields = new EditCommonBatchFields())
+            {
+                host.Controls.Add(fields);
+                fields.Initialise(batch, mode, (inProject ?? project).ID, admin.ID);
+                if (name != null) Get<TextBox>(fields, "txtName").Text = name + S;
+                fields.FillBatch(batch);
+            }
+            return batch;
         }
 
         protected static T Saved<T>(T batch) where T : Entity
@@ -73,19 +88,47 @@ namespace Dalritro.Data.Tests
             return Saved(b);
         }
 
+        /// <summary>Adds a plasmid through frmPlasmid with the own markers the marker selector would give.</summary>
         protected Plasmid AddPlasmid(string name, Entity parent, params int[] ownMarkers)
         {
-            var p = New<Plasmid>(EntityTypeID.Plasmid, name);
-            var type = new PlasmidType(0, "Expression " + S + name);
-            PlasmidTypeManager.Add(type);
-            p.Type = type;
-            p.TypeID = type.ID;
-            p.Construction = parent == null ? EntityTypeID.None : parent.EntityTypeID;
-            p.ParentEntityID = parent == null ? 0 : parent.ID;
-            // as frmPlasmid does on choosing the parent
-            p.InheritedMarkers = parent is Plasmid ? ((Plasmid)parent).AllMarkers : parent is Vector ? ((Vector)parent).Markers : new MarkerList();
-            p.Markers = Markers(ownMarkers);
-            return Saved(p);
+            return InPlasmidForm(0, name, parent, frm => frm.CurrentPlasmid.Markers = Markers(ownMarkers));
+        }
+
+        /// <summary>
+        /// Adds (id 0: a new type and the name) or edits a plasmid in frmPlasmid: "Built from" the parent
+        /// picked in the batch selector, then the rest, then Save, confirmed.
+        /// </summary>
+        protected Plasmid InPlasmidForm(int id, string name, Entity parent, Action<frmPlasmid> rest)
+        {
+            using (var frm = new frmPlasmid { CurrentPlasmid = new Plasmid { ID = id }, CurrentProjectID = project.ID, CurrentUserID = admin.ID })
+            {
+                var type = new PlasmidType(0, "Expression " + S + name);
+                if (id == 0) PlasmidTypeManager.Add(type);
+                Call(frm, "frmPlasmid_Load");
+                if (id == 0)
+                {
+                    Get<ComboBox>(frm, "cboPlasmidType").SelectedValue = type.ID;
+                    Get<TextBox>(Get<EditCommonBatchFields>(frm, "ctlCommonFields"), "txtName").Text = name + S;
+                }
+                Get<RadioButton>(frm, parent == null ? "radParentNA" : parent is Plasmid ? "radParentPlasmid" : "radParentVector").Checked = true;
+                if (parent != null) Answer(parent.Name, () => Call(frm, parent is Plasmid ? "cmdParentPlasmid_Click" : "cmdParentVector_Click"));
+                rest(frm);
+                using (new Dialogs()) Call(frm, "cmdSave_Click");
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                return frm.CurrentPlasmid;
+            }
+        }
+
+        /// <summary>Runs the action, answering the batch selector or text dialog it opens with the text.</summary>
+        protected static void Answer(string text, Action action)
+        {
+            Action<Form> act = f =>
+            {
+                bool selector = f is frmBatchSelector;
+                Get<TextBox>(f, selector ? "txtFind" : "txtText").Text = text;
+                Call(f, selector ? "cmdSelect_Click" : "cmdOK_Click");
+            };
+            using (new Dialogs { Act = act }) action();
         }
 
         protected PCRProduct AddPCR(string name, Oligo fwd, Oligo rev, Entity template)
@@ -226,15 +269,15 @@ namespace Dalritro.Data.Tests
         [Fact]
         public void B6_history_lists_the_new_edit_and_dispose_of_a_batch()
         {
-            Bacteria b = Reload(AddBacteria("BL21"));
+            Bacteria b = CommonFields(Reload(AddBacteria("BL21")), EditMode.Edit);
             b.Genotype = "F- ompT";
             Assert.True(EntityManager.Save(b) > 0);
             Assert.True(EntityManager.Dispose(b));
             string history = History(b);
             Assert.StartsWith("New entity: Entity added to database", history);
-            Assert.Contains("Edit: Genotype changed from F- recA1 to F- ompT", history);
             Assert.EndsWith("Disposed: Entity disposed", history);
-            Assert.Single(HistoryManager.GetHistory(HistoryItemType.Entity, b.ID, HistoryActionFilter.Edits));
+            // the common fields left empty in the form count as unchanged
+            Assert.Equal("Genotype changed from F- recA1 to F- ompT\r\n", Assert.Single(HistoryManager.GetHistory(HistoryItemType.Entity, b.ID, HistoryActionFilter.Edits)).Details);
         }
 
         [Fact]
@@ -310,17 +353,16 @@ namespace Dalritro.Data.Tests
         [Fact]
         public void C7_C8_C9_plasmid_inherits_markers_down_its_lineage_and_can_be_reparented()
         {
-            int amp = MarkerManager.Add("Amp" + S), kan = MarkerManager.Add("Kan" + S);
-            Vector v = AddVector("pBase", amp), other = AddVector("pOther");
+            int amp = MarkerManager.Add("Amp" + S), kan = MarkerManager.Add("Kan" + S), neo = MarkerManager.Add("Neo" + S);
+            Vector v = AddVector("pBase", amp), other = AddVector("pOther", neo);
             Plasmid parent = AddPlasmid("pParent", v, kan);
-            Plasmid child = New<Plasmid>(EntityTypeID.Plasmid, "pChild");
-            child.Type = parent.Type;
-            child.TypeID = parent.TypeID;
-            child.Construction = EntityTypeID.Plasmid;
-            child.ParentEntityID = parent.ID;
-            child.InheritedMarkers = Reload(parent).AllMarkers;
-            child.Inserts = new InsertList { new Insert { OtherDescription = "GFP" }, new Insert { InsertEntityID = v.ID } };
-            Saved(child);
+            Plasmid child = InPlasmidForm(0, "pChild", parent, frm =>
+            {
+                Assert.Equal("Amp" + S + ", Kan" + S, Get<Label>(frm, "lblInheritedMarkersData").Text);
+                var inserts = Get<DependencyManagerControl>(frm, "ctlDepMgr_Inserts");
+                Answer("GFP", () => Call(inserts, "tsAddInsert_Click", Get<ToolStripMenuItem>(inserts, "tsAddInsert_Other")));
+                Answer(v.Name, () => Call(inserts, "tsAddInsert_Click", Get<ToolStripMenuItem>(inserts, "tsAddInsert_Vector")));
+            });
 
             Plasmid shown = Reload(child);
             Assert.Equal(new[] { amp, kan }, shown.InheritedMarkers.Select(m => m.ID).OrderBy(i => i));
@@ -339,12 +381,11 @@ namespace Dalritro.Data.Tests
             Assert.DoesNotContain(parent.ID, offered);
             Assert.DoesNotContain(child.ID, offered);
 
-            shown.Construction = EntityTypeID.Vector;
-            shown.ParentEntityID = other.ID;
-            shown.InheritedMarkers = new MarkerList();
-            Assert.NotNull(EntityManager.GetPlasmidConstructionChangeMessage(Reload(child), shown));
-            Assert.True(EntityManager.Save(shown) > 0);
-            Assert.Equal(other.ID, Reload(child).ParentVector.ID);
+            // built from a base vector instead, the plasmid inherits that vector's markers
+            InPlasmidForm(child.ID, null, other, frm => Assert.Equal("Neo" + S, Get<Label>(frm, "lblInheritedMarkersData").Text));
+            shown = Reload(child);
+            Assert.Equal(other.ID, shown.ParentVector.ID);
+            Assert.Equal(neo, Assert.Single(shown.InheritedMarkers).ID);
             Assert.Contains("Construction changed from {Plasmid | pParent" + S + "} to {Vector | pOther" + S + "}", History(child));
             Assert.Empty(((Plasmid)Reload(parent)).DaughterDependencies);
         }

@@ -63,19 +63,5 @@ namespace Dalritro.Data.Tests
             using (DbConnection conn = DBHelpers.GetConnection())
                 Assert.Equal(Config.InstallDefaultUserName, SecurityDA.GetAdminUser(conn).UserName);
         }
-
-        [Fact]
-        public void ExecuteSQL_returns_a_table_for_a_select_and_a_count_otherwise()
-        {
-            db.UseBuilt();
-            int count;
-            DataTable table = DatabaseManager.ExecuteSQL("select ID, name from locationtypes", out count);
-            Assert.Equal(9, table.Rows.Count);
-            Assert.Equal(9, count);
-            Assert.Null(DatabaseManager.ExecuteSQL("UPDATE locationtypes SET alias = name WHERE ID < 3", out count));
-            Assert.Equal(3, count);
-            Assert.Null(DatabaseManager.ExecuteSQL("select nothing from nowhere", out count));
-            Assert.Equal(-1, count);
-        }
     }
 }

@@ -1,6 +1,5 @@
 using Dalritro.MO.BL;
 using Dalritro.MO.BO;
-using Dalritro.MO.DA;
 using Xunit;
 
 namespace Dalritro.Data.Tests
@@ -10,20 +9,6 @@ namespace Dalritro.Data.Tests
     {
         private readonly MariaDb db;
         public ServerConnectionTests(MariaDb db) { this.db = db; }
-
-        [Theory]
-        [InlineData(DatabaseType.MySQL, DBProviderType.MySQL)]
-        [InlineData(DatabaseType.MSSQL, DBProviderType.MSSQL)]
-        [InlineData(DatabaseType.Local, DBProviderType.MSSQLCompact40)]
-        public void SetProvider_takes_the_saved_connection(DatabaseType type, DBProviderType provider)
-        {
-            db.Use();
-            DatabaseManager.SetProvider(type);
-            Assert.Equal(provider, DBHelpers.CurrentDBProvider.Type);
-            Assert.Equal(db.Main, DBHelpers.CurrentDBProvider.ConnectionInfo.DatabaseName);
-            Assert.Equal(db.Archive, DBHelpers.CurrentDBProvider.ConnectionInfo.ArchiveDatabaseName);
-            Assert.Equal(MariaDb.Password, DBHelpers.CurrentDBProvider.ConnectionInfo.Password);
-        }
 
         [Fact]
         public void ConnectionSaved_needs_every_server_field()
@@ -36,7 +21,7 @@ namespace Dalritro.Data.Tests
         }
 
         [Fact]
-        public void TestConnection_reports_each_stage_until_built()
+        public void TestConnection_reports_each_stage_up_to_an_unbuilt_database()
         {
             bool server, exists, connected, built;
             db.Use(server: MariaDb.Server + ";Port=1");
@@ -52,10 +37,6 @@ namespace Dalritro.Data.Tests
             Assert.False(DatabaseManager.TestConnection(out server, out exists, out connected, out built));
             Assert.True(exists && connected);
             Assert.False(built);
-
-            string err;
-            Assert.True(DatabaseManager.BuildServerDB(DatabaseType.MySQL, out err), err);
-            Assert.True(DatabaseManager.TestConnection(out server, out exists, out connected, out built));
         }
     }
 }

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Dalritro.MO.BL;
 using Dalritro.MO.BO;
@@ -12,6 +10,7 @@ using Microsoft.Win32;
 using Obledor.Globalizer;
 using Obledor.Security;
 using Xunit;
+using static Dalritro.Data.Tests.Reflect;
 
 namespace Dalritro.Data.Tests
 {
@@ -21,43 +20,6 @@ namespace Dalritro.Data.Tests
     /// </summary>
     public class StartupJobTests
     {
-        /// <summary>Records each dialog that opens (message text or form type) and hands it to Act.</summary>
-        private sealed class Dialogs : IDisposable
-        {
-            public readonly List<string> Seen = new List<string>();
-            public Action<Form> Act = f => f.Close();
-            private readonly HashSet<Form> handled = new HashSet<Form>();
-            private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-
-            public Dialogs()
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (!f.Visible || !handled.Add(f)) continue;
-                        // Mono's message box keeps its text in this field.
-                        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        Seen.Add(text != null ? (string)text.GetValue(f) : f.GetType().Name);
-                        f.BeginInvoke(Act, f);
-                    }
-                };
-                timer.Start();
-            }
-
-            public void Dispose() { timer.Dispose(); }
-        }
-
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        private static void Click(Form f, string handler)
-        {
-            f.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
-        }
-
         private static List<string> LogIn(string userName, string password, Action<Form> act = null)
         {
             using (var dialogs = new Dialogs())
@@ -65,22 +27,20 @@ namespace Dalritro.Data.Tests
             {
                 if (act != null) dialogs.Act = act;
                 Config.CurrentUser = null;
-                Field<TextBox>(frm, "txtUserName").Text = userName;
-                Field<TextBox>(frm, "txtPassword").Text = password;
-                Click(frm, "cmdOK_Click");
+                Get<TextBox>(frm, "txtUserName").Text = userName;
+                Get<TextBox>(frm, "txtPassword").Text = password;
+                Call(frm, "cmdOK_Click");
                 return dialogs.Seen;
             }
         }
 
         /// <summary>
-        /// Startup.StartApp without a licence, taking Trial Mode. The test host's StartupPath has no
-        /// templates or language folder, so the trial's run copy is made here (as ConfigureTrial
-        /// does) and the language is already chosen.
+        /// Startup.StartApp without a licence, taking Trial Mode, with the language already chosen.
+        /// The trial path is stored as by an earlier start, so ConfigureTrial takes it: its first copy
+        /// reads the templates beside the running exe, and the test host's StartupPath has none.
         /// </summary>
-        private static bool StartInTrial(out List<string> seen, out string registerInfo)
+        private static bool StartInTrial(string trial, out List<string> seen, out string registerInfo)
         {
-            string trial = Path.Combine(Path.GetTempPath(), "dt_" + Guid.NewGuid().ToString("N") + ".sdf");
-            File.Copy(Path.Combine(LocalDb.TemplatesFolder, Config.TrialDBName), trial);
             RegistryManager.SetValue(RegistryValue.TrialDBPath, trial, RegistryValueKind.String);
             RegistryManager.SetValue(RegistryValue.LicenseFilePath, "", RegistryValueKind.String);
             RegistryManager.SetValue(RegistryValue.InstallDate, "", RegistryValueKind.String);
@@ -91,7 +51,7 @@ namespace Dalritro.Data.Tests
                 dialogs.Act = f =>
                 {
                     if (!(f is frmRegister)) { f.Close(); return; }
-                    info = Field<Label>(f, "lblInfo").Text;
+                    info = Get<Label>(f, "lblInfo").Text;
                     f.DialogResult = DialogResult.No;
                 };
                 bool started = Startup.StartApp();
@@ -104,14 +64,21 @@ namespace Dalritro.Data.Tests
         [Fact]
         public void Start_without_licence_takes_the_trial_and_connects_the_saved_database()
         {
-            LocalDb.Use();
+            string trial = LocalDb.Use();
+            Config.IsTrialVersion = false;
+            Config.DBType = DatabaseType.None;
             List<string> seen;
             string info;
-            Assert.True(StartInTrial(out seen, out info), string.Join(" | ", seen));
+            Assert.True(StartInTrial(trial, out seen, out info), string.Join(" | ", seen));
             Assert.Equal(new[] { "frmRegister" }, seen);
             Assert.Equal("You have 30 days left of your 30 day trial period.", info);
-            Assert.True(Config.IsTrialVersion);
-            Assert.Equal(DatabaseType.Local, Config.DBType);
+            // AD23: the About box names the licence and database the start chose.
+            using (var about = new frmAbout())
+            {
+                Call(about, "frmAbout_Load");
+                Assert.Equal("Trial version", Get<Label>(about, "lblLicence").Text);
+                Assert.Equal("Database: Local", Get<Label>(about, "lblDatabase").Text);
+            }
             // The version check passed and the running version was saved over the template's.
             string version = Config.DBVersion;
             ConfigManager.SetGlobal();
@@ -122,13 +89,13 @@ namespace Dalritro.Data.Tests
         [Fact]
         public void Newer_database_version_stops_the_start()
         {
-            LocalDb.Use();
+            string trial = LocalDb.Use();
             ConfigManager.SetGlobal();
             Config.DBVersion = "99.0";
             ConfigManager.Save();
             List<string> seen;
             string info;
-            Assert.False(StartInTrial(out seen, out info));
+            Assert.False(StartInTrial(trial, out seen, out info));
             Assert.Equal(new[] { "frmRegister", "There is a newer version of this application (99.0) which must be installed before the system can be used." }, seen);
             ConfigManager.SetGlobal();
             Assert.Equal("99.0", Config.DBVersion);
@@ -147,8 +114,8 @@ namespace Dalritro.Data.Tests
                 dialogs.Act = f =>
                 {
                     if (!(f is frmRegister)) { f.Close(); return; }
-                    info = Field<Label>(f, "lblInfo").Text;
-                    trialEnabled = Field<Button>(f, "cmdDemo").Enabled;
+                    info = Get<Label>(f, "lblInfo").Text;
+                    trialEnabled = Get<Button>(f, "cmdDemo").Enabled;
                     f.DialogResult = DialogResult.Cancel;
                 };
                 Assert.False(Startup.StartApp());
@@ -183,9 +150,9 @@ namespace Dalritro.Data.Tests
             {
                 if (f is frmChangePassword)
                 {
-                    Field<TextBox>(f, "txtNew").Text = "Lab2026xyz";
-                    Field<TextBox>(f, "txtConfirm").Text = "Lab2026xyz";
-                    Click(f, "cmdOK_Click");
+                    Get<TextBox>(f, "txtNew").Text = "Lab2026xyz";
+                    Get<TextBox>(f, "txtConfirm").Text = "Lab2026xyz";
+                    Call(f, "cmdOK_Click");
                 }
                 else f.Close();
             });
@@ -200,7 +167,7 @@ namespace Dalritro.Data.Tests
         {
             LocalDb.Use();
             SystemUser admin = SecurityManager.GetUser("admin");
-            admin.Password = (string)typeof(frmChangePassword).GetMethod("HashPassword", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { "Lab2026xyz" });
+            admin.Password = (string)Call(typeof(frmChangePassword), "HashPassword", "Lab2026xyz");
             admin.LastPWChangeDate = DateTime.Now.AddDays(-100);
             SecurityManager.SaveUser(admin);
             Config.UseAdvancedSecurity = true;

@@ -3,13 +3,13 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Dalritro.MO.BL;
 using Dalritro.MO.BO;
 using Dalritro.MO.DA;
 using Dalritro.MO.UI;
 using Xunit;
+using static Dalritro.Data.Tests.Reflect;
 
 namespace Dalritro.Data.Tests
 {
@@ -51,14 +51,24 @@ namespace Dalritro.Data.Tests
             return LocationManager.GetSingle(loc.ID);
         }
 
-        /// <summary>Adds samples of the batch at the given positions of a box, as frmNewSamples does.</summary>
+        /// <summary>
+        /// Adds samples of the batch through frmNewSamples: the positions come back from the location
+        /// selector (ForMove), then the concentration, and OK is confirmed.
+        /// </summary>
         private List<int> AddSamples(Location at, params string[] xy)
         {
-            var samples = new SampleList();
-            foreach (string p in xy)
-                samples.Add(new Sample { BatchID = batch.ID, Entity = batch, Location = at, LocationID = at.ID, SubLocationXY = p, Concentration = 5 });
-            Assert.Equal(xy.Length, SampleManager.Add(samples, batch));
-            return samples.Select(s => s.ID).ToList();
+            using (new Dialogs())
+            using (var f = new frmNewSamples { CurrentBatch = batch })
+            {
+                Call(f, "frmNewSamples_Load");
+                Get<NumericUpDown>(f, "nudConcentration").Value = 5;
+                f.SelectedLocation = ForMove(at, xy);
+                Call(f, "AddSamplesToList");
+                Assert.True(Get<Button>(f, "cmdOK").Enabled);
+                Call(f, "cmdOK_Click");
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                return f.NewSamples.Select(s => s.ID).ToList();
+            }
         }
 
         private static Location ForMove(Location target, params string[] xy)
@@ -79,16 +89,6 @@ namespace Dalritro.Data.Tests
             return HistoryManager.GetHistory(HistoryItemType.Sample, sampleID).Select(h => h.Details).ToList();
         }
 
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        private static void Click(object o, string handler)
-        {
-            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
-        }
-
         [Fact]
         public void Box_positions_follow_the_row_and_column_sequencing()
         {
@@ -107,12 +107,12 @@ namespace Dalritro.Data.Tests
             using (var f = new frmNewLocation { ParentLocation = rack })
             {
                 f.Show();
-                Field<TextBox>(f, "txtName").Text = "Box 2";
-                ComboBox type = Field<ComboBox>(f, "cboType");
+                Get<TextBox>(f, "txtName").Text = "Box 2";
+                ComboBox type = Get<ComboBox>(f, "cboType");
                 type.SelectedIndex = type.Items.Count - 1;
-                Field<NumericUpDown>(f, "nudColumns").Value = 4;
-                Field<NumericUpDown>(f, "nudRows").Value = 2;
-                Click(f, "cmdOK_Click");
+                Get<NumericUpDown>(f, "nudColumns").Value = 4;
+                Get<NumericUpDown>(f, "nudRows").Value = 2;
+                Call(f, "cmdOK_Click");
                 newBox = f.NewLocation;
             }
             Assert.Equal(LocationTypeID.Box, newBox.TypeID);
@@ -140,6 +140,7 @@ namespace Dalritro.Data.Tests
             List<int> ids = AddSamples(box, "A1", "A2", "B1");
             Assert.Equal("S" + ids[0].ToString("00000000") + "@A1,S" + ids[1].ToString("00000000") + "@A2,S" + ids[2].ToString("00000000") + "@B1", Positions(box));
             Assert.Equal(new[] { "A3", "B2", "B3" }, LocationManager.GetSingle(box.ID).AvailableSubLocations.Select(s => s.XY));
+            Assert.Equal(5m, SampleManager.GetSingle(ids[0]).Concentration);
             Assert.Contains(History(ids[2]), d => d.Contains("Location: " + box.FullPath + " / B1"));
             Assert.Contains(HistoryManager.GetHistory(HistoryItemType.Entity, batch.ID), h => h.Details.Contains("S" + ids[2].ToString("00000000")));
         }
@@ -173,15 +174,15 @@ namespace Dalritro.Data.Tests
             using (var f = new frmLocationSelector { Mode = LocationSelectorMode.MoveSample, SelectSampleCount = 2 })
             {
                 f.Show();
-                TreeView tree = Field<TreeView>(f, "treLocations");
+                TreeView tree = Get<TreeView>(f, "treLocations");
                 tree.SelectedNode = tree.Nodes.Find(box.ID.ToString(), true).Single();
-                List<BoxGridCell> cells = Field<Panel>(f, "pnlBoxView").Controls.OfType<TableLayoutPanel>().Single().Controls.Cast<BoxGridCell>().ToList();
-                Assert.Equal(new[] { "A2", "A3", "B1", "B3" }, cells.Where(c => Field<CheckBox>(c, "chkSelected").Visible).Select(c => c.SubLocation.XY));
-                Assert.False(Field<Button>(f, "cmdOK").Enabled);
-                Field<CheckBox>(cells[1], "chkSelected").Checked = true;
-                Assert.False(Field<Button>(f, "cmdOK").Enabled);
-                Field<CheckBox>(cells[5], "chkSelected").Checked = true;
-                Click(f, "cmdOK_Click");
+                List<BoxGridCell> cells = Get<Panel>(f, "pnlBoxView").Controls.OfType<TableLayoutPanel>().Single().Controls.Cast<BoxGridCell>().ToList();
+                Assert.Equal(new[] { "A2", "A3", "B1", "B3" }, cells.Where(c => Get<CheckBox>(c, "chkSelected").Visible).Select(c => c.SubLocation.XY));
+                Assert.False(Get<Button>(f, "cmdOK").Enabled);
+                Get<CheckBox>(cells[1], "chkSelected").Checked = true;
+                Assert.False(Get<Button>(f, "cmdOK").Enabled);
+                Get<CheckBox>(cells[5], "chkSelected").Checked = true;
+                Call(f, "cmdOK_Click");
                 Assert.Equal("A2, B3", f.SelectedLocation.NewSampleSubLocations.CommaSeparatedList);
             }
         }
@@ -190,23 +191,24 @@ namespace Dalritro.Data.Tests
         public void S3_a_drop_on_the_box_grid_fills_free_cells_from_the_drop_cell_in_row_order()
         {
             List<int> ids = AddSamples(box, "A1", "A2");
-            var grid = new BoxGridView();
-            var cells = new List<BoxGridCell>();
-            grid.GridCreated += tlp => cells.AddRange(tlp.Controls.Cast<BoxGridCell>());
-            List<BoxGridCell> targets = null;
-            grid.MoveSamplesEvent += (moved, to) => targets = to;
-            using (var panel = new Panel { Width = 300, Height = 200 })
-                grid.Fill(LocationManager.GetGridViewLocation(box.ID, Config.CurrentUser), panel, BoxGridViewDisplayMode.Storage);
-            foreach (BoxGridCell c in cells.Take(2)) { c.Selected = true; grid.CellSelection_Changed(c); }
+            using (var dialogs = new Dialogs())
+            using (var main = new frmMain())
+            {
+                // frmMain_Load joins the storage box grid to these handlers before the start.
+                var grid = new BoxGridView();
+                grid.GridCreated += tlp => Call(main, "BoxGridView_GridCreated", tlp);
+                grid.MoveSamplesEvent += (moved, to) => Call(main, "BoxGridView_MoveSamplesDrop", moved, to);
+                Set(main, "StorageBoxGridView", grid);
+                Set(main, "SelectedLocation", box);
+                Call(main, "RefreshBoxGridView");
+                Func<List<BoxGridCell>> cells = () => Get<Panel>(main, "pnlBoxView").Controls.OfType<TableLayoutPanel>().Last().Controls.Cast<BoxGridCell>().ToList();
+                foreach (BoxGridCell c in cells().Take(2)) { c.Selected = true; grid.CellSelection_Changed(c); }
 
-            grid.CellDragDrop(cells.Single(c => c.SubLocation.XY == "A3"), null);
-            Assert.Equal(new[] { "A3", "B1" }, targets.Select(c => c.SubLocation.XY));
-
-            // frmMain.BoxGridView_MoveSamplesDrop: the targets become the new positions in the same box
-            Location same = LocationManager.GetGridViewLocation(box.ID, Config.CurrentUser);
-            same.NewSampleSubLocations = new SubLocationList();
-            same.NewSampleSubLocations.AddRange(targets.Select(c => c.SubLocation));
-            Assert.True(Common.MoveSamples(grid.SelectedSampleIDs, same, same, false));
+                grid.CellDragDrop(cells().Single(c => c.SubLocation.XY == "A3"), null);
+                Assert.Equal("Sample(s) were successfully moved.", dialogs.Seen.Last());
+                // the refreshed grid shows the samples in their new cells
+                Assert.Equal(new[] { "A3", "B1" }, cells().Where(c => c.Sample != null).Select(c => c.SubLocation.XY));
+            }
             Assert.Equal(SampleManager.GetSingle(ids[0]).Number + "@A3," + SampleManager.GetSingle(ids[1]).Number + "@B1", Positions(box));
         }
 
@@ -249,16 +251,16 @@ namespace Dalritro.Data.Tests
             List<int> ids = AddSamples(box, "B3");
             using (var f = new frmFindVial())
             {
-                Field<TextBox>(f, "txtBarcode").Text = " S" + ids[0].ToString("00000000");
-                Click(f, "cmdFind_Click");
+                Get<TextBox>(f, "txtBarcode").Text = " S" + ids[0].ToString("00000000");
+                Call(f, "cmdFind_Click");
                 Assert.Equal(new[] { ids[0], batch.ID, box.ID }, new[] { f.SampleID, f.BatchID, f.SampleLocation.ID });
                 Assert.Equal("B3", f.SampleSubLocation);
-                Assert.True(Field<Button>(f, "cmdGoToSample").Enabled);
+                Assert.True(Get<Button>(f, "cmdGoToSample").Enabled);
 
-                Field<TextBox>(f, "txtBarcode").Text = "S99999999";
-                Click(f, "cmdFind_Click");
+                Get<TextBox>(f, "txtBarcode").Text = "S99999999";
+                Call(f, "cmdFind_Click");
                 Assert.Equal(0, f.SampleID);
-                Assert.Equal("Vial not found", Field<Label>(f, "lblFindResult").Text);
+                Assert.Equal("Vial not found", Get<Label>(f, "lblFindResult").Text);
             }
         }
 
@@ -314,8 +316,8 @@ namespace Dalritro.Data.Tests
                 using (var f = new frmLabelPrint { LabelType = type, ItemIDs = items })
                 {
                     f.Show();
-                    Field<ListBox>(f, "lstLabels").SelectedIndex = 0;
-                    Panel pnl = Field<Panel>(f, "pnlLabel");
+                    Get<ListBox>(f, "lstLabels").SelectedIndex = 0;
+                    Panel pnl = Get<Panel>(f, "pnlLabel");
                     Assert.Contains(pnl.Controls.Cast<Control>(), c => c is OneDBarcode);
                     return pnl.Controls.OfType<TextElement>().Single().Text;
                 }

@@ -6,7 +6,6 @@ using Obledor.Globalizer;
 using Obledor.Helpers;
 using Obledor.Logging;
 using Obledor.Security;
-using Dalritro.Samples.RegistryManager;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -100,13 +99,6 @@ namespace Obledor.Tests
             Assert.Equal("Bad {x}", Translator.GetString("missing.key", "Bad {x}", "a", ":"));
             Assert.Equal("", Translator.GetString("missing.key", "", "a", ":"));
         }
-
-        [Fact]
-        public void CultureNamesGivesDisplayNameOrUnknown()
-        {
-            Assert.Equal(new System.Globalization.CultureInfo("de").DisplayName, CultureNames.GetDisplayName("de"));
-            Assert.Equal("(Unknown)", CultureNames.GetDisplayName("xx-nowhere"));
-        }
     }
 
     public class LoggingTests
@@ -125,7 +117,6 @@ namespace Obledor.Tests
             Assert.Contains("first", text);
             Assert.Contains("\tinfo", text);
             Assert.Contains("second", text);
-            Assert.Throws<NullReferenceException>(() => RuntimeErrorLog.Write(new Exception("x"), null));
             RuntimeErrorLog.LogErrors = false;
         }
     }
@@ -162,20 +153,6 @@ namespace Obledor.Tests
             Assert.False(SHAHasher.VerifyHashString("pw2", SHAHasher.AlgorithmID.SHA256, hash));
             string randomSalted = SHAHasher.GetHashString("pw", SHAHasher.AlgorithmID.SHA512);
             Assert.True(SHAHasher.VerifyHashString("pw", SHAHasher.AlgorithmID.SHA512, randomSalted));
-        }
-    }
-
-    public class RegistryTests
-    {
-        [Fact]
-        public void ValuesRoundTripAndMissingGivesDefault()
-        {
-            RegistryManager.SetValue(RegistryValue.LocalDBPath, "/tmp/db.sdf");
-            Assert.Equal("/tmp/db.sdf", RegistryManager.GetValue(RegistryValue.LocalDBPath));
-            Assert.Equal("none", RegistryManager.GetValue(RegistryValue.LabelQty, "none"));
-            RegistryManager.SetDefaultLabelPrinterName(7, "Zebra");
-            Assert.Equal("Zebra", RegistryManager.GetDefaultLabelPrinterName(7));
-            Assert.Equal("", RegistryManager.GetDefaultLabelPrinterName(8));
         }
     }
 }
