@@ -362,11 +362,12 @@ namespace Dalritro.Data.Tests
                 var inserts = Get<DependencyManagerControl>(frm, "ctlDepMgr_Inserts");
                 Answer("GFP", () => Call(inserts, "tsAddInsert_Click", Get<ToolStripMenuItem>(inserts, "tsAddInsert_Other")));
                 Answer(v.Name, () => Call(inserts, "tsAddInsert_Click", Get<ToolStripMenuItem>(inserts, "tsAddInsert_Vector")));
+                frm.CurrentPlasmid.Markers = Markers(neo);
             });
 
             Plasmid shown = Reload(child);
             Assert.Equal(new[] { amp, kan }, shown.InheritedMarkers.Select(m => m.ID).OrderBy(i => i));
-            Assert.Empty(shown.Markers);
+            Assert.Equal(neo, Assert.Single(shown.Markers).ID);
             Assert.Equal(parent.ID, shown.ParentPlasmid.ID);
             Assert.Equal(v.ID, shown.BaseVector.ID);
             Assert.Equal(2, shown.InsertList.Count);
@@ -381,11 +382,13 @@ namespace Dalritro.Data.Tests
             Assert.DoesNotContain(parent.ID, offered);
             Assert.DoesNotContain(child.ID, offered);
 
-            // built from a base vector instead, the plasmid inherits that vector's markers
-            InPlasmidForm(child.ID, null, other, frm => Assert.Equal("Neo" + S, Get<Label>(frm, "lblInheritedMarkersData").Text));
+            // built from a base vector instead, the plasmid inherits that vector's markers, and its own
+            // markers go as the form shows
+            InPlasmidForm(child.ID, null, other, frm => Assert.Equal("Neo" + S + "|(None)", Get<Label>(frm, "lblInheritedMarkersData").Text + "|" + Get<Label>(frm, "lblMarkersData").Text));
             shown = Reload(child);
             Assert.Equal(other.ID, shown.ParentVector.ID);
             Assert.Equal(neo, Assert.Single(shown.InheritedMarkers).ID);
+            Assert.Empty(shown.Markers);
             Assert.Contains("Construction changed from {Plasmid | pParent" + S + "} to {Vector | pOther" + S + "}", History(child));
             Assert.Empty(((Plasmid)Reload(parent)).DaughterDependencies);
         }

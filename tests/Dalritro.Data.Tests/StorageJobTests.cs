@@ -213,6 +213,32 @@ namespace Dalritro.Data.Tests
         }
 
         [Fact]
+        public void ST3_ST4_top_level_nodes_offer_only_safe_commands_and_a_rename_shows_in_the_header()
+        {
+            using (var dialogs = new Dialogs { Act = f => { Get<TextBox>(f, "txtName").Text = "Main Hall"; Call(f, "cmdOK_Click"); } })
+            using (var main = new frmMain())
+            {
+                Set(main, "StorageBoxGridView", new BoxGridView());
+                Call(main, "FillLocationTree");
+                var tree = Get<TreeView>(main, "tvLocations");
+                Func<string> enabled = () => string.Join(",", new[] { "New", "Duplicate", "Move", "Edit", "Delete", "PrintLabel" }
+                    .Where(b => Get<C1.Win.C1Ribbon.RibbonButton>(main, "rbnBtnLocations" + b).Enabled));
+                Func<Location, TreeNode> select = l => { tree.SelectedNode = tree.Nodes.Find(l.ID.ToString(), true)[0]; Call(main, "LoadLocation"); return tree.SelectedNode; };
+
+                select(LocationManager.GetRootLocation());
+                Assert.Equal("New,PrintLabel", enabled());
+                select(LocationManager.GetDisposedLocation());
+                Assert.Equal("", enabled());
+
+                select(building);
+                Assert.Equal("New,Duplicate,Move,Edit,Delete,PrintLabel", enabled());
+                Call(main, "EditLocation");
+                Assert.Equal("Main Hall", tree.SelectedNode.Text);
+                Assert.Equal((LocationManager.GetRootLocation().FullPath + " / Main Hall").ToUpper(), Get<Label>(main, "lblStorageFullPath").Text);
+            }
+        }
+
+        [Fact]
         public void S4_disposed_samples_leave_the_box_for_the_disposed_location_with_the_reason()
         {
             List<int> ids = AddSamples(box, "A1", "A2");
