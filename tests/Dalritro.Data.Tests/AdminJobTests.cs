@@ -90,6 +90,31 @@ namespace Dalritro.Data.Tests
         }
 
         [Fact]
+        public void AD2_preferences_form_saves_the_find_and_truncation_settings_for_the_next_start()
+        {
+            using (var frm = new frmUserPreferences())
+            {
+                // The language list reads a folder beside the program's exe, which the test host lacks.
+                var language = Get<ComboBox>(frm, "cboLanguage");
+                language.BindingContext = new BindingContext();
+                language.ValueMember = "Name";
+                language.DataSource = new[] { "en-GB", "en-US" }.Select(c => new System.Globalization.CultureInfo(c)).ToList();
+                Get<ComboBox>(frm, "cboReportPrinter").Items.Add("(Not set)");
+                Get<ComboBox>(frm, "cboLabelPrinter").Items.Add("(Not set)");
+                Call(frm, "LoadConfig");
+                language.SelectedIndex = 0;
+                Get<CheckBox>(frm, "chkRunFindOnTextChanged").Checked = true;
+                Get<NumericUpDown>(frm, "nudListWarning").Value = 250;
+                Get<NumericUpDown>(frm, "nudDataTruncation_Desc").Value = 40;
+                Call(frm, "cmdOK_Click");
+            }
+            Config.RunFindOnTextChanged = false;
+            Config.ListCountWarningLevel = Config.TruncateDescriptionLength = 0;
+            ConfigManager.SetGlobal();
+            Assert.Equal(new[] { 1, 250, 40 }, new[] { Config.RunFindOnTextChanged ? 1 : 0, Config.ListCountWarningLevel, Config.TruncateDescriptionLength });
+        }
+
+        [Fact]
         public void AD4_entity_types_form_shows_a_type_without_unit_as_none_and_saves_the_chosen_unit()
         {
             ConcentrationUnitManager.Add("ng/ul");
