@@ -83,7 +83,7 @@ namespace Dalritro.MO.UI
             this.lblDataChanged.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Bold);
             this.lblDataChanged.ForeColor = System.Drawing.Color.Red;
             this.lblDataChanged.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.lblDataChanged.Location = new System.Drawing.Point(-92, 492);
+            this.lblDataChanged.Location = new System.Drawing.Point(11, 492);
             this.lblDataChanged.Name = "lblDataChanged";
             this.lblDataChanged.Size = new System.Drawing.Size(797, 22);
             this.lblDataChanged.TabIndex = 221;
@@ -96,7 +96,7 @@ namespace Dalritro.MO.UI
             this.cmdOK.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
             this.cmdOK.Enabled = false;
             this.cmdOK.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.cmdOK.Location = new System.Drawing.Point(455, 517);
+            this.cmdOK.Location = new System.Drawing.Point(558, 517);
             this.cmdOK.Name = "cmdOK";
             this.cmdOK.Size = new System.Drawing.Size(122, 26);
             this.cmdOK.TabIndex = 1000;
@@ -108,7 +108,7 @@ namespace Dalritro.MO.UI
             // 
             this.cmdCancel.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
             this.cmdCancel.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.cmdCancel.Location = new System.Drawing.Point(583, 517);
+            this.cmdCancel.Location = new System.Drawing.Point(686, 517);
             this.cmdCancel.Name = "cmdCancel";
             this.cmdCancel.Size = new System.Drawing.Size(122, 26);
             this.cmdCancel.TabIndex = 1100;
@@ -450,7 +450,7 @@ namespace Dalritro.MO.UI
             this.lblTitle.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.lblTitle.Location = new System.Drawing.Point(0, 0);
             this.lblTitle.Name = "lblTitle";
-            this.lblTitle.Size = new System.Drawing.Size(717, 33);
+            this.lblTitle.Size = new System.Drawing.Size(820, 33);
             this.lblTitle.TabIndex = 251;
             this.lblTitle.Text = "Entity Types";
             this.lblTitle.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -761,14 +761,14 @@ namespace Dalritro.MO.UI
             this.label15.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label15.Location = new System.Drawing.Point(15, 485);
             this.label15.Name = "label15";
-            this.label15.Size = new System.Drawing.Size(686, 2);
+            this.label15.Size = new System.Drawing.Size(789, 2);
             this.label15.TabIndex = 279;
             // 
             // frmEntities
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(717, 555);
+            this.ClientSize = new System.Drawing.Size(820, 555);
             this.Controls.Add(this.cboConcUnit_Worm);
             this.Controls.Add(this.cboConcUnit_GS);
             this.Controls.Add(this.cboConcUnit_Bacteria);

@@ -199,6 +199,19 @@ namespace Dalritro.MO.UI
                     }
                 }
 
+                // A barcode draws its Data, so the value filled in above is handed on as the
+                // print path does, and the bitmap is redrawn.
+                if (element.Control is OneDBarcode bc1 && bc1.Text != "")
+                {
+                    bc1.Data = bc1.Text;
+                    bc1.Redraw(zoomFactor);
+                }
+                else if (element.Control is TwoDBarcode bc2 && bc2.Text != "")
+                {
+                    bc2.Data = bc2.Text;
+                    bc2.Redraw(zoomFactor);
+                }
+
                 // Add element
                 pnlLabel.Controls.Add(element.Control);
             }

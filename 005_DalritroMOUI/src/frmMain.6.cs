@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using C1.Win.C1Ribbon;
 using C1.Win.C1FlexGrid;
@@ -165,6 +166,33 @@ namespace Dalritro.MO.UI
                 }
             }
             return null;
+        }
+
+        /// <summary>
+        /// Writes the alert sample grid as it is shown and printed (the caption row, then the group
+        /// and sample rows, in the shown columns) to a CSV file the user picks.
+        /// </summary>
+        private void cmdExportAlertGrid_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog sdlg = new SaveFileDialog();
+            sdlg.Filter = "CSV files (*.csv)|*.csv|All files (*.*)|*.*";
+            if (sdlg.ShowDialog() != DialogResult.OK) return;
+
+            List<string> lines = new List<string>();
+            for (int row = 0; row < grdAlertSamples.Rows.Count; row++)
+            {
+                List<string> cells = new List<string>();
+                for (int col = 0; col < grdAlertSamples.Cols.Count; col++)
+                    if (grdAlertSamples.Cols[col].Visible) cells.Add("\"" + grdAlertSamples[row, col] + "\"");
+                lines.Add(string.Join(",", cells));
+            }
+
+            // The exporter raises its events without a null check, so each one is handled.
+            Obledor.Helpers.Helpers.CSVExporter csv = new Obledor.Helpers.Helpers.CSVExporter() { Title = "", Filters = "", ColumnHeaders = "", Data = lines.ToArray(), FilePath = sdlg.FileName };
+            csv.CSVFileCreated += (fileName, url) => Messaging.ShowInformation("The alert samples were exported to " + fileName + ".", "Export");
+            csv.CSVFileCreateFailed += () => Messaging.ShowExclamation("The file could not be written.", "Export");
+            csv.UnexpectedErrorOccurred += () => Messaging.ShowExclamation("The file could not be written.", "Export");
+            csv.CreateCSVFile();
         }
 
         #endregion

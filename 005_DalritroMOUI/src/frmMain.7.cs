@@ -517,6 +517,7 @@ namespace Dalritro.MO.UI
             resources.ApplyResources(this.cmdExportAlertGrid, "cmdExportAlertGrid");
             this.cmdExportAlertGrid.Name = "cmdExportAlertGrid";
             this.cmdExportAlertGrid.UseVisualStyleBackColor = true;
+            this.cmdExportAlertGrid.Click += new System.EventHandler(this.cmdExportAlertGrid_Click);
             // 
             // cmdPrintAlertGrid
             // 

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Dalritro.MO.BL;
+using Dalritro.MO.DA;
 using Obledor.Globalizer;
 
 namespace Dalritro.MO.UI
@@ -41,7 +42,10 @@ namespace Dalritro.MO.UI
             try
             {
                 int recordsAffected;
+                DBHelpers.LastException = null;
                 DataTable table = DatabaseManager.ExecuteSQL(sql, out recordsAffected);
+                // A failed statement leaves a negative count and its error in LastException.
+                if (DBHelpers.LastException != null) throw DBHelpers.LastException;
                 dgvResult.DataSource = table;
                 if (table != null)
                     lblResult.Text = Translator.GetString("ROWS_RETURNED", "{0} rows returned", table.Rows.Count.ToString());

@@ -269,7 +269,7 @@ namespace Dalritro.MO.UI
             Common.SetForm(this);
             // Only the labels of the unused group are disabled. Its text boxes stay read-only and
             // empty, because their text is never set in that branch.
-            if (BO.Config.DBType == BO.DatabaseType.Access)
+            if (BO.Config.DBType == BO.DatabaseType.Access || BO.Config.DBType == BO.DatabaseType.Local)
             {
                 lblServerName.Enabled = false;
                 lblSvrDBName.Enabled = false;

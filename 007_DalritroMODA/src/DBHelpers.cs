@@ -388,6 +388,7 @@ namespace Dalritro.MO.DA
             }
             catch (Exception ex)
             {
+                LastException = ex;
                 if (logError) LogsDA.WriteErrorLog(ex, "DBHelpers.GetDataSet(command, tableName)");
                 dSet = null;
             }

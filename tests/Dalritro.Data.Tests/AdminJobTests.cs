@@ -347,6 +347,18 @@ namespace Dalritro.Data.Tests
         }
 
         [Fact]
+        public void AD18_run_sql_form_shows_the_error_of_a_failing_query()
+        {
+            using (var dialogs = new Dialogs())
+            using (var frm = new frmRunSQL())
+            {
+                Get<TextBox>(frm, "txtSQL").Text = "SELECT * FROM nosuchtable";
+                Call(frm, "cmdRun_Click");
+                Assert.Contains("no such table", Assert.Single(dialogs.Seen));
+            }
+        }
+
+        [Fact]
         public void AD19_vendor_password_is_changed_by_its_rules_and_opens_the_vendor_login()
         {
             Assert.Equal("Current password is incorrect.", ConfigManager.ChangeDalritroPassword("wrong", "Vendor2026x", "Vendor2026x"));
