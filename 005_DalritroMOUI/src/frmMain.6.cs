@@ -184,7 +184,7 @@ namespace Dalritro.MO.UI
                 List<string> cells = new List<string>();
                 for (int col = 0; col < grdAlertSamples.Cols.Count; col++)
                     if (grdAlertSamples.Cols[col].Visible) cells.Add("\"" + grdAlertSamples[row, col] + "\"");
-                lines.Add(string.Join(",", cells));
+                lines.Add(string.Join(Config.CSVFieldSeparator, cells));
             }
 
             // The exporter raises its events without a null check, so each one is handled.
