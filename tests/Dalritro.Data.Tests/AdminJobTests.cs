@@ -303,8 +303,9 @@ namespace Dalritro.Data.Tests
         }
 
         [Fact]
-        public void AD18_run_sql_form_shows_a_select_in_any_case_as_rows_and_other_sql_as_a_count()
+        public void AD18_run_sql_form_shows_a_select_in_any_case_as_rows_other_sql_as_a_count_and_a_failure_as_its_error()
         {
+            using (var dialogs = new Dialogs())
             using (var frm = new frmRunSQL())
             {
                 Get<TextBox>(frm, "txtSQL").Text = "select ID, username FROM users";
@@ -314,15 +315,6 @@ namespace Dalritro.Data.Tests
                 Get<TextBox>(frm, "txtSQL").Text = "UPDATE locationtypes SET alias = name WHERE ID < 3";
                 Call(frm, "cmdRun_Click");
                 Assert.Equal("3 rows affected", Get<Label>(frm, "lblResult").Text);
-            }
-        }
-
-        [Fact]
-        public void AD18_run_sql_form_shows_the_error_of_a_failing_query()
-        {
-            using (var dialogs = new Dialogs())
-            using (var frm = new frmRunSQL())
-            {
                 Get<TextBox>(frm, "txtSQL").Text = "SELECT * FROM nosuchtable";
                 Call(frm, "cmdRun_Click");
                 Assert.Contains("no such table", Assert.Single(dialogs.Seen));
