@@ -23,8 +23,8 @@ namespace Dalritro.MO.UI
 
 
         /// <summary>
-        /// The args fill the text's {0}, {1}...; the translator keys and suffix parameters are
-        /// accepted but never read here.
+        /// The args fill the text's {0}, {1}...; the translator keys, argCaption and the suffix
+        /// parameters are accepted but never read here.
         /// </summary>
         public static void ShowInformation(
             String text, String caption,
@@ -83,7 +83,8 @@ namespace Dalritro.MO.UI
         }
 
         /// <summary>
-        /// Returns DialogResult.OK or DialogResult.Cancel, and only the text and caption are shown.
+        /// Returns DialogResult.OK or DialogResult.Cancel. The args fill the text's {0}, {1}... and
+        /// argCaption the caption's {0}; the translator keys and suffixes are not read.
         /// </summary>
         public static DialogResult ShowOKCancel(
             String text, String caption,
@@ -91,20 +92,22 @@ namespace Dalritro.MO.UI
             string suffixText = null, string argCaption = null, string suffixCaption = null,
             MessageBoxIcon icon = MessageBoxIcon.Question )
         {
-
+            if (args != null) text = string.Format(text, args);
+            if (argCaption != null) caption = string.Format(caption, argCaption);
             return MessageBox.Show( text, caption, MessageBoxButtons.OKCancel, icon );
         }
 
         /// <summary>
-        /// Uses the Stop icon for failures that halt the current operation; the extra parameters
-        /// are ignored as in the other helpers.
+        /// Uses the Stop icon for failures that halt the current operation. The args fill the text's
+        /// {0}, {1}... and argCaption the caption's {0}; the translator keys and suffixes are not read.
         /// </summary>
         public static void ShowCriticalStop(
             String text, String caption,
             string translatorTextKey = null, string translatorCaptionKey = null, String[] args = null,
             string suffixText = null, string argCaption = null, string suffixCaption = null )
         {
-
+            if (args != null) text = string.Format(text, args);
+            if (argCaption != null) caption = string.Format(caption, argCaption);
             MessageBox.Show( text, caption, MessageBoxButtons.OK, MessageBoxIcon.Stop );
         }
 

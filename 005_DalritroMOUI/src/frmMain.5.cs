@@ -693,7 +693,7 @@ namespace Dalritro.MO.UI
         private void SampleMgr_SamplesMoved()
         {
             // Besides just refreshing cached info, the move event might mean that new sampleIDs were added to the box
-            RefreshBoxGridView();
+            if (SelectedLocation != null && SelectedLocation.HasSubLocations) RefreshBoxGridView();
         }
 
         private void SampleMgr_SamplesDisposed()

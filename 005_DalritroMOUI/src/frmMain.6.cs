@@ -183,7 +183,7 @@ namespace Dalritro.MO.UI
             {
                 List<string> cells = new List<string>();
                 for (int col = 0; col < grdAlertSamples.Cols.Count; col++)
-                    if (grdAlertSamples.Cols[col].Visible) cells.Add("\"" + grdAlertSamples[row, col] + "\"");
+                    if (grdAlertSamples.Cols[col].Visible) cells.Add("\"" + Convert.ToString(grdAlertSamples[row, col]).Replace("\"", "\"\"") + "\"");
                 lines.Add(string.Join(Config.CSVFieldSeparator, cells));
             }
 

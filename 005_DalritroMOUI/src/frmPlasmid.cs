@@ -735,7 +735,7 @@ namespace Dalritro.MO.UI
                 //Set/update inherited markers item 
                 this.CurrentPlasmid.InheritedMarkers = parentPlasmid.AllMarkers;
                 this.ParentMarkers = parentPlasmid.AllMarkers;
-                this.lblInheritedMarkersData.Text = this.CurrentPlasmid.AllMarkers.DisplayText;
+                this.lblInheritedMarkersData.Text = this.CurrentPlasmid.InheritedMarkers.DisplayText;
 
                 //Set/update Markers item
                 this.lblInheritedMarkers.Enabled = true;
