@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Dalritro.MO.BL;
@@ -49,10 +50,10 @@ namespace Dalritro.Data.Tests
             }
         }
 
-        private int AddBatch(int project, EntityTypeID type, string column = null, object value = null)
+        private int AddBatch(int project, EntityTypeID type, string column = null, object value = null, string name = "B1")
         {
-            return Insert("INSERT INTO batches (projectid, ownerid, entitytypeid, name" + (column == null ? "" : ", " + column) + ") VALUES (@P0, @P1, @P2, 'B1'"
-                          + (column == null ? "" : ", @P3") + ");", project, admin.ID, (int)type, value);
+            return Insert("INSERT INTO batches (projectid, ownerid, entitytypeid, name" + (column == null ? "" : ", " + column) + ") VALUES (@P0, @P1, @P2, @P3"
+                          + (column == null ? "" : ", @P4") + ");", project, admin.ID, (int)type, name, value);
         }
 
         private static void AddSample(int batch, DateTime added, DateTime? frozen = null)
@@ -308,7 +309,7 @@ namespace Dalritro.Data.Tests
             using (var dialogs = new Dialogs())
             using (var frm = new frmRunSQL())
             {
-                Get<TextBox>(frm, "txtSQL").Text = "select ID, username FROM users";
+                Get<TextBox>(frm, "txtSQL").Text = "SELECT ID, username FROM users";
                 Call(frm, "cmdRun_Click");
                 Assert.Equal("1 rows returned", Get<Label>(frm, "lblResult").Text);
                 Assert.Equal("admin", ((DataTable)Get<DataGridView>(frm, "dgvResult").DataSource).Rows[0]["username"]);
@@ -368,6 +369,29 @@ namespace Dalritro.Data.Tests
                          AlertManager.GetGridList(Config.CurrentUser, AlertManager.GetSingle(shown.ID)).Select(s => s.Status).ToArray());
             Assert.Equal(1, AlertManager.GetActiveCount());
             Assert.Empty(AlertManager.GetList(AddUser("tess", "Tess2026ab")));
+        }
+
+        [Fact]
+        public void AL4_alert_page_export_writes_the_shown_rows_with_the_quotes_in_a_value_doubled()
+        {
+            int project = ProjectManager.Save(new Project { Name = "Ageing" });
+            AddSample(AddBatch(project, EntityTypeID.Vector, name: "pUC \"short\""), DateTime.Today.AddMonths(-19));
+            AlertManager.Save(new Alert { Name = "Vectors", Type = AlertType.Project, ProjectID = project, DateFieldID = AlertDateField.AddedDateTime,
+                                          IntervalType = AlertIntervalType.Month, Intervals = 18 });
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
+            using (var dialogs = new Dialogs { Act = f => { if (f.GetType().Name == "DialogForm") Dialogs.Choose(f, file); else f.Close(); } })
+            using (var main = MainForm.Open())
+            {
+                Get<TreeView>(main, "tvAlerts").SelectedNode = Get<TreeView>(main, "tvAlerts").Nodes[0];
+                Call(main, "tvAlerts_AfterSelect");
+                Call(main, "cmdExportAlertGrid_Click");
+                Assert.Equal(new[] { "DialogForm", "The alert samples were exported to " + Path.GetFileName(file) + "." }, dialogs.Seen);
+            }
+            // the caption row, the group row, then the sample
+            string[] lines = File.ReadAllLines(file);
+            Assert.Equal("\"Type\",\"Entity Name\",\"Sample ID\",\"Owner\",\"Date Added\",\"Date Frozen\",\"Location\"", lines[0]);
+            Assert.StartsWith("\"\",\"pUC \"\"short\"\"\",\"S1\",\"admin\",", Assert.Single(lines, l => l.Contains("S1")));
+            File.Delete(file);
         }
 
         [Fact]

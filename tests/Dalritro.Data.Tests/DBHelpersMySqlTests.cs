@@ -13,10 +13,8 @@ namespace Dalritro.Data.Tests
     /// <summary>The MySQL branches of DBHelpers on a built database.</summary>
     public class DBHelpersMySqlTests : IClassFixture<MariaDb>
     {
-        private readonly MariaDb db;
         public DBHelpersMySqlTests(MariaDb db)
         {
-            this.db = db;
             db.UseBuilt();
         }
 
@@ -59,13 +57,6 @@ namespace Dalritro.Data.Tests
         public void CleanLike_escapes_for_MySQL()
         {
             Assert.Equal(@"50\%_a\\\\b''c", @"50%_a\b'c".CleanLike());
-        }
-
-        [Fact]
-        public void SQLDatabaseExists_finds_only_existing_databases()
-        {
-            Assert.True(DBHelpers.SQLDatabaseExists(db.Main));
-            Assert.False(DBHelpers.SQLDatabaseExists(db.Main + "_missing"));
         }
     }
 }

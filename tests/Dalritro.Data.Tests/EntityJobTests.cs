@@ -237,6 +237,19 @@ namespace Dalritro.Data.Tests
             Assert.Equal(p.ID, (int)Assert.Single(((Plasmid)Reload(p)).PCRDependencies).PCRTemplateName.Tag);
             Assert.Equal(p.ID, ((PCRProduct)Reload(pcr)).TemplateEntity.ID);
             Assert.Equal(v.ID, ((Plasmid)Reload(p)).ParentEntity.ID);
+
+            // in frmMain the link opens the PCR product, and its page stays on it (for Edit) when the
+            // user goes to another type and back, whatever the find list holds
+            AddPCR("pcrA", fwd, rev, v);
+            using (var dialogs = new Dialogs())
+            using (var main = MainForm.Open())
+            {
+                Call(main, "GridHyperlink_Click", used.PCRName);
+                Call(main, "MainTabHandler", Get<object>(main, "rbnBtnEntitiesOligo"));
+                Call(main, "MainTabHandler", Get<object>(main, "rbnBtnEntitiesPCR"));
+                Assert.Equal(pcr.ID, Get<Entity>(main, "CurrentEntity").ID);
+                Assert.Empty(dialogs.Seen);
+            }
         }
 
         [Fact]
@@ -381,6 +394,10 @@ namespace Dalritro.Data.Tests
             List<int> offered = EntityManager.GetSelectorList(EntityTypeID.Plasmid, project.ID, FindOwnerOptions.AnyUser, parent.ID, true).Select(b => b.ID).ToList();
             Assert.DoesNotContain(parent.ID, offered);
             Assert.DoesNotContain(child.ID, offered);
+
+            // edited with its parent picked again, the plasmid keeps its own markers, shown apart from the inherited
+            InPlasmidForm(child.ID, null, parent, frm => Assert.Equal("Amp" + S + ", Kan" + S + "|Neo" + S, Get<Label>(frm, "lblInheritedMarkersData").Text + "|" + Get<Label>(frm, "lblMarkersData").Text));
+            Assert.Equal(neo, Assert.Single(Reload(child).Markers).ID);
 
             // built from a base vector instead, the plasmid inherits that vector's markers, and its own
             // markers go as the form shows

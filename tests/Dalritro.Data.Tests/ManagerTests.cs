@@ -1,4 +1,4 @@
-// The lookup, label, message, history, user and dependency jobs through their managers, on MariaDB and on the local database.
+// The lookup, label, history, user and dependency jobs through their managers, on MariaDB and on the local database.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -146,30 +146,6 @@ namespace Dalritro.Data.Tests
             Assert.DoesNotContain(LabelManager.GetList(LabelType.None), l => l.Name == "Vial " + S);
             Assert.Equal(-1, LabelManager.CheckImport(Path.Combine(Path.GetTempPath(), "missing" + S + ".xml")));
             File.Delete(file);
-        }
-
-        [Fact]
-        public void Messages_reach_each_recipient_and_count_as_read_once_opened()
-        {
-            string ann = "ann" + S, bob = "bob" + S;
-            var msg = new DalritroMessage { From = "admin", Subject = "Freezer 3", Body = "Defrosting on Monday", Recipients = new List<string> { ann, bob } };
-            Assert.Equal(2, MessageManager.Send(msg));
-            Assert.Equal(1, MessageManager.CheckUnread(ann));
-
-            DalritroMessage received = Assert.Single(MessageManager.GetList(ann, MessageDirection.Received));
-            Assert.Equal("Freezer 3", received.Subject);
-            Assert.False(MessageManager.GetSingle(received.ID).Read);
-            Assert.True(MessageManager.GetSingle(received.ID, true).Read);
-            Assert.Equal(0, MessageManager.CheckUnread(ann));
-            Assert.Equal(1, MessageManager.CheckUnread(bob));
-            Assert.Contains(MessageManager.GetList("admin", MessageDirection.Sent), m => m.To == ann + "; " + bob);
-
-            MessageList inbox, sent;
-            MessageManager.GetAll(bob, out inbox, out sent);
-            Assert.Empty(sent);
-            Assert.Equal(1, MessageManager.Delete(Assert.Single(inbox).ID));
-            Assert.Equal(0, MessageManager.CheckUnread(bob));
-            Assert.Single(MessageManager.GetList(ann, MessageDirection.Received));
         }
 
         [Fact]

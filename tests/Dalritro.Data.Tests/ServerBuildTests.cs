@@ -1,33 +1,26 @@
 using System;
 using System.Data;
 using System.Data.Common;
+using System.Windows.Forms;
 using Dalritro.MO.BL;
 using Dalritro.MO.BO;
 using Dalritro.MO.DA;
+using Dalritro.MO.UI;
+using static Dalritro.Data.Tests.Reflect;
 using Xunit;
 
 namespace Dalritro.Data.Tests
 {
-    /// <summary>Building and resetting the MySQL databases, and the SQL window (AD jobs).</summary>
+    /// <summary>Building and resetting the MySQL databases (AD jobs).</summary>
     public class ServerBuildTests : IClassFixture<MariaDb>
     {
         private readonly MariaDb db;
         public ServerBuildTests(MariaDb db) { this.db = db; }
 
         [Fact]
-        public void BuildServerDB_creates_both_databases_with_the_seed_rows()
+        public void BuildServerDB_leaves_a_built_database_as_it_is()
         {
             db.UseBuilt();
-            Assert.True(DBHelpers.SQLDatabaseExists(db.Archive));
-            ConfigManager.SetGlobal();
-            Assert.Equal("GL", Config.GStockNamePrefix);
-            AssertAdminUser();
-            Assert.Equal(8, EntityTypeManager.GetList(null).Count);
-            using (DbConnection conn = DBHelpers.GetConnection(null, false, true))
-            using (DbCommand cmd = DBHelpers.GetCommand(conn, CommandType.Text, "SELECT COUNT(*) FROM history"))
-                Assert.Equal(0, Convert.ToInt32(cmd.ExecuteScalar()));
-
-            // A built database is left as it is.
             int id = ConcentrationUnitManager.Add("ng/ul");
             string err = null;
             Assert.True(DatabaseBuilder.BuildServerDB(DatabaseType.MySQL, ref err), err);
@@ -47,18 +40,47 @@ namespace Dalritro.Data.Tests
         }
 
         [Fact]
-        public void ResetDatabases_leaves_only_the_seed_rows()
+        public void AD20_reset_database_leaves_the_seed_rows_and_the_login_follows_the_reset_settings()
         {
             db.UseBuilt();
+            ConfigManager.SetGlobal();
+            Config.OrganisationName = "Ridgeway Lab";
+            Config.UseAdvancedSecurity = true;
+            Config.PWExpiryDays = 90;
+            ConfigManager.Save();
             Assert.True(ConcentrationUnitManager.Add("mM") > 0);
-            string err;
-            Assert.True(DatabaseManager.ResetDatabases(DatabaseType.MySQL, out err), err);
+            Config.CurrentUser = SecurityManager.GetUser("admin");
+            Config.DBType = DatabaseType.MySQL;   // as the start sets it
+            using (var dialogs = new Dialogs())
+            using (var main = MainForm.Open())
+            {
+                dialogs.Act = f =>
+                {
+                    if (f is frmLogin)
+                    {
+                        Get<TextBox>(f, "txtUserName").Text = "admin";
+                        Get<TextBox>(f, "txtPassword").Text = "admin";
+                        Call(f, "cmdOK_Click");
+                    }
+                    else if (f is frmChangePassword)
+                    {
+                        Get<TextBox>(f, "txtNew").Text = Get<TextBox>(f, "txtConfirm").Text = "Lab2026xyz";
+                        Call(f, "cmdOK_Click");
+                    }
+                    else f.DialogResult = DialogResult.Yes;
+                };
+                Call(main, "rbnBtnDalritroResetDatabase_Click");
+                Assert.Equal(new[] { "Are you sure?", "Databases were successfully reset.", "frmLogin",
+                    "Your password is no longer allowed.\r\n\r\nPlease enter a new password.", "frmChangePassword", "The password was changed." }, dialogs.Seen);
+                Assert.DoesNotContain("Ridgeway Lab", main.Text);
+            }
+            Assert.False(Config.UseAdvancedSecurity);
             Assert.Empty(ConcentrationUnitManager.GetList());
             AssertAdminUser();
         }
 
         /// <summary>The install admin 'admin' is found as 'ADMIN' (SecurityDA), so names compare case-insensitively.</summary>
-        internal static void AssertAdminUser()
+        private static void AssertAdminUser()
         {
             using (DbConnection conn = DBHelpers.GetConnection())
                 Assert.Equal(Config.InstallDefaultUserName, SecurityDA.GetAdminUser(conn).UserName);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Dalritro.MO.BL;
@@ -72,13 +73,18 @@ namespace Dalritro.Data.Tests
             Assert.True(StartInTrial(trial, out seen, out info), string.Join(" | ", seen));
             Assert.Equal(new[] { "frmRegister" }, seen);
             Assert.Equal("You have 30 days left of your 30 day trial period.", info);
-            // AD23: the About box names the licence and database the start chose.
+            // AD23: the About box names the licence and database the start chose, and its system
+            // information the local files.
+            string files = null;
+            using (new Dialogs { Act = f => { files = Get<TextBox>(f, "txtLocalDBPath").Text + "|" + Get<TextBox>(f, "txtLocalArchiveDBPath").Text; f.Close(); } })
             using (var about = new frmAbout())
             {
                 Call(about, "frmAbout_Load");
                 Assert.Equal("Trial version", Get<Label>(about, "lblLicence").Text);
                 Assert.Equal("Database: Local", Get<Label>(about, "lblDatabase").Text);
+                Call(about, "cmdSysInfo_Click");
             }
+            Assert.Equal(trial + "|" + Path.Combine(Path.GetDirectoryName(trial), Config.LocalArchiveDBName), files);
             // The version check passed and the running version was saved over the template's.
             string version = Config.DBVersion;
             ConfigManager.SetGlobal();
@@ -99,6 +105,21 @@ namespace Dalritro.Data.Tests
             Assert.Equal(new[] { "frmRegister", "There is a newer version of this application (99.0) which must be installed before the system can be used." }, seen);
             ConfigManager.SetGlobal();
             Assert.Equal("99.0", Config.DBVersion);
+        }
+
+        [Fact]
+        public void A4_a_trial_file_gone_from_its_folder_stops_with_a_system_error_and_is_forgotten()
+        {
+            string trial = LocalDb.Use();
+            File.Delete(trial);
+            RegistryManager.SetValue(RegistryValue.TrialDBPath, trial, RegistryValueKind.String);
+            using (var dialogs = new Dialogs())
+            {
+                Assert.False((bool)Call(typeof(Startup), "ConfigureTrial"));
+                Assert.Equal(new[] { "Wormflow can't find the Trial database file in the local data folder." }, dialogs.Seen);
+                Assert.Equal(new[] { "System Error - ConfigureTrial()" }, dialogs.Captions);
+            }
+            Assert.Equal("", RegistryManager.GetValue(RegistryValue.TrialDBPath, "-").ToString());
         }
 
         [Fact]
@@ -160,6 +181,73 @@ namespace Dalritro.Data.Tests
             Assert.Equal("admin", Config.CurrentUser.UserName);
             Assert.True(Config.CurrentUser.Authenticated);
             Assert.Equal(new[] { "The user name or password is incorrect." }, LogIn("admin", "admin"));
+        }
+
+        [Fact]
+        public void A10_A11_logout_asks_first_and_the_idle_timer_logs_out_without_asking_then_the_login_shows_again()
+        {
+            LocalDb.Use();
+            ConfigManager.SetGlobal();
+            SystemUser admin = Config.CurrentUser = SecurityManager.GetUser("admin");
+            admin.Password = (string)Call(typeof(frmChangePassword), "HashPassword", "Lab2026xyz");
+            SecurityManager.SaveUser(admin);
+            var loggedOut = new List<bool>();
+            using (var dialogs = new Dialogs())
+            using (var main = MainForm.Open())
+            {
+                dialogs.Act = f =>
+                {
+                    if (!(f is frmLogin)) { f.DialogResult = DialogResult.Yes; return; }
+                    loggedOut.Add(Config.CurrentUser == null && !Get<Control>(main, "MainTabControl").Visible);
+                    Get<TextBox>(f, "txtUserName").Text = "admin";
+                    Get<TextBox>(f, "txtPassword").Text = "Lab2026xyz";
+                    Call(f, "cmdOK_Click");
+                };
+                Call(main, "rbnBtnLogout_Click");
+                Assert.Equal(new[] { "Are you sure you want to log out?", "frmLogin" }, dialogs.Seen);
+                Assert.EndsWith("Current User: admin", main.Text);
+
+                Config.AutoLogout = true;
+                Config.AutoLogoutInterval = 2;
+                Common.MinutesInactivity = 0;
+                try
+                {
+                    Call(main, "CheckTimeOut");
+                    Assert.Equal("Auto-logout in 1 minute(s)", Get<ToolStripLabel>(main, "tslAutoLogout").Text);
+                    Call(main, "CheckTimeOut");
+                }
+                finally { Config.AutoLogout = false; }
+                Assert.Equal(new[] { "Are you sure you want to log out?", "frmLogin", "frmLogin" }, dialogs.Seen);
+            }
+            Assert.Equal(new[] { true, true }, loggedOut);
+        }
+
+        [Fact]
+        public void A5_new_local_database_gets_the_templates_in_the_chosen_folder_and_an_existing_one_is_kept()
+        {
+            MainForm.ProvideProgramFolders();
+            string dir = Path.Combine(Path.GetTempPath(), "dt_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            using (var dialogs = new Dialogs())
+            {
+                dialogs.Act = f =>
+                {
+                    if (f is frmDBConnectionLocal) { Get<RadioButton>(f, "radNew").Checked = true; Call(f, "cmdOK_Click"); }
+                    else if (f.GetType().Name == "DialogForm") Dialogs.Choose(f, dir);
+                    else f.DialogResult = DialogResult.Yes;
+                };
+                Assert.True((bool)Call(typeof(Startup), "ConfigureLocalDB"));
+                Assert.True(File.Exists(Path.Combine(dir, Config.LocalArchiveDBName)));
+                DatabaseManager.SetProvider(DatabaseType.Local);
+                Assert.Equal(Config.InstallDefaultUserName, SecurityManager.GetUser("admin").UserName);
+                ConcentrationUnitManager.Add("ng/ul");
+
+                Assert.True((bool)Call(typeof(Startup), "ConfigureLocalDB"));
+                Assert.Equal(new[] { "frmDBConnectionLocal", "DialogForm", "frmDBConnectionLocal", "DialogForm",
+                    "The file '" + dir + "\\" + Config.LocalDBName + "' already exists.\r\n\r\nDo you want to do use the existing file?" }, dialogs.Seen);
+            }
+            Assert.True(DatabaseManager.ConnectionSaved(DatabaseType.Local));
+            Assert.Equal("ng/ul", Assert.Single(ConcentrationUnitManager.GetList()).Text);
         }
 
         [Fact]

@@ -28,7 +28,7 @@ namespace Dalritro.Data.Tests
             Config.CurrentUser = SecurityManager.GetUser("admin");
             int project = ProjectManager.Save(new Project { Name = "Cold store" });
             using (DbConnection conn = DBHelpers.GetConnection())
-            using (DbCommand cmd = DBHelpers.GetCommand(conn, CommandType.Text, "INSERT INTO batches (projectid, ownerid, entitytypeid, name) VALUES (@P, @O, @T, 'OL-1');"))
+            using (DbCommand cmd = DBHelpers.GetCommand(conn, CommandType.Text, "INSERT INTO batches (projectid, ownerid, entitytypeid, name, oligo_sequence) VALUES (@P, @O, @T, 'OL-1', 'ACGT');"))
             {
                 DBHelpers.AddParameterWithValue(cmd, "@P", project, DbType.Int32);
                 DBHelpers.AddParameterWithValue(cmd, "@O", Config.CurrentUser.ID, DbType.Int32);
@@ -188,17 +188,45 @@ namespace Dalritro.Data.Tests
         }
 
         [Fact]
+        public void S3_a_move_from_the_batch_samples_tab_shows_only_its_success_whatever_the_storage_tab_shows()
+        {
+            List<int> ids = AddSamples(box, "A1");
+            Func<Control, List<BoxGridCell>> cells = panel => panel.Controls.OfType<TableLayoutPanel>().Last().Controls.Cast<BoxGridCell>().ToList();
+            // once with a rack last shown on the Storage tab, once in a session that never opened it
+            foreach (string to in new[] { "B2", "B3" })
+                using (var dialogs = new Dialogs())
+                using (var main = MainForm.Open())
+                {
+                    dialogs.Act = f =>
+                    {
+                        if (!(f is frmLocationSelector)) { f.DialogResult = DialogResult.Yes; return; }
+                        TreeView selector = Get<TreeView>(f, "treLocations");
+                        selector.SelectedNode = selector.Nodes.Find(box.ID.ToString(), true).Single();
+                        Get<CheckBox>(cells(Get<Panel>(f, "pnlBoxView")).Single(c => c.SubLocation.XY == to), "chkSelected").Checked = true;
+                        Call(f, "cmdOK_Click");
+                    };
+                    var tree = Get<TreeView>(main, "tvLocations");
+                    Action<Location> show = l => { tree.SelectedNode = tree.Nodes.Find(l.ID.ToString(), true)[0]; Call(main, "LoadLocation"); };
+                    if (to == "B2") show(rack);
+                    Call(main, "GridHyperlink_Click", new Hyperlink(HyperlinkActionType.OpenBatchFromFindList, batch.Name, batch.ID));
+                    var samples = Get<SampleManagerControl>(main, "ctlSampleMgr_Oligo");
+                    samples.FindSample(ids[0]);
+                    Call(samples, "MoveSamples");
+                    Assert.Equal(new[] { "frmLocationSelector", "Sample(s) were successfully moved." }, new[] { dialogs.Seen[0], dialogs.Seen.Last() });
+                    Assert.Equal(3, dialogs.Seen.Count);
+                    show(box);
+                    Assert.Equal(to, cells(Get<Panel>(main, "pnlBoxView")).Single(c => c.Sample != null).SubLocation.XY);
+                }
+        }
+
+        [Fact]
         public void S3_a_drop_on_the_box_grid_fills_free_cells_from_the_drop_cell_in_row_order()
         {
             List<int> ids = AddSamples(box, "A1", "A2");
             using (var dialogs = new Dialogs())
-            using (var main = new frmMain())
+            using (var main = MainForm.Open())
             {
-                // frmMain_Load joins the storage box grid to these handlers before the start.
-                var grid = new BoxGridView();
-                grid.GridCreated += tlp => Call(main, "BoxGridView_GridCreated", tlp);
-                grid.MoveSamplesEvent += (moved, to) => Call(main, "BoxGridView_MoveSamplesDrop", moved, to);
-                Set(main, "StorageBoxGridView", grid);
+                var grid = Get<BoxGridView>(main, "StorageBoxGridView");
                 Set(main, "SelectedLocation", box);
                 Call(main, "RefreshBoxGridView");
                 Func<List<BoxGridCell>> cells = () => Get<Panel>(main, "pnlBoxView").Controls.OfType<TableLayoutPanel>().Last().Controls.Cast<BoxGridCell>().ToList();
@@ -213,8 +241,9 @@ namespace Dalritro.Data.Tests
         }
 
         [Fact]
-        public void ST3_ST4_top_level_nodes_offer_only_safe_commands_and_a_rename_shows_in_the_header()
+        public void ST3_ST4_top_level_nodes_offer_only_safe_commands_and_a_rename_shows_in_the_header_and_the_sample_history()
         {
+            List<int> ids = AddSamples(box, "A1");
             using (var dialogs = new Dialogs { Act = f => { Get<TextBox>(f, "txtName").Text = "Main Hall"; Call(f, "cmdOK_Click"); } })
             using (var main = new frmMain())
             {
@@ -236,12 +265,13 @@ namespace Dalritro.Data.Tests
                 Assert.Equal("Main Hall", tree.SelectedNode.Text);
                 Assert.Equal((LocationManager.GetRootLocation().FullPath + " / Main Hall").ToUpper(), Get<Label>(main, "lblStorageFullPath").Text);
             }
+            Assert.Contains(History(ids[0]), d => d.StartsWith("Sample location changed to ") && d.EndsWith("Main Hall / Lab 1 / Freezer A / Rack 1 / Box 1 / A1"));
         }
 
         [Fact]
         public void S4_disposed_samples_leave_the_box_for_the_disposed_location_with_the_reason()
         {
-            List<int> ids = AddSamples(box, "A1", "A2");
+            List<int> ids = AddSamples(box, "A1", "A2", "B1");
             var reason = new Reason(ReasonManager.Add(ReasonType.Disposal, "Thawed"), ReasonType.Disposal, "Thawed");
             Assert.Equal(1, SampleManager.Dispose(new List<int> { ids[0] }, reason).SuccessCount);
 
@@ -252,8 +282,16 @@ namespace Dalritro.Data.Tests
             Assert.Contains(History(ids[0]), d => d.EndsWith("Reason: Thawed"));
             SampleList viable;
             SampleUpdateResult again = SampleManager.GetDisposeResult(ids, out viable);
-            Assert.Equal(new[] { 1, 1 }, new[] { again.AlreadyDisposedCount, again.SuccessCount });
-            Assert.Equal(SampleManager.GetSingle(ids[1]).Number + "@A2", Positions(box));
+            Assert.Equal(new[] { 1, 2 }, new[] { again.AlreadyDisposedCount, again.SuccessCount });
+
+            // the rest through the Dispose command: the preview, the final warning, then the count
+            using (var dialogs = new Dialogs())
+            {
+                Common.DisposeSamples(ids);
+                Assert.Equal(new[] { "ARE YOU SURE YOU WANT TO DISPOSE OF THE SELECTED SAMPLES?\n\rTHIS ACTION IS PERMANENT AND CANNOT BE UNDONE.\n\r\n\rCLICK NO TO CANCEL.",
+                                     "2 samples were successfully disposed." }, dialogs.Seen.Skip(1));
+            }
+            Assert.Equal("", Positions(box));
         }
 
         [Fact]
@@ -291,21 +329,15 @@ namespace Dalritro.Data.Tests
         }
 
         [Fact]
-        public void ST4_ST6_renamed_or_moved_locations_rewrite_the_paths_below_with_sample_history()
+        public void ST6_moved_locations_rewrite_the_paths_below_with_sample_history()
         {
             List<int> ids = AddSamples(box, "A1");
-            Location r = LocationManager.GetSingle(rack.ID);
-            r.Name = "Rack Alpha";
-            Assert.True(LocationManager.Save(r, "Rack 1") > 0);
-            Assert.Equal(building.FullPath + " / Lab 1 / Freezer A / Rack Alpha / Box 1", LocationManager.GetSingle(box.ID).FullPath);
-            Assert.Contains(History(ids[0]), d => d.StartsWith("Sample location changed to ") && d.EndsWith("Rack Alpha / Box 1 / A1"));
-
-            Location rack2 = AddLocation(LocationManager.GetSingle(r.ParentID), "Rack 2", LocationTypeID.Rack);
+            Location rack2 = AddLocation(LocationManager.GetSingle(rack.ParentID), "Rack 2", LocationTypeID.Rack);
             Assert.True(LocationManager.Move(LocationManager.GetSingle(box.ID), rack2) > 0);
             Assert.Equal(rack2.FullPath + " / Box 1", LocationManager.GetSingle(box.ID).FullPath);
             Assert.Contains(History(ids[0]), d => d.EndsWith("Rack 2 / Box 1 / A1"));
-            AddLocation(r, "Box 1", LocationTypeID.Box, 1, 1);
-            Assert.Equal(-1, LocationManager.Move(LocationManager.GetSingle(box.ID), r));
+            AddLocation(rack, "Box 1", LocationTypeID.Box, 1, 1);
+            Assert.Equal(-1, LocationManager.Move(LocationManager.GetSingle(box.ID), rack));
         }
 
         [Fact]
@@ -344,8 +376,9 @@ namespace Dalritro.Data.Tests
                     f.Show();
                     Get<ListBox>(f, "lstLabels").SelectedIndex = 0;
                     Panel pnl = Get<Panel>(f, "pnlLabel");
-                    Assert.Contains(pnl.Controls.Cast<Control>(), c => c is OneDBarcode);
-                    return pnl.Controls.OfType<TextElement>().Single().Text;
+                    string text = pnl.Controls.OfType<TextElement>().Single().Text;
+                    Assert.Equal(text, pnl.Controls.OfType<OneDBarcode>().Single().Data);
+                    return text;
                 }
             };
             label(LabelType.Sample, "batchname");

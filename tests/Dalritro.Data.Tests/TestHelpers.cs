@@ -1,16 +1,19 @@
-// Shared test helpers: dialogs answered by a WinForms timer, and reflection into the forms' private members.
+// Shared test helpers: dialogs answered by a WinForms timer, reflection into the forms' private members, and frmMain as a log-in leaves it.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Dalritro.MO.BL;
+using Dalritro.MO.UI;
 
 namespace Dalritro.Data.Tests
 {
-    /// <summary>Records each dialog that opens (message text or form type) and hands it to Act, which answers Yes.</summary>
+    /// <summary>Records each dialog that opens (message text or form type, and caption) and hands it to Act, which answers Yes.</summary>
     public sealed class Dialogs : IDisposable
     {
-        public readonly List<string> Seen = new List<string>();
+        public readonly List<string> Seen = new List<string>(), Captions = new List<string>();
         public Action<Form> Act = f => f.DialogResult = DialogResult.Yes;
         private readonly HashSet<Form> handled = new HashSet<Form>();
         private readonly Timer timer = new Timer { Interval = 100 };
@@ -25,6 +28,7 @@ namespace Dalritro.Data.Tests
                     // Mono's message box keeps its text in this field.
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     Seen.Add(text != null ? (string)text.GetValue(f) : f.GetType().Name);
+                    Captions.Add(f.Text);
                     f.BeginInvoke(Act, f);
                 }
             };
@@ -32,6 +36,51 @@ namespace Dalritro.Data.Tests
         }
 
         public void Dispose() { timer.Dispose(); }
+
+        /// <summary>Answers a file or folder dialog (Mono's form of a CommonDialog) with the path, as a user types it and confirms.</summary>
+        public static void Choose(Form f, string path)
+        {
+            object dialog = Reflect.Get<object>(f, "owner");
+            if (dialog is FolderBrowserDialog) ((FolderBrowserDialog)dialog).SelectedPath = path;
+            else Reflect.Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+            Reflect.Get<Button>(dialog, dialog is FolderBrowserDialog ? "okButton" : "openSaveButton").PerformClick();
+        }
+    }
+
+    public static class MainForm
+    {
+        /// <summary>
+        /// The program reads folders beside its exe, which for the tests is the test host's: the build's
+        /// templates and a language folder are put there.
+        /// </summary>
+        public static void ProvideProgramFolders()
+        {
+            string templates = Path.Combine(Application.StartupPath, "templates");
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "language"));
+            Directory.CreateDirectory(templates);
+            foreach (string file in Directory.GetFiles(LocalDb.TemplatesFolder))
+                File.Copy(file, Path.Combine(templates, Path.GetFileName(file)), true);
+        }
+
+        /// <summary>
+        /// frmMain after a log-in of the current user (Initialize) on the settings the start loads, with
+        /// the storage box grid that frmMain_Load makes and joins to its handlers first.
+        /// </summary>
+        public static frmMain Open()
+        {
+            ProvideProgramFolders();
+            ConfigManager.SetGlobal();
+            var main = new frmMain();
+            var grid = new BoxGridView();
+            foreach (string e in new[] { "GridCreated:GridCreated", "CellLink_Click:CellLink_Click", "SelectedCellsChanged:CellSelectionChanged", "MoveSamplesEvent:MoveSamplesDrop" })
+            {
+                EventInfo ev = typeof(BoxGridView).GetEvent(e.Split(':')[0]);
+                ev.AddEventHandler(grid, Delegate.CreateDelegate(ev.EventHandlerType, main, "BoxGridView_" + e.Split(':')[1]));
+            }
+            Reflect.Set(main, "StorageBoxGridView", grid);
+            Reflect.Call(main, "Initialize");
+            return main;
+        }
     }
 
     /// <summary>Reflection into the program's private members; a Type in place of the object reaches static ones.</summary>
@@ -39,9 +88,15 @@ namespace Dalritro.Data.Tests
     {
         private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
-        public static T Get<T>(object o, string field)
+        /// <summary>A field of the object's class or of a base class, else a property.</summary>
+        public static T Get<T>(object o, string member)
         {
-            return (T)o.GetType().GetField(field, Any).GetValue(o);
+            for (Type type = o.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(member, Any);
+                if (field != null) return (T)field.GetValue(o);
+            }
+            return (T)o.GetType().GetProperty(member, Any).GetValue(o);
         }
 
         public static void Set(object o, string member, object value)
