@@ -23,7 +23,7 @@ namespace C1.Win.C1FlexGrid
     public enum AllowFreezingEnum { None, Columns, Both }
     public enum AllowDraggingEnum { None }
     public enum DrawModeEnum { Normal, OwnerDraw }
-    public enum HitTestTypeEnum { None, Cell }
+    public enum HitTestTypeEnum { None, Cell, OutlineTree }
     [Flags] public enum DrawCellFlags { Background = 1, Border = 2, Content = 4 }
     [Flags] public enum PrintGridFlags { FitToPageWidth = 1, ShowPageSetupDialog = 2, ShowPrintDialog = 4 }
 
@@ -81,7 +81,7 @@ namespace C1.Win.C1FlexGrid
             Type = (row >= 0 && col >= 0) ? HitTestTypeEnum.Cell : HitTestTypeEnum.None;
         }
 
-        public HitTestTypeEnum Type { get; private set; }
+        public HitTestTypeEnum Type { get; internal set; }
         public int Row { get; private set; }
         public int Column { get; private set; }
     }
