@@ -216,7 +216,7 @@ namespace Dalritro.Data.Tests
                     Assert.Equal("Auto-logout in 1 minute(s)", Get<ToolStripLabel>(main, "tslAutoLogout").Text);
                     Call(main, "CheckTimeOut");
                 }
-                finally { Config.AutoLogout = false; }
+                finally { Config.AutoLogout = false; Call(main, "SetTimeOutTimer"); }
                 Assert.Equal(new[] { "Are you sure you want to log out?", "frmLogin", "frmLogin" }, dialogs.Seen);
             }
             Assert.Equal(new[] { true, true }, loggedOut);
