@@ -9,6 +9,7 @@ using Dalritro.MO.BL;
 using Dalritro.MO.BO;
 using Dalritro.MO.DA;
 using Dalritro.MO.UI;
+using Obledor.Globalizer;
 using Xunit;
 using static Dalritro.Data.Tests.Reflect;
 
@@ -93,17 +94,11 @@ namespace Dalritro.Data.Tests
         [Fact]
         public void AD2_preferences_form_saves_the_find_and_truncation_settings_for_the_next_start()
         {
+            MainForm.ProvideProgramFolders();
+            Translator.CurrentCulture = "en-GB";   // as chosen at the first start
             using (var frm = new frmUserPreferences())
             {
-                // The language list reads a folder beside the program's exe, which the test host lacks.
-                var language = Get<ComboBox>(frm, "cboLanguage");
-                language.BindingContext = new BindingContext();
-                language.ValueMember = "Name";
-                language.DataSource = new[] { "en-GB", "en-US" }.Select(c => new System.Globalization.CultureInfo(c)).ToList();
-                Get<ComboBox>(frm, "cboReportPrinter").Items.Add("(Not set)");
-                Get<ComboBox>(frm, "cboLabelPrinter").Items.Add("(Not set)");
-                Call(frm, "LoadConfig");
-                language.SelectedIndex = 0;
+                frm.Show();
                 Get<CheckBox>(frm, "chkRunFindOnTextChanged").Checked = true;
                 Get<NumericUpDown>(frm, "nudListWarning").Value = 250;
                 Get<NumericUpDown>(frm, "nudDataTruncation_Desc").Value = 40;

@@ -37,8 +37,7 @@ namespace Dalritro.Data.Tests
 
         /// <summary>
         /// Startup.StartApp without a licence, taking Trial Mode, with the language already chosen.
-        /// The trial path is stored as by an earlier start, so ConfigureTrial takes it: its first copy
-        /// reads the templates beside the running exe, and the test host's StartupPath has none.
+        /// The trial path is stored as by an earlier start, so ConfigureTrial takes it.
         /// </summary>
         private static bool StartInTrial(string trial, out List<string> seen, out string registerInfo)
         {
