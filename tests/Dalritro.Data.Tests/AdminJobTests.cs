@@ -227,9 +227,7 @@ namespace Dalritro.Data.Tests
             using (var dialogs = new Dialogs())
             using (var frm = new frmChangePassword { UserName = userName, RequireCurrentPassword = false })
             {
-                Get<TextBox>(frm, "txtNew").Text = newPassword;
-                Get<TextBox>(frm, "txtConfirm").Text = confirm;
-                Call(frm, "cmdOK_Click");
+                Dialogs.NewPassword(frm, newPassword, confirm);
                 return dialogs.Seen;
             }
         }
@@ -328,9 +326,7 @@ namespace Dalritro.Data.Tests
             using (var frm = new frmLogin())
             {
                 Config.CurrentUser = null;
-                Get<TextBox>(frm, "txtUserName").Text = "admin";
-                Get<TextBox>(frm, "txtPassword").Text = "Vendor2026x";
-                Call(frm, "cmdOK_Click");
+                Dialogs.LogIn(frm, "admin", "Vendor2026x");
             }
             Assert.True(Config.CurrentUser.IsDalritroUser);
         }

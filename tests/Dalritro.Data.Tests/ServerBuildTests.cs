@@ -56,17 +56,8 @@ namespace Dalritro.Data.Tests
             {
                 dialogs.Act = f =>
                 {
-                    if (f is frmLogin)
-                    {
-                        Get<TextBox>(f, "txtUserName").Text = "admin";
-                        Get<TextBox>(f, "txtPassword").Text = "admin";
-                        Call(f, "cmdOK_Click");
-                    }
-                    else if (f is frmChangePassword)
-                    {
-                        Get<TextBox>(f, "txtNew").Text = Get<TextBox>(f, "txtConfirm").Text = "Lab2026xyz";
-                        Call(f, "cmdOK_Click");
-                    }
+                    if (f is frmLogin) Dialogs.LogIn(f, "admin", "admin");
+                    else if (f is frmChangePassword) Dialogs.NewPassword(f, "Lab2026xyz", "Lab2026xyz");
                     else f.DialogResult = DialogResult.Yes;
                 };
                 Call(main, "rbnBtnDalritroResetDatabase_Click");

@@ -28,9 +28,7 @@ namespace Dalritro.Data.Tests
             {
                 if (act != null) dialogs.Act = act;
                 Config.CurrentUser = null;
-                Get<TextBox>(frm, "txtUserName").Text = userName;
-                Get<TextBox>(frm, "txtPassword").Text = password;
-                Call(frm, "cmdOK_Click");
+                Dialogs.LogIn(frm, userName, password);
                 return dialogs.Seen;
             }
         }
@@ -168,12 +166,7 @@ namespace Dalritro.Data.Tests
             LocalDb.Use();
             List<string> seen = LogIn(Config.InstallDefaultUserName, Config.InstallAdminPassword, f =>
             {
-                if (f is frmChangePassword)
-                {
-                    Get<TextBox>(f, "txtNew").Text = "Lab2026xyz";
-                    Get<TextBox>(f, "txtConfirm").Text = "Lab2026xyz";
-                    Call(f, "cmdOK_Click");
-                }
+                if (f is frmChangePassword) Dialogs.NewPassword(f, "Lab2026xyz", "Lab2026xyz");
                 else f.Close();
             });
             Assert.Equal(new[] { "Your password is no longer allowed.\r\n\r\nPlease enter a new password.", "frmChangePassword", "The password was changed." }, seen);
@@ -198,9 +191,7 @@ namespace Dalritro.Data.Tests
                 {
                     if (!(f is frmLogin)) { f.DialogResult = DialogResult.Yes; return; }
                     loggedOut.Add(Config.CurrentUser == null && !Get<Control>(main, "MainTabControl").Visible);
-                    Get<TextBox>(f, "txtUserName").Text = "admin";
-                    Get<TextBox>(f, "txtPassword").Text = "Lab2026xyz";
-                    Call(f, "cmdOK_Click");
+                    Dialogs.LogIn(f, "admin", "Lab2026xyz");
                 };
                 Call(main, "rbnBtnLogout_Click");
                 Assert.Equal(new[] { "Are you sure you want to log out?", "frmLogin" }, dialogs.Seen);

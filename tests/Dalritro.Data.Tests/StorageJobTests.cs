@@ -84,6 +84,25 @@ namespace Dalritro.Data.Tests
             return string.Join(",", LocationManager.GetGridViewLocation(loc.ID, Config.CurrentUser).SubLocations.Where(s => s.Sample != null).Select(s => s.Sample.Number + "@" + s.XY));
         }
 
+        /// <summary>The cells of the box grid that BoxGridView.Fill put in the panel.</summary>
+        private static List<BoxGridCell> Cells(Control panel)
+        {
+            return panel.Controls.OfType<TableLayoutPanel>().Single().Controls.Cast<BoxGridCell>().ToList();
+        }
+
+        /// <summary>Selects the location's node in the tree, as a click on it does.</summary>
+        private static void Select(TreeView tree, Location loc)
+        {
+            tree.SelectedNode = tree.Nodes.Find(loc.ID.ToString(), true).Single();
+        }
+
+        /// <summary>Shows the location on frmMain's Storage tab.</summary>
+        private static void Show(frmMain main, Location loc)
+        {
+            Select(Get<TreeView>(main, "tvLocations"), loc);
+            Call(main, "LoadLocation");
+        }
+
         private static List<string> History(int sampleID)
         {
             return HistoryManager.GetHistory(HistoryItemType.Sample, sampleID).Select(h => h.Details).ToList();
@@ -174,9 +193,8 @@ namespace Dalritro.Data.Tests
             using (var f = new frmLocationSelector { Mode = LocationSelectorMode.MoveSample, SelectSampleCount = 2 })
             {
                 f.Show();
-                TreeView tree = Get<TreeView>(f, "treLocations");
-                tree.SelectedNode = tree.Nodes.Find(box.ID.ToString(), true).Single();
-                List<BoxGridCell> cells = Get<Panel>(f, "pnlBoxView").Controls.OfType<TableLayoutPanel>().Single().Controls.Cast<BoxGridCell>().ToList();
+                Select(Get<TreeView>(f, "treLocations"), box);
+                List<BoxGridCell> cells = Cells(Get<Panel>(f, "pnlBoxView"));
                 Assert.Equal(new[] { "A2", "A3", "B1", "B3" }, cells.Where(c => Get<CheckBox>(c, "chkSelected").Visible).Select(c => c.SubLocation.XY));
                 Assert.False(Get<Button>(f, "cmdOK").Enabled);
                 Get<CheckBox>(cells[1], "chkSelected").Checked = true;
@@ -191,7 +209,6 @@ namespace Dalritro.Data.Tests
         public void S3_a_move_from_the_batch_samples_tab_shows_only_its_success_whatever_the_storage_tab_shows()
         {
             List<int> ids = AddSamples(box, "A1");
-            Func<Control, List<BoxGridCell>> cells = panel => panel.Controls.OfType<TableLayoutPanel>().Last().Controls.Cast<BoxGridCell>().ToList();
             // once with a rack last shown on the Storage tab, once in a session that never opened it
             foreach (string to in new[] { "B2", "B3" })
                 using (var dialogs = new Dialogs())
@@ -200,22 +217,19 @@ namespace Dalritro.Data.Tests
                     dialogs.Act = f =>
                     {
                         if (!(f is frmLocationSelector)) { f.DialogResult = DialogResult.Yes; return; }
-                        TreeView selector = Get<TreeView>(f, "treLocations");
-                        selector.SelectedNode = selector.Nodes.Find(box.ID.ToString(), true).Single();
-                        Get<CheckBox>(cells(Get<Panel>(f, "pnlBoxView")).Single(c => c.SubLocation.XY == to), "chkSelected").Checked = true;
+                        Select(Get<TreeView>(f, "treLocations"), box);
+                        Get<CheckBox>(Cells(Get<Panel>(f, "pnlBoxView")).Single(c => c.SubLocation.XY == to), "chkSelected").Checked = true;
                         Call(f, "cmdOK_Click");
                     };
-                    var tree = Get<TreeView>(main, "tvLocations");
-                    Action<Location> show = l => { tree.SelectedNode = tree.Nodes.Find(l.ID.ToString(), true)[0]; Call(main, "LoadLocation"); };
-                    if (to == "B2") show(rack);
+                    if (to == "B2") Show(main, rack);
                     Call(main, "GridHyperlink_Click", new Hyperlink(HyperlinkActionType.OpenBatchFromFindList, batch.Name, batch.ID));
                     var samples = Get<SampleManagerControl>(main, "ctlSampleMgr_Oligo");
                     samples.FindSample(ids[0]);
                     Call(samples, "MoveSamples");
                     Assert.Equal(new[] { "frmLocationSelector", "Sample(s) were successfully moved." }, new[] { dialogs.Seen[0], dialogs.Seen.Last() });
                     Assert.Equal(3, dialogs.Seen.Count);
-                    show(box);
-                    Assert.Equal(to, cells(Get<Panel>(main, "pnlBoxView")).Single(c => c.Sample != null).SubLocation.XY);
+                    Show(main, box);
+                    Assert.Equal(to, Cells(Get<Panel>(main, "pnlBoxView")).Single(c => c.Sample != null).SubLocation.XY);
                 }
         }
 
@@ -229,7 +243,7 @@ namespace Dalritro.Data.Tests
                 var grid = Get<BoxGridView>(main, "StorageBoxGridView");
                 Set(main, "SelectedLocation", box);
                 Call(main, "RefreshBoxGridView");
-                Func<List<BoxGridCell>> cells = () => Get<Panel>(main, "pnlBoxView").Controls.OfType<TableLayoutPanel>().Last().Controls.Cast<BoxGridCell>().ToList();
+                Func<List<BoxGridCell>> cells = () => Cells(Get<Panel>(main, "pnlBoxView"));
                 foreach (BoxGridCell c in cells().Take(2)) { c.Selected = true; grid.CellSelection_Changed(c); }
 
                 grid.CellDragDrop(cells().Single(c => c.SubLocation.XY == "A3"), null);
@@ -252,14 +266,13 @@ namespace Dalritro.Data.Tests
                 var tree = Get<TreeView>(main, "tvLocations");
                 Func<string> enabled = () => string.Join(",", new[] { "New", "Duplicate", "Move", "Edit", "Delete", "PrintLabel" }
                     .Where(b => Get<C1.Win.C1Ribbon.RibbonButton>(main, "rbnBtnLocations" + b).Enabled));
-                Func<Location, TreeNode> select = l => { tree.SelectedNode = tree.Nodes.Find(l.ID.ToString(), true)[0]; Call(main, "LoadLocation"); return tree.SelectedNode; };
 
-                select(LocationManager.GetRootLocation());
+                Show(main, LocationManager.GetRootLocation());
                 Assert.Equal("New,PrintLabel", enabled());
-                select(LocationManager.GetDisposedLocation());
+                Show(main, LocationManager.GetDisposedLocation());
                 Assert.Equal("", enabled());
 
-                select(building);
+                Show(main, building);
                 Assert.Equal("New,Duplicate,Move,Edit,Delete,PrintLabel", enabled());
                 Call(main, "EditLocation");
                 Assert.Equal("Main Hall", tree.SelectedNode.Text);

@@ -45,6 +45,22 @@ namespace Dalritro.Data.Tests
             else Reflect.Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
             Reflect.Get<Button>(dialog, dialog is FolderBrowserDialog ? "okButton" : "openSaveButton").PerformClick();
         }
+
+        /// <summary>Types the user name and password into frmLogin and clicks its OK.</summary>
+        public static void LogIn(Form login, string userName, string password)
+        {
+            Reflect.Get<TextBox>(login, "txtUserName").Text = userName;
+            Reflect.Get<TextBox>(login, "txtPassword").Text = password;
+            Reflect.Call(login, "cmdOK_Click");
+        }
+
+        /// <summary>Types the new password and its confirmation into frmChangePassword and clicks its OK.</summary>
+        public static void NewPassword(Form change, string password, string confirm)
+        {
+            Reflect.Get<TextBox>(change, "txtNew").Text = password;
+            Reflect.Get<TextBox>(change, "txtConfirm").Text = confirm;
+            Reflect.Call(change, "cmdOK_Click");
+        }
     }
 
     public static class MainForm
