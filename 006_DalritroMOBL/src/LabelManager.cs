@@ -1,5 +1,6 @@
 using Dalritro.MO.BO;
 using Dalritro.MO.DA;
+using Dalritro.Samples.RegistryManager;
 using System.Collections.Generic;
 using System.Threading;
 using System.Drawing;
@@ -28,6 +29,8 @@ namespace Dalritro.MO.BL
         {
             // get the label
             DalritroLabel pl = LabelDA.GetSingle(labelID);
+            // The default printer is kept per user in the registry, not with the label.
+            pl.DefaultPrinterName = RegistryManager.GetDefaultLabelPrinterName(labelID);
 
             // loop through label elements and add a control object
             foreach (LabelElement el in pl.Elements)

@@ -343,6 +343,16 @@ namespace Dalritro.Data.Tests
         }
 
         [Fact]
+        public void AD22_help_shows_the_guide_to_the_main_window()
+        {
+            string help = null;
+            using (new Dialogs { Act = f => { help = Get<TextBox>(f, "txtHelp").Text; f.Close(); } })
+            using (var main = MainForm.Open())
+                Call(main, "rbnBtnHelp_Click");
+            Assert.StartsWith("ENTITIES\r\nChoose an entity type on the Entities tab", help);
+        }
+
+        [Fact]
         public void AL1_alert_view_lists_the_users_alerts_with_due_samples_and_counts_the_active_ones()
         {
             int project = ProjectManager.Save(new Project { Name = "Ageing" });
@@ -383,6 +393,40 @@ namespace Dalritro.Data.Tests
             Assert.Equal("\"Type\",\"Entity Name\",\"Sample ID\",\"Owner\",\"Date Added\",\"Date Frozen\",\"Location\"", lines[0]);
             Assert.StartsWith("\"\",\"pUC \"\"short\"\"\",\"S1\",\"admin\",", Assert.Single(lines, l => l.Contains("S1")));
             File.Delete(file);
+        }
+
+        [Fact]
+        public void AL3_alert_page_print_draws_every_row_on_the_report_printer_and_none_without_one()
+        {
+            int project = ProjectManager.Save(new Project { Name = "Ageing" });
+            int vector = AddBatch(project, EntityTypeID.Vector);
+            for (int i = 0; i < 3; i++) AddSample(vector, DateTime.Today.AddMonths(-19));
+            AlertManager.Save(new Alert { Name = "Vectors", Type = AlertType.Project, ProjectID = project, DateFieldID = AlertDateField.AddedDateTime,
+                                          IntervalType = AlertIntervalType.Month, Intervals = 18 });
+            // the page setup and print dialogs are answered with their OK
+            using (var dialogs = new Dialogs { Act = f => { if (f.GetType().Name != "DialogForm") { f.Close(); return; } object d = Get<object>(f, "owner"); Get<Button>(d, d is PageSetupDialog ? "button_ok" : "accept_button").PerformClick(); } })
+            using (var main = MainForm.Open())
+            {
+                var grid = Get<C1.Win.C1FlexGrid.C1FlexGrid>(main, "grdAlertSamples");
+                var preview = new System.Drawing.Printing.PreviewPrintController();
+                grid.PrintParameters.PrintDocument.PrintController = preview;
+                Get<TreeView>(main, "tvAlerts").SelectedNode = Get<TreeView>(main, "tvAlerts").Nodes[0];
+                Call(main, "tvAlerts_AfterSelect");
+
+                Config.ReportPrinter = "";
+                Call(main, "cmdPrintAlertGrid_Click");
+                Assert.Equal(new[] { "Report printer is not specified in User Preferences." }, dialogs.Seen);
+                Assert.Empty(preview.GetPreviewPageInfo());
+
+                Config.ReportPrinter = "PDF";
+                Call(main, "cmdPrintAlertGrid_Click");
+                Assert.Equal(new[] { "DialogForm", "DialogForm" }, dialogs.Seen.Skip(1));
+                var page = (System.Drawing.Bitmap)Assert.Single(preview.GetPreviewPageInfo()).Image;
+                Assert.Contains(Enumerable.Range(0, page.Width * page.Height), p => page.GetPixel(p % page.Width, p / page.Width).GetBrightness() < 0.5);
+                // the caption row, the alert's group row and its three samples
+                Assert.Equal(5, grid.Rows.Count);
+                Assert.Equal(grid.Rows.Count - grid.Rows.Fixed, Get<int>(grid.PrintParameters, "nextRow"));
+            }
         }
 
         [Fact]

@@ -213,6 +213,28 @@ namespace Dalritro.Data.Tests
         }
 
         [Fact]
+        public void A12_closing_the_logged_in_main_window_asks_first_and_No_keeps_it_open()
+        {
+            LocalDb.Use();
+            ConfigManager.SetGlobal();
+            Config.CurrentUser = SecurityManager.GetUser("admin");
+            DialogResult answer = DialogResult.No;
+            using (var dialogs = new Dialogs { Act = f => { if (!(f is frmMain)) f.DialogResult = answer; } })
+            using (var main = MainForm.Open())
+            {
+                // shown without its Load, which would run the start again
+                main.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "frmMain_Load");
+                main.Show();
+                main.Close();
+                Assert.True(main.Visible);
+                answer = DialogResult.Yes;
+                main.Close();
+                Assert.True(main.IsDisposed);
+                Assert.Equal(new[] { "frmMain", "Are you sure you want to exit the application?", "Are you sure you want to exit the application?" }, dialogs.Seen);
+            }
+        }
+
+        [Fact]
         public void A5_new_local_database_gets_the_templates_in_the_chosen_folder_and_an_existing_one_is_kept()
         {
             MainForm.ProvideProgramFolders();

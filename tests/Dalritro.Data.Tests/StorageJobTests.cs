@@ -8,6 +8,7 @@ using Dalritro.MO.BL;
 using Dalritro.MO.BO;
 using Dalritro.MO.DA;
 using Dalritro.MO.UI;
+using Dalritro.Samples.RegistryManager;
 using Xunit;
 using static Dalritro.Data.Tests.Reflect;
 
@@ -255,6 +256,25 @@ namespace Dalritro.Data.Tests
         }
 
         [Fact]
+        public void ST2_a_sample_link_in_a_box_cell_opens_its_batch_on_the_samples_tab_with_the_sample_selected()
+        {
+            List<int> ids = AddSamples(box, "A1", "B2");
+            using (var dialogs = new Dialogs())
+            using (var main = MainForm.Open())
+            {
+                var ribbon = Get<C1.Win.C1Ribbon.C1Ribbon>(main, "rbnMain");
+                ribbon.SelectedTabIndex = 1;
+                Show(main, box);
+                Call(Cells(Get<Panel>(main, "pnlBoxView")).Single(c => c.SubLocation.XY == "B2"), "lnkSample_LinkClicked");
+                Assert.Equal(0, ribbon.SelectedTabIndex);
+                Assert.Equal(batch.ID, Get<Entity>(main, "CurrentEntity").ID);
+                Assert.Same(Get<TabPage>(main, "tabSamples_Oligo"), Get<TabControl>(main, "tabDetails_Oligo").SelectedTab);
+                Assert.Equal(new[] { ids[1] }, Get<C1.Win.C1FlexGrid.C1FlexGrid>(Get<SampleManagerControl>(main, "ctlSampleMgr_Oligo"), "grdSamples").GetSelectedIDs());
+                Assert.Empty(dialogs.Seen);
+            }
+        }
+
+        [Fact]
         public void ST3_ST4_top_level_nodes_offer_only_safe_commands_and_a_rename_shows_in_the_header_and_the_sample_history()
         {
             List<int> ids = AddSamples(box, "A1");
@@ -375,12 +395,13 @@ namespace Dalritro.Data.Tests
         public void LB1_LB2_label_preview_fills_the_fields_of_the_first_sample_or_location()
         {
             List<int> ids = AddSamples(box, "A1");
-            Func<LabelType, string, int> label = (type, field) =>
+            Action<LabelType, string, string> label = (type, field, printer) =>
             {
                 var l = new DalritroLabel { Name = field, Type = type, WidthMM = 50, HeightMM = 25, Columns = 1 };
                 l.Elements.Add(new LabelElement { Type = LabelElementType.Text, Left = 10, Top = 10, PointSize = 8, Font = "Arial", DataIsFieldName = true, DataFieldName = field, Data = "x" });
                 l.Elements.Add(new LabelElement { Type = LabelElementType.OneDBarcode, Left = 10, Top = 40, Height = 5, DataIsFieldName = true, DataFieldName = field, Data = "x" });
-                return LabelManager.Save(l);
+                // the default printer, kept as the Label Designer's save keeps it
+                RegistryManager.SetDefaultLabelPrinterName(LabelManager.Save(l), printer);
             };
             Func<LabelType, List<int>, string> preview = (type, items) =>
             {
@@ -391,13 +412,14 @@ namespace Dalritro.Data.Tests
                     Panel pnl = Get<Panel>(f, "pnlLabel");
                     string text = pnl.Controls.OfType<TextElement>().Single().Text;
                     Assert.Equal(text, pnl.Controls.OfType<OneDBarcode>().Single().Data);
-                    return text;
+                    ComboBox printer = Get<ComboBox>(f, "cboPrinter");
+                    return text + "|" + (printer.SelectedIndex > -1 ? printer.Text : "none") + "|" + Get<Button>(f, "cmdOK").Enabled;
                 }
             };
-            label(LabelType.Sample, "batchname");
-            label(LabelType.Location, "longlocation");
-            Assert.Equal("OL-1", preview(LabelType.Sample, ids));
-            Assert.Equal(box.FullPathNoRoot, preview(LabelType.Location, new List<int> { box.ID }));
+            label(LabelType.Sample, "batchname", "PDF");
+            label(LabelType.Location, "longlocation", "");
+            Assert.Equal("OL-1|PDF|True", preview(LabelType.Sample, ids));
+            Assert.Equal(box.FullPathNoRoot + "|none|False", preview(LabelType.Location, new List<int> { box.ID }));
         }
     }
 }
