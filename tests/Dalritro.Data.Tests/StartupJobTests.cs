@@ -179,7 +179,6 @@ namespace Dalritro.Data.Tests
         public void A10_A11_logout_asks_first_and_the_idle_timer_logs_out_without_asking_then_the_login_shows_again()
         {
             LocalDb.Use();
-            ConfigManager.SetGlobal();
             SystemUser admin = Config.CurrentUser = SecurityManager.GetUser("admin");
             admin.Password = (string)Call(typeof(frmChangePassword), "HashPassword", "Lab2026xyz");
             SecurityManager.SaveUser(admin);
@@ -216,7 +215,6 @@ namespace Dalritro.Data.Tests
         public void A12_closing_the_logged_in_main_window_asks_first_and_No_keeps_it_open()
         {
             LocalDb.Use();
-            ConfigManager.SetGlobal();
             Config.CurrentUser = SecurityManager.GetUser("admin");
             DialogResult answer = DialogResult.No;
             using (var dialogs = new Dialogs { Act = f => { if (!(f is frmMain)) f.DialogResult = answer; } })
