@@ -112,13 +112,16 @@ namespace Obledor.Helpers {
         /// </summary>
         public static DateTime ToDateTime(this string str) {
             try {
-                // IsDate may accept text only through its en-US attempt, and Convert.ToDateTime
-                // uses the current culture only, so the result can differ from what IsDate
-                // checked; a parse failure here gives MinValue.
+                // Text that IsDate accepted only through its en-US attempt is parsed as en-US when
+                // the current culture refuses it; a parse failure here gives MinValue.
                 if (!(IsDate(str))) {
                     return DateTime.MinValue;
                 }
-                return Convert.ToDateTime(str);
+                DateTime dt;
+                if (DateTime.TryParse(str, out dt)) {
+                    return dt;
+                }
+                return DateTime.Parse(str, new CultureInfo("en-US", true));
             } catch {
                 return DateTime.MinValue;
             }
