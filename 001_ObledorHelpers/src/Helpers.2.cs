@@ -78,14 +78,13 @@ namespace Obledor.Helpers {
                     // The file is checked after the using block has closed the writer, so success
                     // is reported only for a flushed file.
                     if (File.Exists(FilePath)) {
-                        // Each event is raised without a null check, so a missing subscriber makes
-                        // this throw; the catch below then raises UnexpectedErrorOccurred.
-                        CSVFileCreated(Path.GetFileName(FilePath), OutputURL);
+                        // Each event is raised only when it has a subscriber.
+                        CSVFileCreated?.Invoke(Path.GetFileName(FilePath), OutputURL);
                     } else {
-                        CSVFileCreateFailed();
+                        CSVFileCreateFailed?.Invoke();
                     }
                 } catch {
-                    UnexpectedErrorOccurred();
+                    UnexpectedErrorOccurred?.Invoke();
                 }
             }
         }
