@@ -259,6 +259,8 @@ namespace Dalritro.MO.UI
 
         private void tsbHistory_Click(object sender, EventArgs e)
         {
+            if (this.CurrentBatch == null) return;
+
             // The history form is shown modally and disposed when it closes.
             using (frmHistory hst = new frmHistory()) 
             {
