@@ -510,6 +510,7 @@ namespace Dalritro.MO.UI
                                                  "Move Samples",
                                                  "INSUFFICIENT_SUBLOCS_MOVE",
                                                  "MOVE_SAMPLES");
+                    RestoreSelectedEmpty();
                     return;
                 }
                 
@@ -527,12 +528,19 @@ namespace Dalritro.MO.UI
                                             "INSUFFICIENT_SUBLOCS_MOVE",
                                             "MOVE_SAMPLES"
                                         );
+                RestoreSelectedEmpty();
             }
             else
             {
                 if (MoveSamplesEvent != null)
                     MoveSamplesEvent(SelectedCells, subLocsTargets);
             }
+        }
+
+        private void RestoreSelectedEmpty()
+        {
+            foreach (BoxGridCell b in SelectedCells)
+                b.Empty = (b.SubLocation.Occupied == false);
         }
 
         public void CellLinkClicked(BoxGridCell cell)
