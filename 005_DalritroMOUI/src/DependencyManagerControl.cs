@@ -178,11 +178,14 @@ namespace Dalritro.MO.UI {
 			DialogResult result = Messaging.ShowYesNo(message, "Delete Insert");
 			if(result == DialogResult.No) return;
 
-			// Rows are matched by the row "ID" column, not by the linked entity ID.
+			// Rows are matched by their bound item; the row "ID" column is used for the store delete.
 			List<Int32> selectedOptions = grdDep.GetSelectedGridIDs("ID");
+			List<Object> selectedItems = new List<Object>();
+			foreach(Row row in grdDep.Rows.Selected)
+				selectedItems.Add(row.DataSource);
 			InsertDisplayList newList = new InsertDisplayList();
 			foreach(InsertDisplayItem item in InsertDisplayItems) {
-				if(!selectedOptions.Contains(item.ID)) // not in selected options = still exists
+				if(!selectedItems.Exists(o => ReferenceEquals(o, item))) // not in selected rows = still exists
 					newList.Add(item);
 			}
 			InsertDisplayItems = newList;
@@ -263,9 +266,12 @@ namespace Dalritro.MO.UI {
 			if(result == DialogResult.No) return;
 
 			List<Int32> selectedOptions = grdDep.GetSelectedGridIDs("ID");
+			List<Object> selectedItems = new List<Object>();
+			foreach(Row row in grdDep.Rows.Selected)
+				selectedItems.Add(row.DataSource);
 			TransgeneDisplayList newList = new TransgeneDisplayList();
 			foreach(TransgeneDisplayItem item in TransgeneDisplayItems) {
-				if(!selectedOptions.Contains(item.ID)) // not in selected options = still exists
+				if(!selectedItems.Exists(o => ReferenceEquals(o, item))) // not in selected rows = still exists
 					newList.Add(item);
 			}
 			TransgeneDisplayItems = newList;

@@ -114,6 +114,8 @@ namespace C1.Win.C1FlexGrid
         public bool IsNode { get { return Node != null; } }
         public Node Node { get; private set; }
         public object UserData { get; set; }
+        /// <summary>The bound item that filled this row, or null for an unbound row.</summary>
+        public object DataSource { get; internal set; }
 
         public bool Selected
         {
