@@ -273,7 +273,7 @@ namespace Dalritro.MO.UI
                                 if (id > Config.TruncateOligoSequenceLength)
                                 {
                                     // Reached the end of the character limit we want to display, add the '...' and break
-                                    e.Graphics.DrawString("...", font, new SolidBrush(Color.Black), (float)(e.Bounds.X + xshift), e.Bounds.Y);
+                                    e.Graphics.DrawString("...", font, brush, (float)(e.Bounds.X + xshift), e.Bounds.Y);
                                     break;
                                 }
 
@@ -285,13 +285,19 @@ namespace Dalritro.MO.UI
                                 string letter = sequence.Substring(id, 1);
 
                                 // Draw the character and continue to the next one
-                                e.Graphics.DrawString(letter, new Font(grdFind.Font, fs), brush, (float)(e.Bounds.X + xshift), e.Bounds.Y);
+                                using (Font charFont = new Font(grdFind.Font, fs))
+                                {
+                                    e.Graphics.DrawString(letter, charFont, brush, (float)(e.Bounds.X + xshift), e.Bounds.Y);
+                                }
                                 // MeasureString includes padding around the glyph. Taking 4 pixels
                                 // off each advance keeps the letters close together.
                                 xshift += (e.Graphics.MeasureString(letter, grdFind.Font).Width -4);
                             }
                         }
                     }
+
+                    font.Dispose();
+                    brush.Dispose();
                 }
 
                 // Set even for an empty sequence, so the grid draws only background and border and
@@ -401,6 +407,7 @@ namespace Dalritro.MO.UI
                     // An unhandled entity type leaves the grid, the record label and the Open
                     // button as they were, and raises no ApplyButtonClicked.
                     default:
+                        this.grdFind.EndUpdate();
                         return;
                 }
 
