@@ -823,9 +823,9 @@ namespace Dalritro.MO.UI
 				}
 			}
 
-			// Overrides the values set above: the edit drop-down is enabled only while one of its
+			// Narrows the values set above: the edit drop-down stays enabled only while one of its
 			// items is.
-			tsbEditDropDown.Enabled = tsmEditGStock.Enabled | tsmEditGStockSamples.Enabled;
+			tsbEditDropDown.Enabled = tsbEditDropDown.Enabled & (tsmEditGStock.Enabled | tsmEditGStockSamples.Enabled);
 			cmsEditDropDown.Enabled = tsbEditDropDown.Enabled;
 		}
 
