@@ -66,11 +66,12 @@ namespace Dalritro.MO.UI
 
         private void LoadAlert()
         {
-            CurrentAlert = AlertManager.GetSingle(CurrentAlert.ID);
+            var storedAlert = AlertManager.GetSingle(CurrentAlert.ID);
 
-            if (CurrentAlert == null)
+            if (storedAlert == null)
                 return;
 
+            CurrentAlert = storedAlert;
             SelectedProject = CurrentAlert.Project;
 
             txtName.Text = CurrentAlert.Name;
@@ -282,7 +283,12 @@ namespace Dalritro.MO.UI
             if (Mode == AlertEditMode.Add)
                 CurrentAlert = new Alert();
             else
-                CurrentAlert = AlertManager.GetSingle(CurrentAlert.ID);
+            {
+                var storedAlert = AlertManager.GetSingle(CurrentAlert.ID);
+                if (storedAlert == null)
+                    return false;
+                CurrentAlert = storedAlert;
+            }
 
             CurrentAlert.Name = txtName.Text;
             // EnableSave requires a project in every scope, so SelectedValue is set here.
@@ -300,6 +306,7 @@ namespace Dalritro.MO.UI
                 CurrentAlert.EntityTypeID = (int)cboEntityType.SelectedValue;
                 CurrentAlert.EntityType = new AlertEntityType();
                 CurrentAlert.EntityType.ID = CurrentAlert.EntityTypeID;
+                CurrentAlert.EntityID = 0;
             }
             else if (radEntity.Checked)
             {
