@@ -287,6 +287,8 @@ namespace Dalritro.MO.UI
 
         private void tsbClose_Click(object sender, EventArgs e)
             {
+            if (CurrentAudit == null)
+                return;
             string m = Translator.GetString("CONFIRM_CLOSE_AUDIT", "Are you sure you want to close the selected audit?");
             if (Messaging.ShowYesNo(m, "Close Audit", null, "CLOSE_AUDIT", null, null,null,null,
                 MessageBoxIcon.Question) == DialogResult.Yes)
@@ -300,6 +302,8 @@ namespace Dalritro.MO.UI
 
         private void tsbPrint_Click(object sender, EventArgs e)
             {
+            if (CurrentAudit == null)
+                return;
             string title = Translator.GetString("AUDIT_RESULTS", "Audit Results for audit {0}", CurrentAudit.Description);
             title += ", Status: " + CurrentAudit.Status.Description();
             // "g" gives the short date and time in the UI culture.
@@ -315,7 +319,7 @@ namespace Dalritro.MO.UI
 
         private void grdAudits_SelChanged(object sender, RangeEventArgs e)
             {
-            bool hasAudits = grdAudits.Rows.Count > 0;
+            bool hasAudits = grdAudits.Rows.Count > 1;
             AuditStatus s = (AuditStatus)tscShow.ComboBox.SelectedValue;
             tsbClose.Enabled = hasAudits && s == AuditStatus.Open;
             tsbPrint.Enabled = hasAudits;
