@@ -144,8 +144,9 @@ namespace Dalritro.MO.UI
                 // the user picks a column.
                 lstImport.SelectedIndex = -1;
             }
-            catch
+            catch (Exception ex)
             {
+                Messaging.ShowExclamation(ex.Message, "Import File Error");
             }
             finally
             {
