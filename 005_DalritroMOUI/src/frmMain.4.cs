@@ -891,7 +891,7 @@ namespace Dalritro.MO.UI
             bool permissionDenied = false;
 
             // Permission is checked before records, so a denied report never reports "no records".
-            DataTable table = ReportManager.GetDataSource(reportID,searchText, 0, null, null, out hasRecords, out permissionDenied);
+            DataTable table = ReportManager.GetDataSource(reportID,searchText, projectID, null, null, out hasRecords, out permissionDenied);
 
             if (permissionDenied)
                 {
