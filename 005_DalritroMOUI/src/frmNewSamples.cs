@@ -129,7 +129,7 @@ namespace Dalritro.MO.UI
 			// NewSampleSubLocations[i] and must not run past it.
 			int quantity;
 			if (newSampleSubLocationsExist) quantity = this.SelectedLocation.NewSampleSubLocations.Count;
-			else quantity = (int)nudQuantity.Value;
+			else quantity = (int)nudQuantity.Value - this.NewSamples.Count;
 
 			for (int i = 0; i < quantity; i++) {
 				Sample newSample = new Sample();
