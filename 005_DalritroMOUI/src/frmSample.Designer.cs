@@ -63,7 +63,7 @@ namespace Dalritro.MO.UI
 
             txtSampleNumber.Text = this.Samples.SampleNumbers;
 
-            dtpFrozen.MaxDate = DateTime.Today;
+            dtpFrozen.MaxDate = DateTime.Today.AddDays(1).AddTicks(-1);
 
             lblWarning.Visible = this.Samples.Count > 1;
             this.Height = this.Samples.Count > 1 ? EDIT_MULTI_HEIGHT : EDIT_SINGLE_HEIGHT;
@@ -151,6 +151,11 @@ namespace Dalritro.MO.UI
         {
             bool MultipleSamples = this.Samples.Count > 1;
 
+            if (MultipleSamples)
+            {
+                if (Messaging.ShowYesNo("You are about to update multiple samples.\r\nAre you sure this is what you want to do?", "Update Multiple Samples", null, null, null, null, null) != DialogResult.Yes) return;
+            }
+
             foreach (Sample s in this.Samples)
             {
                 if (dtpFrozen.Checked)
@@ -162,6 +167,10 @@ namespace Dalritro.MO.UI
                     if (MultipleSamples)
                     {
                         if (chkClearFrozenDate.Checked) s.FrozenDateTime = null;
+                    }
+                    else
+                    {
+                        s.FrozenDateTime = null;
                     }
                 }
 
@@ -175,12 +184,11 @@ namespace Dalritro.MO.UI
                     {
                         if (chkClearConc.Checked) s.Concentration = null;
                     }
+                    else
+                    {
+                        s.Concentration = null;
+                    }
                 }
-            }
-
-            if (MultipleSamples)
-            {
-                if (Messaging.ShowYesNo("You are about to update multiple samples.\r\nAre you sure this is what you want to do?", "Update Multiple Samples", null, null, null, null, null) != DialogResult.Yes) return;
             }
 
             int retVal = Dalritro.MO.BL.SampleManager.Update(this.Samples);
