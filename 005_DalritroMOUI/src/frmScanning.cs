@@ -170,6 +170,8 @@ namespace Dalritro.MO.UI
                 grdSamples[r, 2] = s.Number;
                 grdSamples[r, 4] = s.Location.FullPathNoRoot;
                 grdSamples[r, 5] = s.SubLocationXY;
+                if (Convert.ToString(s.Number).ToUpper() != scan.ToUpper())
+                    grdSamples[r, 7] = scan;    //Scan matched by external reference
                 grdSamples.AutoSizeCols();
                 // Samples is null after Clear and is created on the first accepted scan.
                 if (this.Samples == null) 
