@@ -44,10 +44,12 @@ namespace Dalritro.MO.UI {
 
         private void cmdOK_Click(object sender, EventArgs e) {
             this.lblError.Visible = false;
-            // The trimmed name is written into CurrentGroup before the check, so it stays changed
-            // even if it is rejected or the dialog is later cancelled.
+            // The trimmed name is written into CurrentGroup before the check, and the previous
+            // name is put back if it is rejected.
+            string previousName = this.CurrentGroup.Name;
             this.CurrentGroup.Name = this.txtName.Text.Trim();
             if (!BL.SecurityManager.IsUpsertGroupAllowed(this.CurrentGroup)) {
+                this.CurrentGroup.Name = previousName;
                 this.SetError("The group name you entered is already in use.");
                 // Clearing the box fires EnableSave, which turns OK off until a new name is typed.
                 this.txtName.Text = null;
