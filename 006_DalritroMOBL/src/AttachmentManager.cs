@@ -284,7 +284,7 @@ namespace Dalritro.MO.BL
                     if (File.Exists(at.FileName))
                     {
                         // Read file to the image buffer
-                        at.MainImage = Image.FromFile(at.FileName);
+                        at.MainImage = Image.FromStream(new MemoryStream(File.ReadAllBytes(at.FileName)));
 
                         // Copy to the thumbnail image buffer
                         at.Thumbnail = GetThumbnailImage(at.MainImage, maxThumbSize);
@@ -332,8 +332,11 @@ namespace Dalritro.MO.BL
         public static bool AttachmentIsImage(string filePath)
         {
             // The leading dot is removed before matching against the allowed extensions. An empty
-            // extension makes Substring throw.
-            string fileExt = Path.GetExtension(filePath).ToLower().Substring(1);
+            // extension returns false.
+            string ext = Path.GetExtension(filePath);
+            if (string.IsNullOrEmpty(ext))
+                return false;
+            string fileExt = ext.ToLower().Substring(1);
             return (Config.Attachments.AllowedImageFileExtensions.Contains(fileExt));
         }
 
