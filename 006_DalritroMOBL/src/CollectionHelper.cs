@@ -99,9 +99,12 @@ namespace Dalritro.MO.BL
 					PropertyInfo pi = item.GetType().GetProperty(column.ColumnName);
 					try
 					{
-						// DBNull values are passed through as they are, so a non-nullable or
-						// non-object property rejects them.
+						// DBNull values are passed on as null.
 						object val = row[column.ColumnName];
+						if (val == DBNull.Value)
+						{
+							val = null;
+						}
 						pi.SetValue(item, val, null);
 					}
 					catch
@@ -122,7 +125,7 @@ namespace Dalritro.MO.BL
 
 			foreach (System.ComponentModel.PropertyDescriptor prop in properties)
 			{
-				table.Columns.Add(prop.Name, prop.PropertyType);
+				table.Columns.Add(prop.Name, Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType);
 			}
 
 			return table;
