@@ -235,9 +235,9 @@ namespace Dalritro.MO.BL
                          }
                          else
                          {
-                             // Both types are non-zero and differ, so both are looked up. The
-                             // final else also covers the case where neither type is internal;
-                             // there both template ids are resolved through EntityManager.
+                             // Both types are non-zero and differ, so both are looked up. When
+                             // neither type is internal, the type descriptions are logged instead
+                             // of template records.
                              oldPCRProduct.TemplateType = PCRTemplateTypeManager.GetSingle(oldPCRProduct.TemplateTypeID);
                              pcrProduct.TemplateType = PCRTemplateTypeManager.GetSingle(pcrProduct.TemplateTypeID);
                              if (oldPCRProduct.TemplateType.InternalSelect && !pcrProduct.TemplateType.InternalSelect)
@@ -256,7 +256,7 @@ namespace Dalritro.MO.BL
                                                     oldPCRProduct.TemplateType.Description,
                                                     pcrProduct.TemplateEntity.EntityTypeAndNameText);
                              }
-                             else
+                             else if (oldPCRProduct.TemplateType.InternalSelect)
                              {
                                  oldPCRProduct.TemplateEntity =
                                          EntityManager.GetBase(oldPCRProduct.TemplateEntityID);
@@ -265,6 +265,12 @@ namespace Dalritro.MO.BL
                                  sb += GetChange("Template",
                                                     oldPCRProduct.TemplateEntity.EntityTypeAndNameText,
                                                     pcrProduct.TemplateEntity.EntityTypeAndNameText);
+                             }
+                             else
+                             {
+                                 sb += GetChange("Template Type",
+                                                    oldPCRProduct.TemplateType.Description,
+                                                    pcrProduct.TemplateType.Description);
                              }
                          }
                      }
@@ -382,7 +388,7 @@ namespace Dalritro.MO.BL
                                                     oldDna.SourceType.Description,
                                                     dna.SourceEntity.EntityTypeAndNameText);
                              }
-                             else
+                             else if (oldDna.SourceType.InternalSelect)
                              {
                                  oldDna.SourceEntity =
                                          EntityManager.GetBase(oldDna.SourceEntityID);
@@ -391,6 +397,12 @@ namespace Dalritro.MO.BL
                                  sb += GetChange("Template",
                                                     oldDna.SourceEntity.EntityTypeAndNameText,
                                                     dna.SourceEntity.EntityTypeAndNameText);
+                             }
+                             else
+                             {
+                                 sb += GetChange("Template Type",
+                                                    oldDna.SourceType.Description,
+                                                    dna.SourceType.Description);
                              }
                          }
                      }
@@ -424,18 +436,27 @@ namespace Dalritro.MO.BL
                 case EntityTypeID.Worm:
                     Worm worm = (Worm)newEntity;
                     Worm oldWorm = (Worm)oldEntity;
-                     // The parent worm is resolved only on change. Both sides are dereferenced, so
-                     // a change to or from an id with no record behind it ends in the catch block
-                     // and logs the error.
+                     // The parent worm is resolved only on change. An id of 0 or below means no
+                     // parent and is shown as "N/A".
                      if (worm.ParentWormID != oldWorm.ParentWormID)
                      {
-                         worm.ParentWorm =
-                             (Worm)EntityManager.GetBase(worm.ParentWormID);
-                         oldWorm.ParentWorm =
-                             (Worm)EntityManager.GetBase(oldWorm.ParentWormID);
+                         String parentWormText = "N/A";
+                         String newParentWormText = "N/A";
+                         if (worm.ParentWormID > 0)
+                         {
+                             worm.ParentWorm =
+                                 (Worm)EntityManager.GetBase(worm.ParentWormID);
+                             newParentWormText = worm.ParentWorm.EntityTypeAndNameText;
+                         }
+                         if (oldWorm.ParentWormID > 0)
+                         {
+                             oldWorm.ParentWorm =
+                                 (Worm)EntityManager.GetBase(oldWorm.ParentWormID);
+                             parentWormText = oldWorm.ParentWorm.EntityTypeAndNameText;
+                         }
                          sb += GetChange("Parent",
-                                            oldWorm.ParentWorm.EntityTypeAndNameText,
-                                            worm.ParentWorm.EntityTypeAndNameText);
+                                            parentWormText,
+                                            newParentWormText);
                      }
                      // The int outcross count is widened to double? so that it can use the numeric
                      // GetChange overload. The inequality check means only real changes reach it.
