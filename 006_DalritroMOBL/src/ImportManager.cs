@@ -24,10 +24,10 @@ namespace Dalritro.MO.BL
                 endsWithQuote = curString.EndsWith(quote);
                 if (startsWithQuote & endsWithQuote)
                 {
-                    // Replace removes every single quote in the field, not only the outer pair:
-                    // 'O'Brien' becomes OBrien. A lone quote such as "'" counts as both starting
+                    // Only the outer pair of single quotes is removed:
+                    // 'O'Brien' becomes O'Brien. A lone quote such as "'" counts as both starting
                     // and ending one.
-                    curString = curString.Replace(quote, String.Empty);
+                    curString = curString.Length > 1 ? curString.Substring(1, curString.Length - 2) : String.Empty;
                 }
                 else
                 {
@@ -36,7 +36,7 @@ namespace Dalritro.MO.BL
                     startsWithQuote = curString.StartsWith(quote);
                     endsWithQuote = curString.EndsWith(quote);
                     if (startsWithQuote & endsWithQuote)
-                        curString = curString.Replace(quote, String.Empty);
+                        curString = curString.Length > 1 ? curString.Substring(1, curString.Length - 2) : String.Empty;
                 }
                 // The value is trimmed again so that spaces inside the quotes are also removed: "
                 // 'ab ' " becomes "ab".
