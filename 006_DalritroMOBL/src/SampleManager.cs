@@ -231,7 +231,7 @@ namespace Dalritro.MO.BL
                     hi.AppendDetails("Concentration: (Unspecified)", true);
                 // Location is appended without a line break so that the sub-location, if there is
                 // one, follows on the same line as " / XY".
-                hi.AppendDetails("Location: " + s.Location.FullPath, false);
+                hi.AppendDetails("Location: " + (s.Location != null ? s.Location.FullPath : "(Unspecified)"), false);
                 if (!string.IsNullOrEmpty(s.SubLocationXY))
                     hi.AppendDetails(" / " + s.SubLocationXY, true);
                 s.History.Add(hi);
