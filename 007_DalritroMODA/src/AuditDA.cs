@@ -502,9 +502,10 @@ namespace Dalritro.MO.DA
                             DBHelpers.AddParameterWithValue(cmd, "@LocPath", loc.FullPath);
                             DBHelpers.AddParameterWithValue(cmd, "@Done", false, DbType.Boolean);
 
-                            // This overwrites the returned value with the last row count. If the
-                            // audit has any locations, the method returns 1 and not the audit ID.
-                            rowsAffected = DBHelpers.ExecuteCmd(cmd, true);
+                            // A failed location insert returns -1 so the caller rolls back.
+                            // Otherwise the audit ID stays as the returned value.
+                            if (DBHelpers.ExecuteCmd(cmd, true) <= 0)
+                                return -1;
                             // The insert ID has to be read straight after this insert. After the
                             // detail inserts below run, a later read would return a result row's
                             // key.
@@ -520,9 +521,9 @@ namespace Dalritro.MO.DA
                                 // to the location ID. This is why details can only be written
                                 // after their location.
                                 detail.AuditLocationID = auditLocID;
-                                // The result code is not checked here. A failed detail insert
-                                // returns -1 and is logged, but the audit is still committed.
-                                InsertResult(detail, conn, trans);
+                                // A failed detail insert returns -1 so the caller rolls back.
+                                if (InsertResult(detail, conn, trans) <= 0)
+                                    return -1;
 
                                 // Lock sample
                                 if (audit.LockSamples)
