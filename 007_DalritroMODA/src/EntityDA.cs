@@ -1194,6 +1194,10 @@ namespace Dalritro.MO.DA
                             name = GetEntityName(parentID, conn);
                             break;
                         }
+                        else
+                        {
+                            break;
+                        }
                     }
                 } while (entity != null);
             }
@@ -1237,6 +1241,10 @@ namespace Dalritro.MO.DA
                             Vector vector = (Vector)GetSingle(EntityTypeID.Vector, parentID, conn);
                             eList.Add(vector);
                             pm.BaseVector = vector;
+                            parentID = 0;
+                        }
+                        else
+                        {
                             parentID = 0;
                         }
                     }
