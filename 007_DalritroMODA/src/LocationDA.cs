@@ -255,7 +255,11 @@ namespace Dalritro.MO.DA
                     // Without sub-locations the path is matched exactly, so only the root location
                     // itself is returned.
                     if (uploadData.IncludeSubLocations)
-                        DBHelpers.AddParameterWithValue(cmd, "@FullPath", uploadData.RootLocation.FullPath + "%", DbType.String);
+                    {
+                        cmd.CommandText += "OR (longlocation LIKE @SubPath) ";
+                        DBHelpers.AddParameterWithValue(cmd, "@FullPath", uploadData.RootLocation.FullPath, DbType.String);
+                        DBHelpers.AddParameterWithValue(cmd, "@SubPath", uploadData.RootLocation.FullPath + " /%", DbType.String);
+                    }
                     else
                         DBHelpers.AddParameterWithValue(cmd, "@FullPath", uploadData.RootLocation.FullPath, DbType.String);
 
@@ -807,9 +811,9 @@ namespace Dalritro.MO.DA
             {
                 // Parent Location gets the new name
                 Location newLoc = new Location(0, newName, sourceLocation.TypeID);
-                // Replace swaps every occurrence of the old name in the path, so a name that also
-                // appears in an ancestor's segment is changed there too.
-                newLoc.FullPath = sourceLocation.FullPath.Replace(sourceLocation.Name, newName);
+                // Only the last segment of the path, the source's own name, is swapped for the
+                // new name.
+                newLoc.FullPath = sourceLocation.FullPath.Substring(0, sourceLocation.FullPath.Length - sourceLocation.Name.Length) + newName;
                 newLoc.ParentID = sourceLocation.ParentID;
                 newLoc.SubLocationColumnCount = sourceLocation.SubLocationColumnCount;
                 newLoc.SubLocationRowCount = sourceLocation.SubLocationRowCount;
@@ -824,17 +828,16 @@ namespace Dalritro.MO.DA
                     // committed or rolled back together.
                     DbTransaction trans = conn.BeginTransaction();
                     int newLocationID = Insert(newLoc, conn, trans);
-                    if (newLocationID > 0)
-                    {
-                        newLoc.ID = newLocationID;
-                        DuplicatedLocations.Add(newLoc);
-                        // Children are copied recursively under the new ID; errors in that copy
-                        // are logged there and never reach this method, so the commit below still
-                        // runs.
-                        DuplicateChildren(newLoc, sourceLocation, sourceLocation.Name, newName, conn, trans);
-                    }
                     try
                     {
+                        if (newLocationID > 0)
+                        {
+                            newLoc.ID = newLocationID;
+                            DuplicatedLocations.Add(newLoc);
+                            // Children are copied recursively under the new ID; an error in that
+                            // copy reaches the catch below, which rolls the whole tree back.
+                            DuplicateChildren(newLoc, sourceLocation, sourceLocation.Name, newName, conn, trans);
+                        }
                         trans.Commit();
                         retID = newLocationID;
                     }
@@ -880,10 +883,10 @@ namespace Dalritro.MO.DA
                     foreach (Location oldLoc in locs)
                     {
                         Location newLoc = new Location(0, oldLoc.Name, oldLoc.TypeID);
-                        // Each child path has the old root name swapped for the new one. Example:
+                        // Each child path is the new parent's path followed by its own name. Example:
                         // "Root / Freezer1 / Rack2" becomes "Root / Freezer2 / Rack2" when the
                         // copied freezer is renamed Freezer2.
-                        newLoc.FullPath = oldLoc.FullPath.Replace(oldRootName, newRootName);
+                        newLoc.FullPath = newLocation.FullPath + " / " + oldLoc.Name;
                         newLoc.ParentID = newLocation.ID;
                         newLoc.SubLocationColumnCount = oldLoc.SubLocationColumnCount;
                         newLoc.SubLocationRowCount = oldLoc.SubLocationRowCount;
@@ -892,9 +895,11 @@ namespace Dalritro.MO.DA
                         newLoc.AllowSampleStorage = oldLoc.AllowSampleStorage;
                         newLoc.MaxChildLocations = oldLoc.MaxChildLocations;
 
-                        // An insert that fails returns 0, and that ID is still used as the parent
-                        // for its own children.
+                        // An insert that fails returns 0, which stops the copy so the whole tree
+                        // is rolled back.
                         newLoc.ID = Insert(newLoc, conn, trans);
+                        if (newLoc.ID == 0)
+                            throw new Exception("Location insert returned no ID.");
                         DuplicatedLocations.Add(newLoc);
 
                         // Look for children
@@ -905,6 +910,7 @@ namespace Dalritro.MO.DA
             catch (Exception ex)
             {
                 LogsDA.WriteErrorLog(ex, "LocationDA.DuplicateChildren(location, conn, trans)");
+                throw;
             }
         }
 
@@ -952,11 +958,14 @@ namespace Dalritro.MO.DA
                             HistoryDA.AddHistory(hi, conn, trans);
                         }
                     }
-                    // The commit runs even when Update returned 0, so partial writes inside this
-                    // transaction are kept rather than rolled back.
+                    // The commit runs only when Update succeeded; otherwise partial writes inside
+                    // this transaction are rolled back.
                     try
                     {
-                        trans.Commit();
+                        if (retVal > 0)
+                            trans.Commit();
+                        else
+                            trans.Rollback();
                     }
                     catch (Exception exSave)
                     {
@@ -1202,11 +1211,12 @@ namespace Dalritro.MO.DA
                                 "samples ON locations.ID = samples.locationid INNER JOIN " +
                                 "batches ON samples.batchid = batches.ID " +
                             "WHERE  " +
-                                "(locations.longlocation LIKE @LongLocation) AND (samples.status = @Status) ";
+                                "((locations.longlocation = @FullPath) OR (locations.longlocation LIKE @LongLocation)) AND (samples.status = @Status) ";
                         cmd.Parameters.Clear();
-                        // Here the pattern has no " /" separator, so samples held directly in this
-                        // location count as well as those in descendants.
-                        DBHelpers.AddParameterWithValue(cmd, "@LongLocation", loc.FullPath + "%", DbType.String);
+                        // The exact path matches samples held directly in this location, and the
+                        // " /%" pattern matches those in descendants.
+                        DBHelpers.AddParameterWithValue(cmd, "@FullPath", loc.FullPath, DbType.String);
+                        DBHelpers.AddParameterWithValue(cmd, "@LongLocation", loc.FullPath + " /%", DbType.String);
                         // A disposed location lists disposed samples; every other location lists
                         // only active ones.
                         DBHelpers.AddParameterWithValue(cmd, "@Status", loc.IsDisposed ? SampleStatus.Disposed : SampleStatus.Active, DbType.Byte);
