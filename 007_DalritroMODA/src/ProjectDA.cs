@@ -64,6 +64,7 @@ namespace Dalritro.MO.DA
         public static ProjectList GetList(int userID = 0, string topItemText = null, DbConnection conn = null)
         {
             ProjectList list = new ProjectList();
+            DbConnection ownConn = null;
 
             try
             {
@@ -79,10 +80,10 @@ namespace Dalritro.MO.DA
                 // The ORDER BY is appended after the optional WHERE, so both query forms keep the
                 // trailing space before it.
                 sql += "ORDER BY projectname;";
-                // A connection opened here is not placed in a using block; only a connection
+                // A connection opened here is disposed before returning; only a connection
                 // passed in by the caller is the caller's to close.
                 if (conn == null)
-                    conn = DBHelpers.GetConnection();
+                    conn = ownConn = DBHelpers.GetConnection();
 
                 using (var cmd = DBHelpers.GetCommand(conn, CommandType.Text, sql))
                 {
@@ -107,6 +108,11 @@ namespace Dalritro.MO.DA
             {
                 LogsDA.WriteErrorLog(ex, "ProjectDA.GetList()");
                 list = null;
+            }
+            finally
+            {
+                if (ownConn != null)
+                    ownConn.Dispose();
             }
             return list;
         }
