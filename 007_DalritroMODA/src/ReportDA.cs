@@ -79,12 +79,12 @@ namespace Dalritro.MO.DA
 											  "ORDER BY locations.longlocation, samples.ID;";
 								break;
 							case BuiltInReportID.SublocationStatus:
-								// The INNER JOIN means a box appears only if it holds at least one
-								// sample. TotalSubs is columns times rows, so a 9 x 9 box with 12
+								// The LEFT OUTER JOIN keeps boxes that hold no samples, counted as
+								// zero. TotalSubs is columns times rows, so a 9 x 9 box with 12
 								// samples gives TotalSubs 81 and EmptySubs 69.
 								sql = "SELECT locations.longlocation AS Location, locations.sublocationcolumncount * locations.sublocationrowcount AS TotalSubs, " +
 									     "COUNT(samples.ID) AS TotalSamples, (locations.sublocationcolumncount * locations.sublocationrowcount) - COUNT(samples.ID) AS EmptySubs " +
-										  "FROM locations INNER JOIN samples ON locations.ID = samples.locationid " +
+										  "FROM locations LEFT OUTER JOIN samples ON locations.ID = samples.locationid " +
 										  "GROUP BY locations.type, locations.sublocationcolumncount, locations.sublocationrowcount, locations.longlocation " +
 										  "HAVING (locations.type = @Box) AND (locations.sublocationcolumncount > 0) AND (locations.sublocationrowcount > 0)";
 								// This binds the Box location type as a byte to match the type
