@@ -171,7 +171,7 @@ namespace Dalritro.MO.DA
                 sampleList = null;
             }
 
-            if (sampleList.Count > 0)
+            if (sampleList != null && sampleList.Count > 0)
                 SetListProperties(sampleList);
 
             return sampleList;
@@ -244,14 +244,18 @@ namespace Dalritro.MO.DA
         }
 
         /// <summary>
-        /// Runs one query per id on the same connection. An id that is not found adds a null entry,
-        /// so the list keeps the same length and order as sampleIDs.
+        /// Runs one query per id on the same connection, in the order of sampleIDs. An id that is
+        /// not found is left out.
         /// </summary>
         private static SampleList GetDetailedList(List<int> sampleIDs, DbConnection conn)
         {
             SampleList sampleList = new SampleList();
             foreach (int id in sampleIDs)
-                sampleList.Add(GetSingle(id, conn));
+            {
+                Sample sample = GetSingle(id, conn);
+                if (sample != null)
+                    sampleList.Add(sample);
+            }
 
             if (sampleList.Count > 0)
                 SetListProperties(sampleList);
@@ -1003,6 +1007,8 @@ namespace Dalritro.MO.DA
                     catch (Exception ex)
                     {
                         trans.Rollback();
+                        result.SuccessCount = 0;
+                        result.Success = false;
                         LogsDA.WriteErrorLog(ex, "SampleDA.Dispose.Commit()");
                     }
                 }
