@@ -208,8 +208,8 @@ namespace Dalritro.MO.DA
 			UserList uList = new UserList();
 			try
 			{
-				// This query has no join with usergroups, unlike the base select used elsewhere.
-				string sql = "SELECT * FROM users WHERE canportable=1 AND retired=0 ORDER BY firstname, lastname;";
+				// This query uses the base select with its usergroups join, so the group is mapped too.
+				string sql = SELECT_BASE_SQL + "WHERE canportable=1 AND isretired=0 ORDER BY firstname, lastname;";
 				using (DbCommand cmd = DBHelpers.GetCommand(conn, CommandType.Text, sql))
 				{
 					using (DbDataReader rdr = DBHelpers.GetDataReader(cmd))
@@ -412,6 +412,7 @@ namespace Dalritro.MO.DA
 					// @UID is always added, even for statements that do not use it, so one
 					// parameter block serves all three statement forms.
 					DBHelpers.AddParameterWithValue(cmd, "@UID", user.ID, DbType.Int32);
+					DBHelpers.AddParameterWithValue(cmd, "@ID", user.ID, DbType.Int32);
 					DBHelpers.AddParameterWithValue(cmd, "@GID", user.GroupID, DbType.Int32);
 					DBHelpers.AddParameterWithValue(cmd, "@FN", user.FirstName, DbType.String);
 					DBHelpers.AddParameterWithValue(cmd, "@LN", user.LastName, DbType.String);
