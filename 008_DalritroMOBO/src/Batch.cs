@@ -83,8 +83,8 @@ namespace Dalritro.MO.BO
 
         /// <summary>
         /// Joins the first three characters of each marker description, e.g. "Ampicillin" and
-        /// "Kanamycin" give "Amp Kan". A description shorter than three characters throws on
-        /// Substring. A null or empty list gives "(None)".
+        /// "Kanamycin" give "Amp Kan". A description shorter than three characters is used whole.
+        /// A null or empty list gives "(None)".
         /// </summary>
         public static string GetMarkersShortNames(MarkerList markers)
         {
@@ -92,7 +92,10 @@ namespace Dalritro.MO.BO
             if (markers != null && markers.Count > 0)
             {
                 foreach (Marker marker in markers)
-                    shortNames += marker.Description.Substring(0, 3) + " ";
+                {
+                    string description = marker.Description ?? string.Empty;
+                    shortNames += (description.Length > 3 ? description.Substring(0, 3) : description) + " ";
+                }
             }
             else
             {
