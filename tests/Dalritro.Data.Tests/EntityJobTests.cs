@@ -361,6 +361,11 @@ namespace Dalritro.Data.Tests
             Assert.True(EntityManager.Save(shown) > 0);
             Assert.Equal(2, Reload(v).Markers.Count);
             Assert.Contains("Markers changed from", History(v));
+
+            // a marker named in under three letters is shown whole
+            string shortName = S.Substring(0, 2);
+            Vector shortMarked = AddVector("pShort", MarkerManager.Add(shortName));
+            Assert.Equal(shortName, Reload(shortMarked).MarkersShortNames);
         }
 
         [Fact]
@@ -375,6 +380,10 @@ namespace Dalritro.Data.Tests
                 var inserts = Get<DependencyManagerControl>(frm, "ctlDepMgr_Inserts");
                 Answer("GFP", () => Call(inserts, "tsAddInsert_Click", Get<ToolStripMenuItem>(inserts, "tsAddInsert_Other")));
                 Answer(v.Name, () => Call(inserts, "tsAddInsert_Click", Get<ToolStripMenuItem>(inserts, "tsAddInsert_Vector")));
+                // deleting one of the unsaved inserts keeps the others
+                Answer("RFP", () => Call(inserts, "tsAddInsert_Click", Get<ToolStripMenuItem>(inserts, "tsAddInsert_Other")));
+                foreach (C1.Win.C1FlexGrid.Row r in Get<C1.Win.C1FlexGrid.C1FlexGrid>(inserts, "grdDep").Rows) r.Selected = r.Index == 3;
+                using (new Dialogs()) Call(inserts, "tsbDeleteInsert_Click");
                 frm.CurrentPlasmid.Markers = Markers(neo);
             });
 
@@ -482,6 +491,12 @@ namespace Dalritro.Data.Tests
             Assert.True(EntityManager.Save(shown) > 0);
             Assert.Equal(3, Reload(jd).OutcrossCount);
             Assert.Contains("OutX changed from 0 to 3", History(jd));
+
+            // a parent given to a worm that had none is in its history
+            Worm orphan = Reload(AddWorm("CB1"));
+            orphan.ParentWormID = n2.ID;
+            Assert.True(EntityManager.Save(orphan) > 0);
+            Assert.Contains("Parent changed from N/A to ", History(orphan));
         }
 
         [Fact]

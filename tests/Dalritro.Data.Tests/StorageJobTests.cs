@@ -149,9 +149,10 @@ namespace Dalritro.Data.Tests
             AddSamples(box, "A1", "B2");
             LocationInfo info = LocationManager.GetLocationInfo(building.ID);
             Assert.Equal(new[] { 4, 1, 1, 1, 1, 2, 2 }, new[] { info.ChildLocationCount, info.RoomCount, info.FreezerCount, info.RackCount, info.BoxCount, info.SampleCount, info.OligoCount });
+            // a sibling whose name starts with the box's name holds none of the box's samples
+            AddSamples(AddLocation(rack, "Box 10", LocationTypeID.Box, 1, 1), "A1");
             info = LocationManager.GetLocationInfo(box.ID);
-            Assert.Equal(6, info.ChildLocationCount);
-            Assert.Equal(4, info.BoxEmptyCount);
+            Assert.Equal(new[] { 6, 4, 2 }, new[] { info.ChildLocationCount, info.BoxEmptyCount, info.SampleCount });
         }
 
         [Fact]
@@ -163,6 +164,19 @@ namespace Dalritro.Data.Tests
             Assert.Equal(5m, SampleManager.GetSingle(ids[0]).Concentration);
             Assert.Contains(History(ids[2]), d => d.Contains("Location: " + box.FullPath + " / B1"));
             Assert.Contains(HistoryManager.GetHistory(HistoryItemType.Entity, batch.ID), h => h.Details.Contains("S" + ids[2].ToString("00000000")));
+
+            // after one sample in a cell, a location without cells takes the rest of the quantity
+            using (var f = new frmNewSamples { CurrentBatch = batch })
+            {
+                Call(f, "frmNewSamples_Load");
+                Get<NumericUpDown>(f, "nudQuantity").Value = 3;
+                f.SelectedLocation = ForMove(box, "B3");
+                Call(f, "AddSamplesToList");
+                f.SelectedLocation = LocationManager.GetSingle(rack.ID);
+                Call(f, "AddSamplesToList");
+                Assert.Equal(3, f.NewSamples.Count);
+                Assert.True(Get<Button>(f, "cmdOK").Enabled);
+            }
         }
 
         [Fact]
@@ -174,6 +188,17 @@ namespace Dalritro.Data.Tests
             Assert.True(SampleManager.Update(samples) > 0);
             Assert.All(SampleManager.GetList(ids), s => Assert.Equal(3.25m, s.Concentration));
             Assert.Contains(History(ids[1]), d => d.Contains("Concentration: 3.25"));
+
+            // one sample frozen earlier today opens in the edit form; an unchecked date and a
+            // concentration of 0 clear both
+            samples = SampleManager.GetList(ids.Take(1).ToList(), true);
+            samples[0].FrozenDateTime = DateTime.Today.AddMinutes(1);
+            Assert.True(SampleManager.Update(samples) > 0);
+            using (new Dialogs { Act = f => { Get<DateTimePicker>(f, "dtpFrozen").Checked = false; Get<NumericUpDown>(f, "nudConcentration").Value = 0; Call(f, "cmdOK_Click"); } })
+                Assert.Equal(DialogResult.OK, Common.EditSamples(ids.Take(1).ToList()));
+            Sample cleared = SampleManager.GetSingle(ids[0]);
+            Assert.Null(cleared.FrozenDateTime);
+            Assert.Null(cleared.Concentration);
         }
 
         [Fact]
@@ -247,6 +272,14 @@ namespace Dalritro.Data.Tests
                 Func<List<BoxGridCell>> cells = () => Cells(Get<Panel>(main, "pnlBoxView"));
                 foreach (BoxGridCell c in cells().Take(2)) { c.Selected = true; grid.CellSelection_Changed(c); }
 
+                // a drop with no room is refused and leaves A2 occupied, so a drop of A1 on it is refused too
+                grid.CellDragDrop(cells().Last(), null);
+                BoxGridCell a2 = cells()[1];
+                a2.Selected = false; grid.CellSelection_Changed(a2);
+                grid.CellDragDrop(a2, null);
+                Assert.Equal(2, dialogs.Seen.Count(m => m.StartsWith("There are insufficient adjacent free sub-locations")));
+                a2.Selected = true; grid.CellSelection_Changed(a2);
+
                 grid.CellDragDrop(cells().Single(c => c.SubLocation.XY == "A3"), null);
                 Assert.Equal("Sample(s) were successfully moved.", dialogs.Seen.Last());
                 // the refreshed grid shows the samples in their new cells
@@ -278,7 +311,9 @@ namespace Dalritro.Data.Tests
         public void ST3_ST4_top_level_nodes_offer_only_safe_commands_and_a_rename_shows_in_the_header_and_the_sample_history()
         {
             List<int> ids = AddSamples(box, "A1");
-            using (var dialogs = new Dialogs { Act = f => { Get<TextBox>(f, "txtName").Text = "Main Hall"; Call(f, "cmdOK_Click"); } })
+            Location inner = AddLocation(rack, "Rack", LocationTypeID.Rack);
+            string name = "Main Hall";
+            using (var dialogs = new Dialogs { Act = f => { Get<TextBox>(f, "txtName").Text = name; Call(f, "cmdOK_Click"); } })
             using (var main = new frmMain())
             {
                 Set(main, "StorageBoxGridView", new BoxGridView());
@@ -297,6 +332,12 @@ namespace Dalritro.Data.Tests
                 Call(main, "EditLocation");
                 Assert.Equal("Main Hall", tree.SelectedNode.Text);
                 Assert.Equal((LocationManager.GetRootLocation().FullPath + " / Main Hall").ToUpper(), Get<Label>(main, "lblStorageFullPath").Text);
+
+                // a location named as the start of its parent's name is renamed in its own segment only
+                name = "Tray";
+                Show(main, inner);
+                Call(main, "EditLocation");
+                Assert.Equal(LocationManager.GetSingle(rack.ID).FullPath + " / Tray", LocationManager.GetSingle(inner.ID).FullPath);
             }
             Assert.Contains(History(ids[0]), d => d.StartsWith("Sample location changed to ") && d.EndsWith("Main Hall / Lab 1 / Freezer A / Rack 1 / Box 1 / A1"));
         }
@@ -389,6 +430,12 @@ namespace Dalritro.Data.Tests
             Assert.True(LocationManager.CheckDelete(copy.ID));
             Assert.True(LocationManager.Delete(copy.ID));
             Assert.Null(LocationManager.GetSingle(copy.ID));
+
+            // the copy's own name changes only in its own segment, and the children keep theirs
+            Location inner = AddLocation(rack, "Rack", LocationTypeID.Rack);
+            AddLocation(inner, "Rack Box", LocationTypeID.Box, 1, 1);
+            Assert.True(LocationManager.Duplicate(inner, "Tray", out copies) > 0);
+            Assert.Equal(new[] { rack.FullPath + " / Tray", rack.FullPath + " / Tray / Rack Box" }, copies.Select(l => LocationManager.GetSingle(l.ID).FullPath));
         }
 
         [Fact]
