@@ -28,9 +28,9 @@ namespace Dalritro.MO.BO
         public string Description { get; set; }
         public string ShortName
         {
-            // Description must be non-null and at least three characters long, or Substring
-            // throws. e.g. "Alpha" gives "Alp".
-            get { return Description.Substring(0, 3); }
+            // Description must be non-null; one shorter than three characters is used whole.
+            // e.g. "Alpha" gives "Alp".
+            get { return Description.Length > 3 ? Description.Substring(0, 3) : Description; }
         }
 
         public bool IsInherited { get; set; }
