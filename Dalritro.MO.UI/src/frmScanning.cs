@@ -183,7 +183,7 @@ namespace Dalritro.MO.UI
                 lblMode.Enabled = false;
                 cboMode.Enabled = false;
                 cmdClear.Enabled = true;
-                cmdOK.Enabled = true;   //MO-5392 Allow saving as soon as an item is scanned in
+                cmdOK.Enabled = true;   // Allow saving as soon as an item is scanned in
             }
             finally
             {

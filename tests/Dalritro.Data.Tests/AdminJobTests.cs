@@ -16,7 +16,7 @@ using static Dalritro.Data.Tests.Reflect;
 namespace Dalritro.Data.Tests
 {
     /// <summary>
-    /// Administration jobs (issue 11) on a copy of the local template, through the managers or the
+    /// Administration jobs on a copy of the local template, through the managers or the
     /// forms' handlers. Dialogs the code opens are answered Yes/OK by a WinForms timer.
     /// </summary>
     public class AdminJobTests

@@ -16,7 +16,7 @@ using static Dalritro.Data.Tests.Reflect;
 namespace Dalritro.Data.Tests
 {
     /// <summary>
-    /// Archive, messaging and the licensed start paths (issue 12): the archive and message forms on
+    /// Archive, messaging and the licensed start paths: the archive and message forms on
     /// the local database, the licence checks, and Startup.ConnectDatabase's server path on MariaDB.
     /// Dialogs the code opens are answered by a WinForms timer.
     /// </summary>

@@ -1,4 +1,4 @@
-// Entity jobs of issue 9 (B1-B10, C1-C21, G1-G3) through EntityManager and the managers the entity forms,
+// Entity jobs (B1-B10, C1-C21, G1-G3) through EntityManager and the managers the entity forms,
 // the find list and the details pages call, on the local database and on MariaDB.
 using System;
 using System.Collections.Generic;
@@ -164,7 +164,7 @@ namespace Dalritro.Data.Tests
             return string.Join("|", HistoryManager.GetHistory(HistoryItemType.Entity, batch.ID, filter).Select(h => h.ActionType + ": " + h.Details));
         }
 
-        /// <summary>An active sample row of the batch (samples are issue 10's; only their count matters here).</summary>
+        /// <summary>An active sample row of the batch (samples are the storage tests' subject; only their count matters here).</summary>
         protected static void AddSample(Entity batch)
         {
             using (DbConnection conn = DBHelpers.GetConnection())

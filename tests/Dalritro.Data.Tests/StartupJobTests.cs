@@ -16,7 +16,7 @@ using static Dalritro.Data.Tests.Reflect;
 namespace Dalritro.Data.Tests
 {
     /// <summary>
-    /// Start-up (issue 8): Startup.StartApp behind the licence check, and the log-in rules in
+    /// Start-up: Startup.StartApp behind the licence check, and the log-in rules in
     /// frmLogin.cmdOK_Click. Dialogs the code opens are answered by a WinForms timer.
     /// </summary>
     public class StartupJobTests

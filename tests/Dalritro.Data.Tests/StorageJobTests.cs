@@ -15,7 +15,7 @@ using static Dalritro.Data.Tests.Reflect;
 namespace Dalritro.Data.Tests
 {
     /// <summary>
-    /// Sample and storage jobs (issue 10) on the local database: Building > Room > Freezer > Rack >
+    /// Sample and storage jobs on the local database: Building > Room > Freezer > Rack >
     /// Box (3 columns x 2 rows, rows lettered), samples of one oligo batch in it, and the jobs on them.
     /// </summary>
     public class StorageJobTests
