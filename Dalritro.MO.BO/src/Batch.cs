@@ -214,8 +214,8 @@ namespace Dalritro.MO.BO
                 MarkerList allMarkers = new MarkerList();
                 if (this.InheritedMarkers != null && this.InheritedMarkers.Count > 0)
                 {
-                    foreach (Marker part in this.InheritedMarkers)
-                        part.IsInherited = true;
+                    foreach (Marker marker in this.InheritedMarkers)
+                        marker.IsInherited = true;
                     allMarkers.AddRange(this.InheritedMarkers);
                 }
                 if (this.Markers != null && this.Markers.Count > 0)

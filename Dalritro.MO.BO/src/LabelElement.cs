@@ -25,9 +25,9 @@ namespace Dalritro.MO.BO
         /// <summary>
         /// Left and Top are in hundredths of an inch, e.g. 100 gives 25.4 mm.
         /// </summary>
-        public float LeftMM { get { return this.Left * 0.254f; } }
+        public float LeftMM { get { return this.Left * DalritroLabel.HUNDREDTH_INCH_TO_MM_MULT; } }
         public Int32 Top { get; set; }
-        public float TopMM { get { return this.Top * 0.254f; } }
+        public float TopMM { get { return this.Top * DalritroLabel.HUNDREDTH_INCH_TO_MM_MULT; } }
         public RotationDegrees Rotation { get; set; }
         public int PointSize { get; set; }
         public double Height { get; set; }

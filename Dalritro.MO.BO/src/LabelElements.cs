@@ -121,8 +121,7 @@ namespace Dalritro.MO.BO
                 Point p = this.Parent.PointToClient(System.Windows.Forms.Cursor.Position);
                 // Subtracting the grab offset stops the control jumping so its corner sits under
                 // the cursor.
-                Point l = new Point(p.X - MouseDownPosition.X, p.Y - MouseDownPosition.Y);
-                this.Location = l;
+                this.Location = new Point(p.X - MouseDownPosition.X, p.Y - MouseDownPosition.Y);
                 // Set on any drag move, so a simple click can be told apart from a move.
                 HasMoved = true;
             }
@@ -185,8 +184,7 @@ namespace Dalritro.MO.BO
                 this.BringToFront();
                 // Same drag maths as OneDBarcode: parent coordinates minus the grab offset.
                 Point p = this.Parent.PointToClient(System.Windows.Forms.Cursor.Position);
-                Point l = new Point(p.X - MouseDownPosition.X, p.Y - MouseDownPosition.Y);
-                this.Location = l;
+                this.Location = new Point(p.X - MouseDownPosition.X, p.Y - MouseDownPosition.Y);
                 HasMoved = true;
             }
             else

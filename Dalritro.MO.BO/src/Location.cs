@@ -84,8 +84,8 @@ namespace Dalritro.MO.BO
             {
                 // FullPath must be non-null. Everything before the last "/" is kept, e.g. "1/2/3"
                 // gives "1/2". With no "/" the result is empty.
-                var trimLast = FullPath.LastIndexOf("/");
-                return trimLast >= 0 ? FullPath.Substring(0, FullPath.LastIndexOf("/")).TrimEnd() : string.Empty;
+                var lastSlashIndex = FullPath.LastIndexOf("/");
+                return lastSlashIndex >= 0 ? FullPath.Substring(0, FullPath.LastIndexOf("/")).TrimEnd() : string.Empty;
             }
         }
 

@@ -62,24 +62,24 @@ namespace Dalritro.MO.BO
                     // null Sample writes 0. The "s" format only resolves whole seconds, so two
                     // transactions of one type on the same sample and location within a second
                     // give equal values.
-                    var sb = this.DateTimeStamp.ToString("s")+".";
+                    var uniqueID = this.DateTimeStamp.ToString("s")+".";
                     if (this.Sample == null)
-                        sb += "0.";
+                        uniqueID += "0.";
                     else
-                        sb += this.Sample.ID + ".";
+                        uniqueID += this.Sample.ID + ".";
 
-                    sb += this.Type.ToString();
+                    uniqueID += this.Type.ToString();
 
                     if (this.Location != null)
                     {
-                        sb = sb + "." + this.Location.ID;
+                        uniqueID = uniqueID + "." + this.Location.ID;
                         // XY is only appended when a location is present.
                         if (!string.IsNullOrEmpty(this.SubLocationXY))
                         {
-                            sb = sb + "." + this.SubLocationXY;
+                            uniqueID = uniqueID + "." + this.SubLocationXY;
                         }
                     }
-                    return sb;
+                    return uniqueID;
                 }
             }
 
@@ -125,8 +125,8 @@ namespace Dalritro.MO.BO
                     {
                         if (trans.Audit != null)
                         {
-                            var exists = uniqueAuditLocations.Find(l => l.Audit.ID == trans.Audit.ID && l.ID == trans.Location.ID);
-                            if (exists == null)
+                            var existingLocation = uniqueAuditLocations.Find(l => l.Audit.ID == trans.Audit.ID && l.ID == trans.Location.ID);
+                            if (existingLocation == null)
                             {
                                 trans.Location.Audit = trans.Audit;
                                 uniqueAuditLocations.Add(trans.Location);

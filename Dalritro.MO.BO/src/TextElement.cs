@@ -52,39 +52,39 @@ namespace Dalritro.MO.BO
 
             // Each paint resets the control size from the measured text, so a change to Text, Font
             // or RotationAngle resizes the control on the next repaint.
-            var mySize = e.Graphics.MeasureString(this.Text, this.Font);
+            var textSize = e.Graphics.MeasureString(this.Text, this.Font);
 
             // Adjust width and height and rotate if necessary
             switch (RotationAngle)
             {
                 case RotationDegrees.Zero:
-                    this.Width = Convert.ToInt32(mySize.Width);
-                    this.Height = Convert.ToInt32(mySize.Height);
+                    this.Width = Convert.ToInt32(textSize.Width);
+                    this.Height = Convert.ToInt32(textSize.Height);
                     break;
                 // Translate before rotating. A 90 degree turn puts the text left of the origin, so
                 // the origin moves right by the text height. Width and height are swapped for 90
                 // and 270.
                 case RotationDegrees.Ninety:
-                    e.Graphics.TranslateTransform(mySize.Height, 0);
+                    e.Graphics.TranslateTransform(textSize.Height, 0);
                     e.Graphics.RotateTransform(90);
-                    this.Width = Convert.ToInt32(mySize.Height);
-                    this.Height = Convert.ToInt32(mySize.Width);
+                    this.Width = Convert.ToInt32(textSize.Height);
+                    this.Height = Convert.ToInt32(textSize.Width);
                     break;
                 case RotationDegrees.OneEighty:
                     // After 180 degrees the text lies at negative x and y, so the origin moves to
                     // the far corner.
-                    e.Graphics.TranslateTransform(mySize.Width, mySize.Height);
+                    e.Graphics.TranslateTransform(textSize.Width, textSize.Height);
                     e.Graphics.RotateTransform(180);
-                    this.Width = Convert.ToInt32(mySize.Width);
-                    this.Height = Convert.ToInt32(mySize.Height);
+                    this.Width = Convert.ToInt32(textSize.Width);
+                    this.Height = Convert.ToInt32(textSize.Height);
                     break;
                 case RotationDegrees.TwoSeventy:
                     // After 270 degrees the text lies above the origin, so the origin moves down
                     // by the text width.
-                    e.Graphics.TranslateTransform(0, mySize.Width);
+                    e.Graphics.TranslateTransform(0, textSize.Width);
                     e.Graphics.RotateTransform(270);
-                    this.Width = Convert.ToInt32(mySize.Height);
-                    this.Height = Convert.ToInt32(mySize.Width);
+                    this.Width = Convert.ToInt32(textSize.Height);
+                    this.Height = Convert.ToInt32(textSize.Width);
                     break;
             }
 
@@ -111,10 +111,8 @@ namespace Dalritro.MO.BO
                 // (110,75).
                 var ClientPos = this.Parent.PointToClient(Cursor.Position);
 
-                var result = new System.Drawing.Point(ClientPos.X - MouseDownPosition.X,
+                this.Location = new System.Drawing.Point(ClientPos.X - MouseDownPosition.X,
                         ClientPos.Y - MouseDownPosition.Y);
-
-                this.Location = result;
                 // HasMoved is only set here and is never cleared in this class.
                 this.HasMoved = true;
             }

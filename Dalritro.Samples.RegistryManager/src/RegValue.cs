@@ -39,14 +39,14 @@ namespace Dalritro.Samples.RegistryManager
         {
             // Each label type gets its own value name, e.g. label 7 reads "DefaultLabelPrinter.7";
             // an unset one yields an empty string.
-            string labelIDSuffix = RegistryValue.DefaultLabelPrinter.ToString() + "." + labelID.ToString();
-            return (Microsoft.Win32.Registry.GetValue(ROOT_KEY, labelIDSuffix, string.Empty) ?? string.Empty).ToString();
+            string valueName = RegistryValue.DefaultLabelPrinter.ToString() + "." + labelID.ToString();
+            return (Microsoft.Win32.Registry.GetValue(ROOT_KEY, valueName, string.Empty) ?? string.Empty).ToString();
         }
 
         public static void SetDefaultLabelPrinterName(int labelID, string printerName)
         {
-            string labelIDSuffix = RegistryValue.DefaultLabelPrinter.ToString() + "." + labelID.ToString();
-            Microsoft.Win32.Registry.SetValue(ROOT_KEY, labelIDSuffix, printerName, RegistryValueKind.String);
+            string valueName = RegistryValue.DefaultLabelPrinter.ToString() + "." + labelID.ToString();
+            Microsoft.Win32.Registry.SetValue(ROOT_KEY, valueName, printerName, RegistryValueKind.String);
         }
 
         #endregion

@@ -38,8 +38,7 @@ namespace Obledor.Helpers {
                 return null;
             } else {
                 try {
-                    double dbl = Convert.ToDouble(str);
-                    return dbl;
+                    return Convert.ToDouble(str);
                 } catch {
                     return null;
                 }
@@ -53,8 +52,7 @@ namespace Obledor.Helpers {
                 try {
                     // Parses with CurrentUICulture, not CurrentCulture, so date order follows the
                     // UI language setting.
-                    DateTime dt = Convert.ToDateTime(str, Thread.CurrentThread.CurrentUICulture);
-                    return dt;
+                    return Convert.ToDateTime(str, Thread.CurrentThread.CurrentUICulture);
                 } catch {
                     return null;
                 }

@@ -26,8 +26,8 @@ namespace Obledor.Helpers {
         /// Returns valueIfZero only for an exact zero; the non-zero result is the boxed decimal,
         /// not a string.
         /// </summary>
-        public static object ConvertZero(decimal dblToConvert, object valueIfZero) {
-            return dblToConvert == 0 ? valueIfZero : dblToConvert;
+        public static object ConvertZero(decimal decimalToConvert, object valueIfZero) {
+            return decimalToConvert == 0 ? valueIfZero : decimalToConvert;
         }
 
         /// <summary>
