@@ -13,8 +13,7 @@ namespace Dalritro.MO.BL
 
         public static Alert GetSingle(int alertID)
         {
-            Alert alert = AlertDA.GetSingle(alertID);
-            return alert;
+            return AlertDA.GetSingle(alertID);
         }
 
         /// <summary>
@@ -223,42 +222,42 @@ namespace Dalritro.MO.BL
                     // over to the next.
                     itemStatus = AlertItemStatus.OK;
                     // Set the start date
-                    DateTime? intervalDate = null;
+                    DateTime? startDate = null;
                     switch (alert.DateFieldID)
                     {
                         case AlertDateField.AddedDateTime:
-                            intervalDate = list[i].AddedDateTime;
+                            startDate = list[i].AddedDateTime;
                             break;
                         case AlertDateField.FrozenDate:
-                            intervalDate = list[i].FrozenDateTime;
+                            startDate = list[i].FrozenDateTime;
                             break;
                     }
 
                     // If the start date exists, then process
-                    if (intervalDate.HasValue)
+                    if (startDate.HasValue)
                     {
                         // Works in whole days, so a sample added at 15:00 with a 2-day interval
                         // becomes due at the start of the second day after, not at 15:00 that day.
-                        DateTime intDate = intervalDate.Value.Date;  //chop off the seconds/minutes/hours...
+                        DateTime dueDate = startDate.Value.Date;  //chop off the seconds/minutes/hours...
 
                         switch (alert.IntervalType)
                         {
                             case AlertIntervalType.Day:
-                                intDate = intDate.AddDays(alert.Intervals);
+                                dueDate = dueDate.AddDays(alert.Intervals);
                                 break;
                             case AlertIntervalType.Month:
                                 // AddMonths clamps to the end of the month; for example, 31
                                 // January plus 1 month gives 28 or 29 February.
-                                intDate = intDate.AddMonths(alert.Intervals);
+                                dueDate = dueDate.AddMonths(alert.Intervals);
                                 break;
                             case AlertIntervalType.Year:
-                                intDate = intDate.AddYears(alert.Intervals);
+                                dueDate = dueDate.AddYears(alert.Intervals);
                                 break;
                         }
 
                         // The due date counts as reached on the day itself. For example, a sample
                         // added on 1 March with a 10-day interval is alerted from 11 March.
-                        if (intDate <= DateTime.Today)
+                        if (dueDate <= DateTime.Today)
                         {
                             itemStatus = AlertItemStatus.Active;
                             alert.HasActive = true;

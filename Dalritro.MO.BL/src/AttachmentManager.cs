@@ -326,7 +326,7 @@ namespace Dalritro.MO.BL
         {
             FileInfo fi = new FileInfo(filePath);
 
-            return Config.DBType != DatabaseType.Oracle && !(fi.Length > 5000000);  
+            return Config.DBType != DatabaseType.Oracle && !(fi.Length > Config.Attachments.MaxDatabaseStorageBytes);  
         }
 
         public static bool AttachmentIsImage(string filePath)

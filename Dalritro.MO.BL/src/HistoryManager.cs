@@ -21,25 +21,25 @@ namespace Dalritro.MO.BL
         internal static String GetEditActivity(
             Entity newEntity, Entity oldEntity)
         {
-            // Plain concatenation on a String, despite the name; each GetChange call returns
-            // either an empty string or one finished line.
-            String sb = String.Empty;
+            // Plain concatenation on a String; each GetChange call returns either an empty string
+            // or one finished line.
+            String changes = String.Empty;
 
             // Any failure (a failed cast, a null navigation property, a lookup that returns null)
             // is logged, and the lines built so far are still returned, so the log can be partial
             // but the save is never blocked.
             try
             {
-            sb += GetChange("Name", oldEntity.Name, newEntity.Name);
-            sb += GetChange("Trivial name", oldEntity.TrivialName, newEntity.TrivialName);
+            changes += GetChange("Name", oldEntity.Name, newEntity.Name);
+            changes += GetChange("Trivial name", oldEntity.TrivialName, newEntity.TrivialName);
             // Project and Owner are dereferenced without a null check, so both must be loaded on
             // both records before this call.
-            sb += GetChange("Project", oldEntity.Project.Name, newEntity.Project.Name);
-            sb += GetChange("Owner", oldEntity.Owner.UserName, newEntity.Owner.UserName);
-            sb += GetChange("Description", oldEntity.Description, newEntity.Description);
-            sb += GetChange("Lab book name", oldEntity.LabBookName, newEntity.LabBookName);
-            sb += GetChange("Lab book page", oldEntity.LabBookPage, newEntity.LabBookPage);
-            sb += GetChange("Lab book date", oldEntity.LabBookDate, newEntity.LabBookDate);
+            changes += GetChange("Project", oldEntity.Project.Name, newEntity.Project.Name);
+            changes += GetChange("Owner", oldEntity.Owner.UserName, newEntity.Owner.UserName);
+            changes += GetChange("Description", oldEntity.Description, newEntity.Description);
+            changes += GetChange("Lab book name", oldEntity.LabBookName, newEntity.LabBookName);
+            changes += GetChange("Lab book page", oldEntity.LabBookPage, newEntity.LabBookPage);
+            changes += GetChange("Lab book date", oldEntity.LabBookDate, newEntity.LabBookDate);
             // Fields shared by every type are compared above; only type-specific fields follow.
             // Types without a case here log only the common fields.
             switch (newEntity.EntityTypeID)
@@ -47,14 +47,14 @@ namespace Dalritro.MO.BL
                 case EntityTypeID.Oligo:
                     Oligo oligo = (Oligo)newEntity;
                     Oligo oldOligo = (Oligo)oldEntity;
-                    sb += GetChange("Sequence 5' - 3'", oldOligo.Sequence, oligo.Sequence);
-                    sb += GetChange("5' Phosphate",
+                    changes += GetChange("Sequence 5' - 3'", oldOligo.Sequence, oligo.Sequence);
+                    changes += GetChange("5' Phosphate",
                                    oldOligo.HasPhosphate, oligo.HasPhosphate);
                     break;
                 case EntityTypeID.Vector:
                     Vector vector = (Vector)newEntity;
                     Vector oldVector = (Vector)oldEntity;
-                    sb += GetChange("Markers",
+                    changes += GetChange("Markers",
                                    oldVector.MarkersShortNames, vector.MarkersShortNames);
                     break;
                 case EntityTypeID.Plasmid:
@@ -81,9 +81,9 @@ namespace Dalritro.MO.BL
                                  EntityManager.GetBase(plasmid.ParentEntityID);
                              newParentEntityText = plasmid.ParentEntity.EntityTypeAndNameText;
                          }
-                         sb += GetChange("Construction", parentEntityText, newParentEntityText);
+                         changes += GetChange("Construction", parentEntityText, newParentEntityText);
                      }
-                    sb += GetChange("Markers", 
+                    changes += GetChange("Markers", 
                         oldPlasmid.MarkersShortNames, plasmid.MarkersShortNames);
 
                     // Inserts are diffed as sets in two passes: new items missing from the old
@@ -102,7 +102,7 @@ namespace Dalritro.MO.BL
                                     return ins.InsertEntityDescription == editInsert.InsertEntityDescription;
                                 });
                             if (oldEntry == null)
-                                sb += "Insert added: {Other | " + 
+                                changes += "Insert added: {Other | " + 
                                     editInsert.InsertEntityDescription + "}" + "\r\n";
                         }
                         else
@@ -117,7 +117,7 @@ namespace Dalritro.MO.BL
                                 // Only linked inserts are looked up, and only when they are
                                 // reported, so unchanged inserts cost no database call.
                                 Entity entry = EntityManager.GetBase(editInsert.InsertEntityID);
-                                sb += "Insert added: " +
+                                changes += "Insert added: " +
                                     entry.EntityTypeAndNameText + "\r\n";
                             }
                         }
@@ -135,7 +135,7 @@ namespace Dalritro.MO.BL
                                     return ins.InsertEntityDescription == oldInsert.InsertEntityDescription;
                                 });
                             if (editEntry == null)
-                                sb += "Insert deleted: {Other | " +
+                                changes += "Insert deleted: {Other | " +
                                     oldInsert.InsertEntityDescription + "}" + "\r\n";
                         }
                         else
@@ -148,7 +148,7 @@ namespace Dalritro.MO.BL
                             if (editEntry == null)
                             {
                                 Entity entry = EntityManager.GetBase(oldInsert.InsertEntityID);
-                                sb += "Insert deleted: " +
+                                changes += "Insert deleted: " +
                                     entry.EntityTypeAndNameText + "\r\n";
                             }
                         }
@@ -166,7 +166,7 @@ namespace Dalritro.MO.BL
                          // lookup is needed.
                          if (pcrProduct.TemplateTypeID == 0)
                          {
-                              sb += GetChange("Template Type",
+                              changes += GetChange("Template Type",
                                              oldPCRProduct.TemplateTypeNameOther, pcrProduct.TemplateTypeNameOther);
                          }
                          else
@@ -182,7 +182,7 @@ namespace Dalritro.MO.BL
                                          EntityManager.GetBase(pcrProduct.TemplateEntityID);
                                      oldPCRProduct.TemplateEntity =
                                          EntityManager.GetBase(oldPCRProduct.TemplateEntityID);
-                                     sb += GetChange("Template",
+                                     changes += GetChange("Template",
                                          oldPCRProduct.TemplateEntity.EntityTypeAndNameText,
                                          pcrProduct.TemplateEntity.EntityTypeAndNameText);
                                  }
@@ -204,13 +204,13 @@ namespace Dalritro.MO.BL
                                            EntityManager.GetBase(oldPCRProduct.TemplateEntityID);
                                 // The entry is labelled "Template" when a linked record is on
                                 // either side and "Template Type" when neither side has one.
-                                sb += GetChange("Template",
+                                changes += GetChange("Template",
                                     oldPCRProduct.TemplateEntity.EntityTypeAndNameText,
                                     pcrProduct.TemplateTypeNameOther);
                              }
                              else
                              {
-                                 sb += GetChange("Template Type",
+                                 changes += GetChange("Template Type",
                                     oldPCRProduct.TemplateType.Description, 
                                     pcrProduct.TemplateTypeNameOther);
                              }
@@ -222,13 +222,13 @@ namespace Dalritro.MO.BL
                              {
                                  pcrProduct.TemplateEntity =
                                             EntityManager.GetBase(pcrProduct.TemplateEntityID);
-                                 sb += GetChange("Template",
+                                 changes += GetChange("Template",
                                      oldPCRProduct.TemplateTypeNameOther,
                                      pcrProduct.TemplateEntity.EntityTypeAndNameText);
                              }
                              else
                              {
-                                 sb += GetChange("Template Type",
+                                 changes += GetChange("Template Type",
                                                     oldPCRProduct.TemplateTypeNameOther, 
                                                     pcrProduct.TemplateType.Description);
                              }
@@ -244,7 +244,7 @@ namespace Dalritro.MO.BL
                              {
                                  oldPCRProduct.TemplateEntity =
                                          EntityManager.GetBase(oldPCRProduct.TemplateEntityID);
-                                 sb += GetChange("Template",
+                                 changes += GetChange("Template",
                                                     oldPCRProduct.TemplateEntity.EntityTypeAndNameText,
                                                     pcrProduct.TemplateType.Description);
                              }
@@ -252,7 +252,7 @@ namespace Dalritro.MO.BL
                              {
                                  pcrProduct.TemplateEntity =
                                          EntityManager.GetBase(pcrProduct.TemplateEntityID);
-                                 sb += GetChange("Template",
+                                 changes += GetChange("Template",
                                                     oldPCRProduct.TemplateType.Description,
                                                     pcrProduct.TemplateEntity.EntityTypeAndNameText);
                              }
@@ -262,13 +262,13 @@ namespace Dalritro.MO.BL
                                          EntityManager.GetBase(oldPCRProduct.TemplateEntityID);
                                  pcrProduct.TemplateEntity =
                                          EntityManager.GetBase(pcrProduct.TemplateEntityID);
-                                 sb += GetChange("Template",
+                                 changes += GetChange("Template",
                                                     oldPCRProduct.TemplateEntity.EntityTypeAndNameText,
                                                     pcrProduct.TemplateEntity.EntityTypeAndNameText);
                              }
                              else
                              {
-                                 sb += GetChange("Template Type",
+                                 changes += GetChange("Template Type",
                                                     oldPCRProduct.TemplateType.Description,
                                                     pcrProduct.TemplateType.Description);
                              }
@@ -282,7 +282,7 @@ namespace Dalritro.MO.BL
                              (Oligo)EntityManager.GetBase(pcrProduct.FwdPrimerEntityID);
                          oldPCRProduct.FwdPrimerEntity =
                              (Oligo)EntityManager.GetBase(oldPCRProduct.FwdPrimerEntityID);
-                         sb += GetChange("Fwd Primer",
+                         changes += GetChange("Fwd Primer",
                                             oldPCRProduct.FwdPrimerEntity.EntityTypeAndNameText,
                                             pcrProduct.FwdPrimerEntity.EntityTypeAndNameText);
                      }
@@ -292,7 +292,7 @@ namespace Dalritro.MO.BL
                              (Oligo)EntityManager.GetBase(pcrProduct.RevPrimerEntityID);
                          oldPCRProduct.RevPrimerEntity =
                              (Oligo)EntityManager.GetBase(oldPCRProduct.RevPrimerEntityID);
-                         sb += GetChange("Rev Primer",
+                         changes += GetChange("Rev Primer",
                                             oldPCRProduct.RevPrimerEntity.EntityTypeAndNameText,
                                             pcrProduct.RevPrimerEntity.EntityTypeAndNameText);
                      }
@@ -309,7 +309,7 @@ namespace Dalritro.MO.BL
                          // checking the new one.
                          if (oldDna.SourceTypeID == 0)
                          {
-                              sb += GetChange("Template Type",
+                              changes += GetChange("Template Type",
                                              oldDna.SourceTypeNameOther, dna.SourceTypeNameOther);
                          }
                          else
@@ -323,7 +323,7 @@ namespace Dalritro.MO.BL
                                          EntityManager.GetBase(dna.SourceEntityID);
                                      oldDna.SourceEntity =
                                          EntityManager.GetBase(oldDna.SourceEntityID);
-                                     sb += GetChange("Template",
+                                     changes += GetChange("Template",
                                          oldDna.SourceEntity.EntityTypeAndNameText,
                                          dna.SourceEntity.EntityTypeAndNameText);
                                  }
@@ -339,13 +339,13 @@ namespace Dalritro.MO.BL
                              {
                                 oldDna.SourceEntity =
                                            EntityManager.GetBase(oldDna.SourceEntityID);
-                                sb += GetChange("Template",
+                                changes += GetChange("Template",
                                     oldDna.SourceEntity.EntityTypeAndNameText,
                                     dna.SourceTypeNameOther);
                              }
                              else
                              {
-                                 sb += GetChange("Template Type",
+                                 changes += GetChange("Template Type",
                                     oldDna.SourceType.Description,
                                     dna.SourceTypeNameOther);
                              }
@@ -357,13 +357,13 @@ namespace Dalritro.MO.BL
                              {
                                  dna.SourceEntity =
                                             EntityManager.GetBase(dna.SourceEntityID);
-                                 sb += GetChange("Template",
+                                 changes += GetChange("Template",
                                      oldDna.SourceTypeNameOther,
                                      dna.SourceEntity.EntityTypeAndNameText);
                              }
                              else
                              {
-                                 sb += GetChange("Template Type",
+                                 changes += GetChange("Template Type",
                                                     oldDna.SourceTypeNameOther,
                                                     dna.SourceType.Description);
                              }
@@ -376,7 +376,7 @@ namespace Dalritro.MO.BL
                              {
                                  oldDna.SourceEntity =
                                          EntityManager.GetBase(oldDna.SourceEntityID);
-                                 sb += GetChange("Template",
+                                 changes += GetChange("Template",
                                                     oldDna.SourceEntity.EntityTypeAndNameText,
                                                     dna.SourceType.Description);
                              }
@@ -384,7 +384,7 @@ namespace Dalritro.MO.BL
                              {
                                  dna.SourceEntity =
                                          EntityManager.GetBase(dna.SourceEntityID);
-                                 sb += GetChange("Template",
+                                 changes += GetChange("Template",
                                                     oldDna.SourceType.Description,
                                                     dna.SourceEntity.EntityTypeAndNameText);
                              }
@@ -394,13 +394,13 @@ namespace Dalritro.MO.BL
                                          EntityManager.GetBase(oldDna.SourceEntityID);
                                  dna.SourceEntity =
                                          EntityManager.GetBase(dna.SourceEntityID);
-                                 sb += GetChange("Template",
+                                 changes += GetChange("Template",
                                                     oldDna.SourceEntity.EntityTypeAndNameText,
                                                     dna.SourceEntity.EntityTypeAndNameText);
                              }
                              else
                              {
-                                 sb += GetChange("Template Type",
+                                 changes += GetChange("Template Type",
                                                     oldDna.SourceType.Description,
                                                     dna.SourceType.Description);
                              }
@@ -411,9 +411,9 @@ namespace Dalritro.MO.BL
                     Bacteria bacteria = (Bacteria)newEntity;
                     Bacteria oldBacteria = (Bacteria)oldEntity;
 
-                    sb += GetChange("Genotype", 
+                    changes += GetChange("Genotype", 
                                    oldBacteria.Genotype, bacteria.Genotype);
-                    sb += GetChange("Markers", 
+                    changes += GetChange("Markers", 
                         oldBacteria.MarkersShortNames, bacteria.MarkersShortNames);
 
                     break;
@@ -428,7 +428,7 @@ namespace Dalritro.MO.BL
                              (Bacteria)EntityManager.GetBase(glycerolStock.HostEntityID);
                          oldGlycerolStock.HostEntity =
                              (Bacteria)EntityManager.GetBase(oldGlycerolStock.HostEntityID);
-                         sb += GetChange("Host",
+                         changes += GetChange("Host",
                                             oldGlycerolStock.HostEntity.EntityTypeAndNameText,
                                             glycerolStock.HostEntity.EntityTypeAndNameText);
                      }
@@ -454,7 +454,7 @@ namespace Dalritro.MO.BL
                                  (Worm)EntityManager.GetBase(oldWorm.ParentWormID);
                              parentWormText = oldWorm.ParentWorm.EntityTypeAndNameText;
                          }
-                         sb += GetChange("Parent",
+                         changes += GetChange("Parent",
                                             parentWormText,
                                             newParentWormText);
                      }
@@ -462,11 +462,11 @@ namespace Dalritro.MO.BL
                      // GetChange overload. The inequality check means only real changes reach it.
                      if (worm.OutcrossCount != oldWorm.OutcrossCount)
                      {
-                         sb += GetChange("OutX",
+                         changes += GetChange("OutX",
                              (double?)oldWorm.OutcrossCount,
                              (double?)worm.OutcrossCount);
                      }
-                     sb += GetChange("Genotype", oldWorm.Genotype, worm.Genotype);
+                     changes += GetChange("Genotype", oldWorm.Genotype, worm.Genotype);
                     // Transgenes use the same two-pass set diff as plasmid inserts: id 0 is a
                     // free-text entry matched by description, and any other id is matched by id.
                     foreach (TransgeneDisplayItem editTransgene in worm.TransgeneList)
@@ -479,7 +479,7 @@ namespace Dalritro.MO.BL
                                     return tg.TransgeneEntityDescription == editTransgene.TransgeneEntityDescription;
                                 });
                             if (oldTransgene == null)
-                                sb += "Transgene added: {Other | " + 
+                                changes += "Transgene added: {Other | " + 
                                     editTransgene.TransgeneEntityDescription + "}" + "\r\n";
                         }
                         else
@@ -492,7 +492,7 @@ namespace Dalritro.MO.BL
                             if (oldEntry == null)
                             {
                                 Entity entry = EntityManager.GetBase(editTransgene.TransgeneEntityID);
-                                sb += "Transgene added: " +
+                                changes += "Transgene added: " +
                                     entry.EntityTypeAndNameText + "\r\n";
                             }
                         }
@@ -502,12 +502,12 @@ namespace Dalritro.MO.BL
                         if (oldTransgene.TransgeneEntityID == 0)
                         {
                             TransgeneDisplayItem editTransgene = worm.TransgeneList.Find(
-                                delegate(TransgeneDisplayItem ins)
+                                delegate(TransgeneDisplayItem tg)
                                 {
-                                    return ins.TransgeneEntityDescription == oldTransgene.TransgeneEntityDescription;
+                                    return tg.TransgeneEntityDescription == oldTransgene.TransgeneEntityDescription;
                                 });
                             if (editTransgene == null)
-                                sb += "Transgene deleted: {Other | " +
+                                changes += "Transgene deleted: {Other | " +
                                     oldTransgene.TransgeneEntityDescription + "}" + "\r\n";
                         }
                         else
@@ -520,7 +520,7 @@ namespace Dalritro.MO.BL
                             if (editTransgene == null)
                             {
                                 Entity entry = EntityManager.GetBase(oldTransgene.TransgeneEntityID);
-                                sb += "Transgene deleted: " +
+                                changes += "Transgene deleted: " +
                                     entry.EntityTypeAndNameText + "\r\n";
                             }
                         }
@@ -535,7 +535,7 @@ namespace Dalritro.MO.BL
                 LogsDA.WriteErrorLog(ex, "HistoryManager.GetEditActivity(batch, oldBatch)");
             }
 
-            return sb;
+            return changes;
         }
 
         /// <summary>

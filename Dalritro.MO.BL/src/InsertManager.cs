@@ -23,8 +23,8 @@ namespace Dalritro.MO.BL
 			}
 			else
 			{
-				Entity imsEntity = EntityManager.GetBase(insert.InsertEntityID);
-				hi.Details += "Insert added: " + imsEntity.EntityTypeAndNameText + "\r\n";
+				Entity insertEntity = EntityManager.GetBase(insert.InsertEntityID);
+				hi.Details += "Insert added: " + insertEntity.EntityTypeAndNameText + "\r\n";
 			}
 			return InsertDA.Add(insert, hi);
 		}

@@ -35,7 +35,7 @@ namespace Dalritro.MO.BL
             // loop through label elements and add a control object
             foreach (LabelElement el in pl.Elements)
             {
-                // Every element gets a fresh control here; PrintSampleElements later picks its
+                // Every element gets a fresh control here; PrintLabelElements later picks its
                 // drawing path by the control's runtime type.
                 el.Control = GetControl(zoomFactor, el);
             }
@@ -125,8 +125,7 @@ namespace Dalritro.MO.BL
         }
         public static LabelElement GetElement(int elementID)
         {
-            LabelElement el = LabelDA.GetElement(elementID);
-            return el;
+            return LabelDA.GetElement(elementID);
         }
         public static int SaveElement(LabelElement element)
         {
@@ -237,7 +236,7 @@ namespace Dalritro.MO.BL
                 pd.DefaultPageSettings.PaperSize = new PaperSize(LabelToPrint.PaperSizeName, LabelToPrint.PaperWidth + 24, LabelToPrint.HeightHundredthInch + 24);
                 // The handler is attached to a new PrintDocument on every call, so it never fires
                 // twice for one page.
-                pd.PrintPage += new PrintPageEventHandler(PrintSampleElements);
+                pd.PrintPage += new PrintPageEventHandler(PrintLabelElements);
                 PrintCounter = 0;
                 // Each Print() call may print only part of the labels. The loop repeats until the
                 // handler has advanced PrintCounter to LabelCount; on an error the handler sets
@@ -271,7 +270,7 @@ namespace Dalritro.MO.BL
         /// One page holds LabelToPrint.Columns labels side by side, and each column takes the next
         /// item, because PrintCounter goes up once per column.
         /// </summary>
-        private static void PrintSampleElements(object sender, PrintPageEventArgs e)
+        private static void PrintLabelElements(object sender, PrintPageEventArgs e)
         {
             // Draw the sample label elements(s) - 1 sample or multiple when printing directly 
             try
@@ -364,7 +363,7 @@ namespace Dalritro.MO.BL
             }
             catch (System.Exception ex)
             {
-                LogsDA.WriteErrorLog(ex, "LabelManager.PrintSampleElements()");
+                LogsDA.WriteErrorLog(ex, "LabelManager.PrintLabelElements()");
                 // Forcing the counter to LabelCount stops the do/while loop in Print instead of
                 // retrying forever.
                 PrintCounter = LabelCount;

@@ -8,9 +8,7 @@ namespace Dalritro.MO.BL
 
         public static Project GetSingle(int projectID)
         {
-            Project p = ProjectDA.GetSingle(projectID);
-
-            return p;
+            return ProjectDA.GetSingle(projectID);
         }
         public static ProjectList GetList(int userID = 0, string topItemText = null, ProjectPermissionFilter permFilter = ProjectPermissionFilter.All)
         {

@@ -190,8 +190,7 @@ namespace Dalritro.MO.BL
                 // null Concentration stops at HasValue before .Value is read.
                 if (s.Concentration.HasValue || s.Concentration > 0)
                 {
-                    decimal num = s.Concentration.Value;
-                    item.Concentration = num.ToString("G");
+                    item.Concentration = s.Concentration.Value.ToString("G");
                 }
 
                 result.Add(item);
@@ -210,7 +209,7 @@ namespace Dalritro.MO.BL
         /// </summary>
         public static int Add(SampleList samples, Entity batch)
         {
-            HistoryItem sampleHistoryItem;
+            HistoryItem batchHistoryItem;
             foreach (Sample s in samples)
             {
                 // Every sample in one import call is stamped with the time at which it is
@@ -239,9 +238,9 @@ namespace Dalritro.MO.BL
 
             // All imported samples share one batch-level history entry, which is passed to the
             // data layer alongside them.
-            sampleHistoryItem = new HistoryItem(HistoryItemType.Entity, HistoryActionType.SamplesAddedToEntity, batch.ID, batch.Name);
+            batchHistoryItem = new HistoryItem(HistoryItemType.Entity, HistoryActionType.SamplesAddedToEntity, batch.ID, batch.Name);
 
-            return SampleDA.Add(samples, sampleHistoryItem);
+            return SampleDA.Add(samples, batchHistoryItem);
         }
 
         /// <summary>

@@ -53,8 +53,8 @@ namespace Dalritro.MO.BL
 		public static object GetAuditStatuses()
 		{
 			var statuses = new[] {
-								new { ID = (int)0, Text = "Open audits" },
-								new { ID = (int)1, Text = "Closed audits" },
+								new { ID = (int)AuditStatus.Open, Text = "Open audits" },
+								new { ID = (int)AuditStatus.Closed, Text = "Closed audits" },
 						};
 			return statuses;
 		}
@@ -102,10 +102,10 @@ namespace Dalritro.MO.BL
 		public static object GetLabelElementRotations()
 		{
 			var items = new[] {
-				new { ID = (int)0, Text = (int)0 },
-				new { ID = (int)1, Text = (int)90 },
-				new { ID = (int)2, Text = (int)180 },
-				new { ID = (int)3, Text = (int)270 },
+				new { ID = (int)RotationDegrees.Zero, Text = 0 },
+				new { ID = (int)RotationDegrees.Ninety, Text = 90 },
+				new { ID = (int)RotationDegrees.OneEighty, Text = 180 },
+				new { ID = (int)RotationDegrees.TwoSeventy, Text = 270 },
 			};
 			return items;
 		}
@@ -158,8 +158,8 @@ namespace Dalritro.MO.BL
 			{
 				// Value 1 stores the file in the database and 0 stores a file system reference;
 				// the order puts the database option first.
-				items.Add(new StaticDataItem(1, Translator.GetString("ATTACH_STORE_DB", "Store a copy of the attachment file within the database (file size must be less than 2 megabytes)")));
-				items.Add(new StaticDataItem(0, Translator.GetString("ATTACH_STORE_FILESYSTEM", "Store a reference to the attachment file's location on the file system in the database")));
+				items.Add(new StaticDataItem((int)EntityAttachmentMethod.Database, Translator.GetString("ATTACH_STORE_DB", "Store a copy of the attachment file within the database (file size must be less than 2 megabytes)")));
+				items.Add(new StaticDataItem((int)EntityAttachmentMethod.FilePath, Translator.GetString("ATTACH_STORE_FILESYSTEM", "Store a reference to the attachment file's location on the file system in the database")));
 			}
 			catch (Exception ex) 
 			{ 

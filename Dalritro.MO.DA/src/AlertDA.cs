@@ -246,7 +246,7 @@ namespace Dalritro.MO.DA
 
                     // A missing date is written as NULL, which GetList takes to mean the alert
                     // uses a date field instead.
-                    if (alert.Date.HasValue) { DateTime d = (DateTime)alert.Date; DBHelpers.AddParameterWithValue(cmd, "@Date", d, DbType.DateTime); }
+                    if (alert.Date.HasValue) { DBHelpers.AddParameterWithValue(cmd, "@Date", alert.Date.Value, DbType.DateTime); }
                     else { DBHelpers.AddParameterWithValue(cmd, "@Date", DBNull.Value, DbType.DateTime); }
 
                     DBHelpers.AddParameterWithValue(cmd, "@IntType", alert.IntervalType, DbType.Byte);
@@ -273,7 +273,7 @@ namespace Dalritro.MO.DA
         /// Returns the number of rows deleted: 0 when no alert had the ID, and -1 when an error
         /// occurred.
         /// </summary>
-        public static int Delete(int messageID)
+        public static int Delete(int alertID)
         {
             int result = 0;
 
@@ -287,7 +287,7 @@ namespace Dalritro.MO.DA
                     using (DbCommand cmd = DBHelpers.GetCommand(conn, CommandType.Text, sql, null))
                     {
                         //Add command parameters
-                        DBHelpers.AddParameterWithValue(cmd, "@ID", messageID, DbType.String);
+                        DBHelpers.AddParameterWithValue(cmd, "@ID", alertID, DbType.String);
 
                         //Finalize
                         result = DBHelpers.ExecuteCmd(cmd);
@@ -494,7 +494,7 @@ namespace Dalritro.MO.DA
                                 item.FrozenDateTime = DBHelpers.ToNullableDateTime(rdr, "frozendatetime");
 
                                 item.AddedDateTimeText = item.AddedDateTime.ToString("dd-MM-yyyy");
-                                if (item.FrozenDateTime.HasValue) { DateTime fz = (DateTime)item.FrozenDateTime; item.FrozenDateTimeText = fz.ToString("dd-MM-yyyy"); }
+                                if (item.FrozenDateTime.HasValue) { item.FrozenDateTimeText = item.FrozenDateTime.Value.ToString("dd-MM-yyyy"); }
 
                                 list.Add(item);
                             }

@@ -144,11 +144,11 @@ namespace Dalritro.MO.DA
         }
 
 
-        public static int Update(ConcentrationUnit concUnitText)
+        public static int Update(ConcentrationUnit concUnit)
         {
             using (DbConnection conn = DBHelpers.GetConnection())
             {
-                return Update(concUnitText, conn);
+                return Update(concUnit, conn);
             }
         }
         internal static int Update(ConcentrationUnit concUnit, DbConnection conn, DbTransaction trans = null)
@@ -175,8 +175,7 @@ namespace Dalritro.MO.DA
 
         public static int Delete(int id)
         {
-            int affectedCount = DBHelpers.DeleteByID("concentrationunits", id);
-            return affectedCount;
+            return DBHelpers.DeleteByID("concentrationunits", id);
         }
 
     }

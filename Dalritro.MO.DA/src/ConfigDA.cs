@@ -55,9 +55,9 @@ namespace Dalritro.MO.DA
 
                 //from registry
                 Config.ReportPrinter = RegistryManager.GetValue(RegistryValue.ReportPrinter, "").ToString();
-                if (Config.ReportPrinter == Convert.ToString("(Not set)")) { Config.ReportPrinter = null; }
+                if (Config.ReportPrinter == "(Not set)") { Config.ReportPrinter = null; }
                 Config.LabelPrinter = RegistryManager.GetValue(RegistryValue.LabelPrinter, "").ToString();
-                if (Config.LabelPrinter == Convert.ToString("(Not set)")) { Config.LabelPrinter = null; }
+                if (Config.LabelPrinter == "(Not set)") { Config.LabelPrinter = null; }
                 Config.RunFindOnTextChanged = Convert.ToBoolean(RegistryManager.GetValue(RegistryValue.RunFindOnTextChanged, Boolean.FalseString));
                 Config.ListCountWarningLevel = Convert.ToInt32(RegistryManager.GetValue(RegistryValue.ListCountWarningLevel, "1000"));
                 Config.DefaultFindPaneHeight = Convert.ToInt32(RegistryManager.GetValue(RegistryValue.DefaultFindPaneHeight, "200"));

@@ -516,11 +516,11 @@ namespace Dalritro.MO.DA
         {
             using (DbCommand cmd = GetCommand(conn, CommandType.Text, null, trans))
             {
-                Type dbType = conn.GetType();
+                Type connType = conn.GetType();
                 // MySQL has no IDENTITY_INSERT, so the method returns before any command is run.
                 // The check uses the connection's runtime type name rather than CurrentDBProvider,
                 // so it also works for connections opened with an override provider.
-                if (dbType.Name.ToLower() == "mysqlconnection") return;
+                if (connType.Name.ToLower() == "mysqlconnection") return;
                 string onOffStr = (state) ? " ON" : " OFF";
                 // The table name is concatenated into the SQL, so it must already be a valid
                 // identifier. A failure is logged by ExecuteCmd and not reported to the caller.
@@ -694,7 +694,7 @@ namespace Dalritro.MO.DA
         {
             try
             {
-                return (rdr.IsDBNull(rdr.GetOrdinal(columnName))) ? (int)valueIfDBNull : rdr.GetInt32(rdr.GetOrdinal(columnName));
+                return (rdr.IsDBNull(rdr.GetOrdinal(columnName))) ? valueIfDBNull : rdr.GetInt32(rdr.GetOrdinal(columnName));
             }
             catch (Exception ex)
             {
@@ -723,7 +723,7 @@ namespace Dalritro.MO.DA
         {
             try
             {
-                return (rdr.IsDBNull(rdr.GetOrdinal(columnName))) ? (long)valueIfDBNull : rdr.GetInt64(rdr.GetOrdinal(columnName));
+                return (rdr.IsDBNull(rdr.GetOrdinal(columnName))) ? valueIfDBNull : rdr.GetInt64(rdr.GetOrdinal(columnName));
             }
             catch (Exception ex)
             {
@@ -737,7 +737,7 @@ namespace Dalritro.MO.DA
         {
             try
             {
-                return (rdr.IsDBNull(rdr.GetOrdinal(columnName))) ? Convert.ToByte(valueIfDBNull) : rdr.GetByte(rdr.GetOrdinal(columnName));
+                return (rdr.IsDBNull(rdr.GetOrdinal(columnName))) ? valueIfDBNull : rdr.GetByte(rdr.GetOrdinal(columnName));
             }
             catch (Exception ex)
             {
@@ -751,7 +751,7 @@ namespace Dalritro.MO.DA
         {
             try
             {
-                return (rdr.IsDBNull(rdr.GetOrdinal(columnName))) ? (decimal)valueIfDBNull : rdr.GetDecimal(rdr.GetOrdinal(columnName));
+                return (rdr.IsDBNull(rdr.GetOrdinal(columnName))) ? valueIfDBNull : rdr.GetDecimal(rdr.GetOrdinal(columnName));
             }
             catch (Exception ex)
             {
@@ -765,7 +765,7 @@ namespace Dalritro.MO.DA
         {
             try
             {
-                return (rdr.IsDBNull(rdr.GetOrdinal(columnName))) ? valueIfDBNull : (float)rdr.GetFloat(rdr.GetOrdinal(columnName));
+                return (rdr.IsDBNull(rdr.GetOrdinal(columnName))) ? valueIfDBNull : rdr.GetFloat(rdr.GetOrdinal(columnName));
             }
             catch (Exception ex)
             {
@@ -779,7 +779,7 @@ namespace Dalritro.MO.DA
         {
             try
             {
-                return (rdr.IsDBNull(rdr.GetOrdinal(columnName))) ? valueIfDBNull : (double)rdr.GetDouble(rdr.GetOrdinal(columnName));
+                return (rdr.IsDBNull(rdr.GetOrdinal(columnName))) ? valueIfDBNull : rdr.GetDouble(rdr.GetOrdinal(columnName));
             }
             catch (Exception ex)
             {
@@ -794,7 +794,7 @@ namespace Dalritro.MO.DA
             try
             {
                 if (rdr.IsDBNull(rdr.GetOrdinal(columnName))) return null;
-                else return (double)rdr.GetDouble(rdr.GetOrdinal(columnName));
+                else return rdr.GetDouble(rdr.GetOrdinal(columnName));
             }
             catch (Exception ex)
             {
@@ -809,7 +809,7 @@ namespace Dalritro.MO.DA
             try
             {
                 if (rdr.IsDBNull(rdr.GetOrdinal(columnName))) return null;
-                else return (decimal)rdr.GetDecimal(rdr.GetOrdinal(columnName));
+                else return rdr.GetDecimal(rdr.GetOrdinal(columnName));
             }
             catch (Exception ex)
             {
@@ -854,7 +854,7 @@ namespace Dalritro.MO.DA
             try
             {
                 if (rdr.IsDBNull(rdr.GetOrdinal(columnName))) return null;
-                else return (DateTime)rdr.GetDateTime(rdr.GetOrdinal(columnName));
+                else return rdr.GetDateTime(rdr.GetOrdinal(columnName));
             }
             catch (Exception ex)
             {
@@ -984,12 +984,12 @@ namespace Dalritro.MO.DA
             }
         }
 
-        public static object DBNullIfNull(this decimal? dblValue)
+        public static object DBNullIfNull(this decimal? value)
         {
             try
             {
-                if (dblValue == null) return DBNull.Value;
-                return dblValue;
+                if (value == null) return DBNull.Value;
+                return value;
             }
             catch
             {

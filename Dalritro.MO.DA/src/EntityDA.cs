@@ -755,8 +755,7 @@ namespace Dalritro.MO.DA
             using (var conn = DBHelpers.GetConnection())
             {
                 var baseEntity = GetBase(entityID, conn);
-                var entity = GetSingle(baseEntity.EntityTypeID, entityID, conn);
-                return entity;
+                return GetSingle(baseEntity.EntityTypeID, entityID, conn);
             }
         }
 
@@ -935,12 +934,12 @@ namespace Dalritro.MO.DA
                             switch (type)
                             {
                                 case EntityTypeID.Oligo:
-                                    Oligo di = new Oligo();
-                                    FillBase(di, rdr, conn);
-                                    di.Sequence = DBHelpers.ToString(rdr, "oligo_sequence");
-                                    di.SequenceFormat = DBHelpers.ToString(rdr, "oligo_sequenceformat");
-                                    di.HasPhosphate = DBHelpers.ToBoolean(rdr, "oligo_phosphate");
-                                    entity = di;
+                                    Oligo oligo = new Oligo();
+                                    FillBase(oligo, rdr, conn);
+                                    oligo.Sequence = DBHelpers.ToString(rdr, "oligo_sequence");
+                                    oligo.SequenceFormat = DBHelpers.ToString(rdr, "oligo_sequenceformat");
+                                    oligo.HasPhosphate = DBHelpers.ToBoolean(rdr, "oligo_phosphate");
+                                    entity = oligo;
                                     break;
                                 case EntityTypeID.Vector:
                                     Vector vector = new Vector();
@@ -1505,10 +1504,10 @@ namespace Dalritro.MO.DA
                             else
                                 cmd.CommandText += ",oligo_sequence=@Seq,oligo_sequenceformat=@Fmt,oligo_phosphate=@Phos WHERE ID=@ID;";
 
-                            Oligo oPrimer = (Oligo)entity;
-                            DBHelpers.AddParameterWithValue(cmd, "@Seq", DBHelpers.DBNullIfNullOrEmpty(oPrimer.Sequence), System.Data.DbType.String);
-                            DBHelpers.AddParameterWithValue(cmd, "@Fmt", DBHelpers.DBNullIfNullOrEmpty(oPrimer.SequenceFormat), System.Data.DbType.String);
-                            DBHelpers.AddParameterWithValue(cmd, "@Phos", DBHelpers.DBNullIfNull(oPrimer.HasPhosphate), System.Data.DbType.Boolean);
+                            Oligo oligo = (Oligo)entity;
+                            DBHelpers.AddParameterWithValue(cmd, "@Seq", DBHelpers.DBNullIfNullOrEmpty(oligo.Sequence), System.Data.DbType.String);
+                            DBHelpers.AddParameterWithValue(cmd, "@Fmt", DBHelpers.DBNullIfNullOrEmpty(oligo.SequenceFormat), System.Data.DbType.String);
+                            DBHelpers.AddParameterWithValue(cmd, "@Phos", DBHelpers.DBNullIfNull(oligo.HasPhosphate), System.Data.DbType.Boolean);
                             break;
                         case EntityTypeID.Vector:
                             Vector vector = (Vector)entity;
@@ -1881,14 +1880,14 @@ namespace Dalritro.MO.DA
             {
                 bool tagActive_flag = false;
                 bool slashActive_flag = false;
-                bool noTagActive_flag = false;
+                bool skipNextChar_flag = false;
                 string tempString = string.Empty;
                 for (int i = 0; i < sequenceMarkup.Length; i++)
                 {
                     // This flag skips exactly one character, the closing '>' of a one-letter tag.
-                    if (noTagActive_flag)
+                    if (skipNextChar_flag)
                     {
-                        noTagActive_flag = false;
+                        skipNextChar_flag = false;
                         continue;
                     }
 
@@ -1904,14 +1903,14 @@ namespace Dalritro.MO.DA
                                 slashActive_flag = true;
                                 break;
                             default:
-                                noTagActive_flag = true;
+                                skipNextChar_flag = true;
                                 break;
                         }
                     }
                     else if (slashActive_flag)
                     {
                         slashActive_flag = false;
-                        noTagActive_flag = true;
+                        skipNextChar_flag = true;
                     }
                     else if (charAt == "<")
                     {

@@ -145,7 +145,7 @@ namespace Dalritro.MO.DA
         #endregion
         public static int Update(LocationTypeList types)
         {
-            int success = 0;
+            int affected = 0;
             try
             {
                 using (DbConnection conn = DBHelpers.GetConnection())
@@ -171,7 +171,7 @@ namespace Dalritro.MO.DA
                             // Each statement runs on its own with no transaction, so if a later
                             // row fails the earlier rows stay updated while the method still
                             // returns -1.
-                            success += DBHelpers.ExecuteCmd(cmd);
+                            affected += DBHelpers.ExecuteCmd(cmd);
                         }
                     }
                 }
@@ -181,9 +181,9 @@ namespace Dalritro.MO.DA
                 LogsDA.WriteErrorLog(ex, "LocationTypeDA.Update(types)");
                 // -1 replaces any count already gathered, so the caller cannot tell how many rows
                 // were saved before the failure.
-                success = -1;
+                affected = -1;
             }
-            return success;
+            return affected;
         }
     }
 }

@@ -199,8 +199,7 @@ namespace Dalritro.MO.DA
         {
             //We never care if a reason is currently in use, so in this case
             //we can simply delete it and not worry.
-            var retVal = DBHelpers.DeleteByID("reasons", ids);
-            return retVal;
+            return DBHelpers.DeleteByID("reasons", ids);
         }
         #endregion
     }

@@ -683,8 +683,7 @@ namespace Dalritro.MO.DA
                         {
                             // The new id is read straight after the insert on the same command and
                             // connection, before any other statement runs.
-                            int id = DBHelpers.GetInsertID(cmd, "samples");
-                            o.ID = id;
+                            o.ID = DBHelpers.GetInsertID(cmd, "samples");
 
                             //Set Expid/Form ID
                             cmd.CommandText = "UPDATE samples SET samplenumber=@FormID WHERE ID=@ID";
@@ -703,10 +702,9 @@ namespace Dalritro.MO.DA
 
                             HistoryDA.AddHistory(o.History, conn, trans);
                             newCount++;
-                            string details = o.Number;
                             // Each inserted sample's number is added to the single batch-level
                             // history entry.
-                            batchHistoryItem.AppendDetails(details, true);
+                            batchHistoryItem.AppendDetails(o.Number, true);
                             if (SampleAddedEvent != null)
                                 SampleAddedEvent();
                         }
@@ -988,10 +986,10 @@ namespace Dalritro.MO.DA
                             DBHelpers.AddParameterWithValue(cmd, "@Disposed", SampleStatus.Disposed, DbType.Byte);
                             DBHelpers.AddParameterWithValue(cmd, "@SampleID", sample.ID, DbType.Int32);
                             DBHelpers.AddParameterWithValue(cmd, "@DisposedLocID", disposeLoc.ID, DbType.Int32);
-                            int addResult = DBHelpers.ExecuteCmd(cmd);
+                            int rowsUpdated = DBHelpers.ExecuteCmd(cmd);
 
                             result.SuccessCount++;
-                            if (addResult == 1)
+                            if (rowsUpdated == 1)
                                 HistoryDA.AddHistory(sample.History, conn, trans);
 
                             // Unlocking runs inside the same transaction, so it is committed or

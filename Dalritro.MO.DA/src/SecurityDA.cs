@@ -513,11 +513,11 @@ namespace Dalritro.MO.DA
 		}
 
 
-		public static UserGroup GetGroup(int speciesID)
+		public static UserGroup GetGroup(int groupID)
 		{
 			using (DbConnection conn = DBHelpers.GetConnection())
 			{
-				return GetGroup(speciesID, conn);
+				return GetGroup(groupID, conn);
 			}
 		}
 
@@ -525,7 +525,7 @@ namespace Dalritro.MO.DA
 		/// <summary>
 		/// The parameter is a user group ID, looked up in usergroups.
 		/// </summary>
-		internal static UserGroup GetGroup(int speciesID, DbConnection conn)
+		internal static UserGroup GetGroup(int groupID, DbConnection conn)
 		{
 			UserGroup g = null;
 			try
@@ -534,7 +534,7 @@ namespace Dalritro.MO.DA
 					"FROM usergroups WHERE ID=@ID;";
 				using (DbCommand cmd = DBHelpers.GetCommand(conn, CommandType.Text, sql))
 				{
-					DBHelpers.AddParameterWithValue(cmd, "@ID", speciesID, DbType.Int32);
+					DBHelpers.AddParameterWithValue(cmd, "@ID", groupID, DbType.Int32);
 					using (DbDataReader rdr = DBHelpers.GetDataReader(cmd))
 					{
 						if (rdr.Read()) g = FillGroup(rdr);
@@ -574,7 +574,7 @@ namespace Dalritro.MO.DA
 		/// </summary>
 		public static int AddGroup(UserGroup group)
 		{
-			int recordsAffected = 0;
+			int recordID = 0;
 			try
 			{
 				using (DbConnection conn = DBHelpers.GetConnection())
@@ -586,16 +586,16 @@ namespace Dalritro.MO.DA
 						int count = DBHelpers.ExecuteCmd(cmd);
 						// The generated key is read only when exactly one row was inserted.
 						if (count == 1)
-							recordsAffected = DBHelpers.GetInsertID(cmd, "usergroups"); // should work since Add should have inserted
+							recordID = DBHelpers.GetInsertID(cmd, "usergroups"); // should work since Add should have inserted
 					}
 				}
 			}
 			catch (Exception ex)
 			{
 				LogsDA.WriteErrorLog(ex, "SecurityDA.AddGroup(group)");
-				recordsAffected = -1;
+				recordID = -1;
 			}
-			return recordsAffected;
+			return recordID;
 		}
 
 

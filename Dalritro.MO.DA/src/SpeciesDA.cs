@@ -98,7 +98,7 @@ namespace Dalritro.MO.DA
 		/// </summary>
 		public static int Add(Species species)
 		{
-			int recordsAffected = 0;
+			int recordID = 0;
 			try
 			{
 				using (DbConnection conn = DBHelpers.GetConnection())
@@ -110,16 +110,16 @@ namespace Dalritro.MO.DA
 						DBHelpers.AddParameterWithValue(cmd, "@Name", species.Name, DbType.String);
 						int count = DBHelpers.ExecuteCmd(cmd);
 						if (count == 1)
-							recordsAffected = DBHelpers.GetInsertID(cmd, "species"); // should work since Add should have inserted
+							recordID = DBHelpers.GetInsertID(cmd, "species"); // should work since Add should have inserted
 					}
 				}
 			}
 			catch (Exception ex)
 			{
 				LogsDA.WriteErrorLog(ex, "SpeciesDA.Add(species)");
-				recordsAffected = -1;
+				recordID = -1;
 			}
-			return recordsAffected;
+			return recordID;
 		}
 
 

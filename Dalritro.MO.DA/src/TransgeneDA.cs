@@ -145,8 +145,8 @@ namespace Dalritro.MO.DA
             try
             {
                 // SQL Delete
-                string strInsert = "DELETE FROM transgenes WHERE ID=@ID;";
-                using (DbCommand cmd = DBHelpers.GetCommand(conn, CommandType.Text, strInsert, trans))
+                string strDelete = "DELETE FROM transgenes WHERE ID=@ID;";
+                using (DbCommand cmd = DBHelpers.GetCommand(conn, CommandType.Text, strDelete, trans))
                 {
                     // Create parameters and add to connection object
                     DBHelpers.AddParameterWithValue(cmd, "@ID", transgeneID, DbType.Int32);
