@@ -47,7 +47,7 @@ namespace Dalritro.MO.UI
         {
             int index = 0;
             GridColumnInfo columns = new GridColumnInfo();
-            bool isAddButton = false;
+            bool showOpenLinkColumn = false;
 
             // The edit link column is shown only when no batch status filter is set; GlycerolStock
             // overrides this below.
@@ -129,7 +129,7 @@ namespace Dalritro.MO.UI
                     columns.Add(new GridColumn(2, true, "Vector/Construct Name"));
                     columns.Add(new GridColumn(3, true, "Host Name"));
                     columns.Add(new GridColumn(4, true, "Description".Translate("DESCRIPTION")));
-                    isAddButton = true;
+                    showOpenLinkColumn = true;
                     showEditLinkColumn = true;
                     break;
                 case EntityTypeID.Worm:
@@ -149,7 +149,7 @@ namespace Dalritro.MO.UI
             index++;
             columns.Add(new GridColumn(index, true, "Owner".Translate("OWNER")));
             index++;
-            if (isAddButton)
+            if (showOpenLinkColumn)
             {
                 // The open link column only exists for Constructs, so the edit link column sits
                 // one place further right for that type.
@@ -703,12 +703,12 @@ namespace Dalritro.MO.UI
                         Rectangle rcCell = grid.GetCellRect(hti.Row, hti.Column, false);
                         // The text is measured with the grid font, not with the underlined
                         // HyperLink style font, so the width is approximate.
-                        int stringLength = (int)g.MeasureString(hyperlink.ToString(), grid.Font).Width;
+                        int textWidth = (int)g.MeasureString(hyperlink.ToString(), grid.Font).Width;
                         // The hand cursor appears only while the pointer is over the measured
                         // width of the link text, not over the blank part of the cell. For a
                         // 60-pixel text in a 150-pixel cell, only x offsets 0 to 60 from the
                         // cell's left edge count.
-                        if (!((e.X - rcCell.Left) > stringLength))
+                        if (!((e.X - rcCell.Left) > textWidth))
                             useHandCursor = true;
                     }
                 }

@@ -198,7 +198,7 @@ namespace Dalritro.MO.UI
             if (samples.Count > moveToLoc.AvailableSubLocations.Count)
             {
                 string s = "There are not enough free sub-locations in {0} ({1}) to move the selected samples ({2}).";
-                string[] p = new string[] {
+                string[] args = new string[] {
                     moveToLoc.FullPathNoRoot,
                     moveToLoc.AvailableSubLocations.Count.ToString(),
                     samples.Count.ToString()
@@ -206,7 +206,7 @@ namespace Dalritro.MO.UI
                 Messaging.ShowExclamation(s, "Move Samples",
                     "NOT_ENOUGH_SUBLOCS",
                     "MOVE_SAMPLES",
-                    p);
+                    args);
                 return false;
             }
             else return true;
@@ -595,21 +595,21 @@ namespace Dalritro.MO.UI
                 {
                     // {0} in the multi-sample messages is a line break, so "{0}{0}" leaves a blank
                     // line.
-                    string[] s1 = new string[] { "\r\n" };
+                    string[] args = new string[] { "\r\n" };
                     if (samples.ContainsLockedEdit && samples.ContainsLockedAudit)
                     {
                         string s = "The requested operation cannot be completed.{0}{0}One or more of the selected samples is locked by another user.{0}One or more of the selected samples is locked for auditing.";
-                        Messaging.ShowExclamation(s, "Record Lock Check", "CANT_ACTION_LOCKED_BOTH_MULTI", "RECORD_LOCK_CHECK", s1);
+                        Messaging.ShowExclamation(s, "Record Lock Check", "CANT_ACTION_LOCKED_BOTH_MULTI", "RECORD_LOCK_CHECK", args);
                     }
                     else if (samples.ContainsLockedEdit)
                     {
                         string s = "The requested operation cannot be completed.{0}{0}One or more of the selected samples is locked by another user.";
-                        Messaging.ShowExclamation(s, "Record Lock Check", "CANT_ACTION_LOCKED_USER_MULTI", "RECORD_LOCK_CHECK", s1);
+                        Messaging.ShowExclamation(s, "Record Lock Check", "CANT_ACTION_LOCKED_USER_MULTI", "RECORD_LOCK_CHECK", args);
                     }
                     else if (samples.ContainsLockedAudit)
                     {
                         string s = "The requested operation cannot be completed.{0}{0}One or more of the selected samples is locked for auditing.";
-                        Messaging.ShowExclamation(s, "Record Lock Check", "CANT_ACTION_LOCKED_AUDIT_MULTI", "RECORD_LOCK_CHECK", s1);
+                        Messaging.ShowExclamation(s, "Record Lock Check", "CANT_ACTION_LOCKED_AUDIT_MULTI", "RECORD_LOCK_CHECK", args);
                     }
                 }
                 else
@@ -625,16 +625,16 @@ namespace Dalritro.MO.UI
                     IFormatProvider d = Translator.CurrentFormatProvider;
                     // {0} is a line break, {1} the lock holder, {2} the short date and {3} the
                     // short time of the lock.
-                    string[] s1 = new string[] { "\r\n", samples[0].LockUser, lockDate.ToString("d", d), lockDate.ToString("t", d) };
+                    string[] args = new string[] { "\r\n", samples[0].LockUser, lockDate.ToString("d", d), lockDate.ToString("t", d) };
                     if (samples.ContainsLockedEdit)
                     {
                         string s = "The requested operation cannot be completed.{0}{0}The selected sample was locked for editing by{0}{1} on {2} at {3}.";
-                        Messaging.ShowExclamation(s, "Record Lock Check", "CANT_ACTION_LOCKED_USER", "RECORD_LOCK_CHECK", s1);
+                        Messaging.ShowExclamation(s, "Record Lock Check", "CANT_ACTION_LOCKED_USER", "RECORD_LOCK_CHECK", args);
                     }
                     else if (samples.ContainsLockedAudit)
                     {
                         string s = "The requested operation cannot be completed.{0}{0}The selected sample was locked for auditing by{0}{1} on {2} at {3}.";
-                        Messaging.ShowExclamation(s, "Record Lock Check", "CANT_ACTION_LOCKED_AUDIT", "RECORD_LOCK_CHECK", s1);
+                        Messaging.ShowExclamation(s, "Record Lock Check", "CANT_ACTION_LOCKED_AUDIT", "RECORD_LOCK_CHECK", args);
                     }
                 }
 

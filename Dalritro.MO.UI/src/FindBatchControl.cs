@@ -210,7 +210,7 @@ namespace Dalritro.MO.UI
             foreach (Row r in grdFind.Rows)
             {
                 //Bypass Outline rows
-                if (r.IsNode == false && r.Index > 0)
+                if (r.IsNode == false && r.Index >= grdFind.Rows.Fixed)
                 {
                     if (r.Selected)
                     {
@@ -254,7 +254,7 @@ namespace Dalritro.MO.UI
                     //5' indicator
                     if (fivePrime == true)
                     {
-                        e.Graphics.DrawString("P+", font, brush, (float)(e.Bounds.X + xshift), e.Bounds.Y);
+                        e.Graphics.DrawString("P+", font, brush, e.Bounds.X + xshift, e.Bounds.Y);
                         xshift += (e.Graphics.MeasureString("P+", grdFind.Font).Width -4);
                     }
 
@@ -273,7 +273,7 @@ namespace Dalritro.MO.UI
                                 if (id > Config.TruncateOligoSequenceLength)
                                 {
                                     // Reached the end of the character limit we want to display, add the '...' and break
-                                    e.Graphics.DrawString("...", font, brush, (float)(e.Bounds.X + xshift), e.Bounds.Y);
+                                    e.Graphics.DrawString("...", font, brush, e.Bounds.X + xshift, e.Bounds.Y);
                                     break;
                                 }
 
@@ -287,7 +287,7 @@ namespace Dalritro.MO.UI
                                 // Draw the character and continue to the next one
                                 using (Font charFont = new Font(grdFind.Font, fs))
                                 {
-                                    e.Graphics.DrawString(letter, charFont, brush, (float)(e.Bounds.X + xshift), e.Bounds.Y);
+                                    e.Graphics.DrawString(letter, charFont, brush, e.Bounds.X + xshift, e.Bounds.Y);
                                 }
                                 // MeasureString includes padding around the glyph. Taking 4 pixels
                                 // off each advance keeps the letters close together.
@@ -330,7 +330,7 @@ namespace Dalritro.MO.UI
                 {
                     // Match combo value 0 searches user text fields and any other value searches
                     // any field. Show All ignores the combo.
-                    matchField = Convert.ToInt32(this.tsCboMatch.ComboBox.SelectedValue) == 0 ? FindMatchOptions.AnyPartOfField : FindMatchOptions.WholeField;
+                    matchField = Convert.ToInt32(this.tsCboMatch.ComboBox.SelectedValue) == (int)FindMatchOptions.AnyPartOfField ? FindMatchOptions.AnyPartOfField : FindMatchOptions.WholeField;
                 }
 
                 // Index 0 of the Show combo is Active. Every other index means disposed items.

@@ -211,7 +211,7 @@ namespace Dalritro.MO.UI
 				// batch.GStockSamplesGridList as given, so its callers must load that list first.
 				CurrentBatch.SamplesGridList = SampleManager.GetSampleGridList(CurrentBatch, StatusFilter);
 
-				int nodeNumber = 0;
+				int sampleCount = 0;
 				using (new DeferRefresh(grdSamples))
 				{
 					if (batch.SamplesGridList.Count == 0)
@@ -224,7 +224,7 @@ namespace Dalritro.MO.UI
 						// Count example: one fixed header row, 3 group nodes and 12 samples give
 						// 16 rows, so 16 - 1 - 3 = 12 samples.
 						int totalNodes = C1FlexGridColumnManager.GroupBy(grdSamples, 2, 0, -1, false);
-						nodeNumber = grdSamples.Rows.Count - 1 - totalNodes;
+						sampleCount = grdSamples.Rows.Count - 1 - totalNodes;
 					}
 				}
 
@@ -233,7 +233,7 @@ namespace Dalritro.MO.UI
 					// The base caption is captured once, so later fills give "Text (n)" instead of
 					// appending a second count.
 					if (string.IsNullOrEmpty(_parentText)) _parentText = this.Parent.Text;
-					this.Parent.Text = _parentText + " (" + nodeNumber.ToString() + ")";
+					this.Parent.Text = _parentText + " (" + sampleCount.ToString() + ")";
 				}
 
 				if (selectSampleID > 0)
@@ -262,7 +262,7 @@ namespace Dalritro.MO.UI
 			{
 				CurrentBatch = batch;
 
-				int nodeNumber = 0;
+				int sampleCount = 0;
 				using (new DeferRefresh(grdSamples))
 				{
 					if (batch.GStockSamplesGridList.Count == 0)
@@ -273,7 +273,7 @@ namespace Dalritro.MO.UI
 					{
 						// Counts every entry in the unfiltered list with a positive SampleID,
 						// whatever its status.
-						nodeNumber = UpdateGStockGrid();
+						sampleCount = UpdateGStockGrid();
 						// Grouping runs in this order: columns 2, 3 and 4, with second arguments
 						// 0, 1 and 2.
 						C1FlexGridColumnManager.GroupBy(grdSamples, 2, 0, 9, false);
@@ -285,7 +285,7 @@ namespace Dalritro.MO.UI
 				if ((this.Parent != null) && (ShowRowCountAfterParentText))
 				{
 					if (string.IsNullOrEmpty(_parentText)) _parentText = this.Parent.Text;
-					this.Parent.Text = _parentText + " (" + nodeNumber.ToString() + ")";
+					this.Parent.Text = _parentText + " (" + sampleCount.ToString() + ")";
 				}
 
 				if (selectSampleID > 0)
@@ -749,18 +749,18 @@ namespace Dalritro.MO.UI
 			for (int i = 0; i < grdSamples.Rows.Selected.Count; i++)
 			{
 				//Add button availablity
-				var sampleID = grdSamples[grdSamples.Rows.Selected[i].Index, 2];
+				var stockName = grdSamples[grdSamples.Rows.Selected[i].Index, 2];
 				// Overwritten on each pass, so it reflects only the last selected row. Every use
 				// also requires oneRowSelected.
-				stockRowSelected = (sampleID != null);
+				stockRowSelected = (stockName != null);
 
 				//Other buttons availability
 				if (!grdSamples.Rows.Selected[i].IsNode)
 				{
 					// Rows count as samples only when column 5 has non-blank text. A null cell
 					// here makes the Text access throw.
-					var gsCoordinates = (Hyperlink)grdSamples[grdSamples.Rows.Selected[i].Index, 5];
-					if (!string.IsNullOrWhiteSpace(gsCoordinates.Text))
+					var sampleNumberLink = (Hyperlink)grdSamples[grdSamples.Rows.Selected[i].Index, 5];
+					if (!string.IsNullOrWhiteSpace(sampleNumberLink.Text))
 						totalSelected++;
 				}
 			}
@@ -845,13 +845,13 @@ namespace Dalritro.MO.UI
 		private void grid_MouseDown(object sender, MouseEventArgs e)
 		{
 			//Select action
-			var kmap = C1FlexGridColumnManager.Grid_MouseDown(grdSamples, this.Cursor, e);
-			if (kmap != null)
+			var link = C1FlexGridColumnManager.Grid_MouseDown(grdSamples, this.Cursor, e);
+			if (link != null)
 			{
 				// Only a link tagged with a Sample reloads the grid and selects that sample.
-				if (kmap.Tag is Sample)
+				if (link.Tag is Sample)
 				{
-					var sample = (Sample)kmap.Tag;
+					var sample = (Sample)link.Tag;
 					RefreshGrid(false, sample.ID);
 				}
 			}

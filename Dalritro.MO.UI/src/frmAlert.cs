@@ -358,10 +358,7 @@ namespace Dalritro.MO.UI
 
             // Only a positive ID counts as success. Anything else keeps the dialog open and shows
             // no message.
-            var id = AlertManager.Save(CurrentAlert);
-            var saveSucceeded = (id > 0);
-
-            return saveSucceeded;
+            return AlertManager.Save(CurrentAlert) > 0;
         }
 
         #endregion

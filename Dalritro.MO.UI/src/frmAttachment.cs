@@ -88,7 +88,7 @@ namespace Dalritro.MO.UI
                     Messaging.ShowExclamation("A file with this name is already attached under this type.", "Save Attachment", "ATTACHMENT_EXISTS", "SAVE_ATTACHMENT");
                     return false;
                 }
-                EntityAttachmentMethod method = (int)this.cboStorage.SelectedValue == 1 ? EntityAttachmentMethod.Database : EntityAttachmentMethod.FilePath;
+                EntityAttachmentMethod method = (int)this.cboStorage.SelectedValue == (int)EntityAttachmentMethod.Database ? EntityAttachmentMethod.Database : EntityAttachmentMethod.FilePath;
                 if (method == EntityAttachmentMethod.Database && !AttachmentManager.DBStorageOK(fileName))
                 {
                     Messaging.ShowExclamation("This file is too large to be stored in the database; store a reference to it instead.", "Save Attachment", "ATTACHMENT_TOO_LARGE", "SAVE_ATTACHMENT");

@@ -142,7 +142,7 @@ namespace Dalritro.MO.UI
                     // The first audit becomes current; Close is only offered when viewing pending
                     // audits.
                     CurrentAudit = List[0];
-                    grdAudits.Rows[1].Selected = true;
+                    grdAudits.Rows[grdAudits.Rows.Fixed].Selected = true;
                     tsbClose.Enabled = s == AuditStatus.Open;
                     }
                 else
@@ -196,8 +196,8 @@ namespace Dalritro.MO.UI
             foreach (Location L in CurrentAudit.Locations)
                 {
                 // 0 means "(All)", so every location passes.
-                int p = (int) cboLocation.SelectedValue;
-                if (p != 0 && L.ID != p)
+                int locationID = (int) cboLocation.SelectedValue;
+                if (locationID != 0 && L.ID != locationID)
                     continue;
 
                 // check for none
@@ -319,7 +319,7 @@ namespace Dalritro.MO.UI
 
         private void grdAudits_SelChanged(object sender, RangeEventArgs e)
             {
-            bool hasAudits = grdAudits.Rows.Count > 1;
+            bool hasAudits = grdAudits.Rows.Count > grdAudits.Rows.Fixed;
             AuditStatus s = (AuditStatus)tscShow.ComboBox.SelectedValue;
             tsbClose.Enabled = hasAudits && s == AuditStatus.Open;
             tsbPrint.Enabled = hasAudits;

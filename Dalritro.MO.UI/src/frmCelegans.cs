@@ -57,8 +57,8 @@ namespace Dalritro.MO.UI
             this.Mode = this.CurrentBatchID == 0 ? EditMode.Add : EditMode.Edit;
             // The "(Select)" entry is offered only when adding, so an existing batch always shows
             // a real species.
-            string allowSelect = this.Mode == EditMode.Add ? "(Select)" : null;
-            this.cboSpecies.DataSource = SpeciesManager.GetList(BO.SpeciesType.Worm, allowSelect);
+            string selectItemText = this.Mode == EditMode.Add ? "(Select)" : null;
+            this.cboSpecies.DataSource = SpeciesManager.GetList(BO.SpeciesType.Worm, selectItemText);
 
 
             if (Mode == EditMode.Add)

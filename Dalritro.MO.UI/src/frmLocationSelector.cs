@@ -136,9 +136,9 @@ namespace Dalritro.MO.UI
 		{
 			treLocations.BeginUpdate();
 
-			// Despite its name, this holds every added node keyed by location ID, so it serves as
-			// the parent lookup. A repeated ID makes Add throw.
-			System.Collections.Generic.Dictionary<int, System.Windows.Forms.TreeNode> RootNodes = new System.Collections.Generic.Dictionary<int, System.Windows.Forms.TreeNode>();
+			// Every added node keyed by location ID, so it serves as the parent lookup. A repeated
+			// ID makes Add throw.
+			System.Collections.Generic.Dictionary<int, System.Windows.Forms.TreeNode> nodesByLocationID = new System.Collections.Generic.Dictionary<int, System.Windows.Forms.TreeNode>();
 			System.Windows.Forms.TreeNode objNode = null;
 			System.Windows.Forms.TreeNode objLastNode;
 			System.Windows.Forms.TreeNode objExpandNode = null;
@@ -156,7 +156,7 @@ namespace Dalritro.MO.UI
 						objNode = treLocations.Nodes.Add(o.Name);
 						objNode.Name = o.ID.ToString();
 						objNode.Tag = o;
-						RootNodes.Add(o.ID, objNode);
+						nodesByLocationID.Add(o.ID, objNode);
 
 						// The image list from LocationTypeManager must be indexed by location type
 						// ID.
@@ -172,7 +172,7 @@ namespace Dalritro.MO.UI
 						// So the list has to yield parents before children, and a child whose
 						// parent was filtered out (by base type or MaxTypeLevel) has no entry and
 						// throws.
-						objLastNode = RootNodes[o.ParentID];
+						objLastNode = nodesByLocationID[o.ParentID];
 
 						string strNodeName = o.Name;
 
@@ -186,7 +186,7 @@ namespace Dalritro.MO.UI
 						objNode.ImageIndex = (int)o.TypeID;
 						objNode.SelectedImageIndex = (int)o.TypeID;
 
-						RootNodes.Add(o.ID, objNode);
+						nodesByLocationID.Add(o.ID, objNode);
 
 						// Ancestors already exist at this point, so the whole path can be expanded
 						// at once.

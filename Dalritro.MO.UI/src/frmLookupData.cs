@@ -146,10 +146,10 @@ namespace Dalritro.MO.UI
 		{
 			// ID 0 is passed because the entry does not exist yet. An empty or whitespace-only
 			// result is treated as cancel and nothing is added.
-			string List = Common.GetEditText(SingleItemEditMode.AddMarker, 0);
-			if (!string.IsNullOrWhiteSpace(List))
+			string markerName = Common.GetEditText(SingleItemEditMode.AddMarker, 0);
+			if (!string.IsNullOrWhiteSpace(markerName))
 			{
-				int MarkerID = MarkerManager.Add(List);
+				int MarkerID = MarkerManager.Add(markerName);
 				FillMarkerList();
 			}
 		}

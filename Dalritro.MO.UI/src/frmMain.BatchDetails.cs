@@ -282,8 +282,8 @@ namespace Dalritro.MO.UI
                 // The "P+" text is put before the sequence that is already in the box. This method
                 // must therefore run exactly once after the box's Text is set, or the prefix is
                 // added twice.
-                textBox.Text = "P+" + textBox.Text;
-                prefixLength = 2;
+                textBox.Text = Oligo.PHOSPHATE_SEQUENCE_PREFIX + textBox.Text;
+                prefixLength = Oligo.PHOSPHATE_SEQUENCE_PREFIX.Length;
             }
 
             // prefixLength tells the formatter how many leading characters to skip, so the
@@ -313,7 +313,7 @@ namespace Dalritro.MO.UI
                 StaticDataItem selOwner = (StaticDataItem)rbnCboEntitiesOwner.SelectedItem.Tag;
                 // An owner item with ID 0 gives CurrentUser to the stock manager. Any other
                 // owner gives AnyUser.
-                FindOwnerOptions ownerOption = selOwner.ID == 0 ? FindOwnerOptions.CurrentUser : FindOwnerOptions.AnyUser;
+                FindOwnerOptions ownerOption = selOwner.ID == (int)FindOwnerOptions.CurrentUser ? FindOwnerOptions.CurrentUser : FindOwnerOptions.AnyUser;
 
                 ctlGStockMgr_Vector.CurrentProjectID = selProject.ID;
                 ctlGStockMgr_Vector.OwnerOption = ownerOption;
@@ -394,7 +394,7 @@ namespace Dalritro.MO.UI
 
                 Project selProject = (Project)rbnCboEntitiesProject.SelectedItem.Tag;
                 StaticDataItem selOwner = (StaticDataItem)rbnCboEntitiesOwner.SelectedItem.Tag;
-                FindOwnerOptions ownerOption = selOwner.ID == 0 ? FindOwnerOptions.CurrentUser : FindOwnerOptions.AnyUser;
+                FindOwnerOptions ownerOption = selOwner.ID == (int)FindOwnerOptions.CurrentUser ? FindOwnerOptions.CurrentUser : FindOwnerOptions.AnyUser;
 
                 ctlGStockMgr_Plasmid.CurrentProjectID = selProject.ID;
                 ctlGStockMgr_Plasmid.OwnerOption = ownerOption;

@@ -24,12 +24,11 @@ namespace Dalritro.MO.UI
             try
             {
                 // Set the Form Title Bar
-                var s = "Current User";
                 // The title has the form "Product (Trial) | Organisation | Current User: name".
                 // The trial and organisation parts are left out when they don't apply.
                 this.Text = Application.ProductName + (Config.IsTrialVersion ? " (Trial)" : "") + " | " +
                     (!string.IsNullOrEmpty(Dalritro.MO.BO.Config.OrganisationName) 
-                        ? Dalritro.MO.BO.Config.OrganisationName + " | " : "") + s + ": " +
+                        ? Dalritro.MO.BO.Config.OrganisationName + " | " : "") + "Current User: " +
                     Dalritro.MO.BO.Config.CurrentUser.UserName;
 
                 // Set the version number

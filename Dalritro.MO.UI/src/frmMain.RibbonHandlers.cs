@@ -38,7 +38,7 @@ namespace Dalritro.MO.UI
             StaticDataItem owner = (StaticDataItem)rbnCboEntitiesOwner.SelectedItem.Tag;
             // An owner entry with ID 0 stands for the current user. Any other selection searches
             // across all users.
-            FindOwnerOptions ownerOption = (owner.ID == 0 ? FindOwnerOptions.CurrentUser : FindOwnerOptions.AnyUser);
+            FindOwnerOptions ownerOption = (owner.ID == (int)FindOwnerOptions.CurrentUser ? FindOwnerOptions.CurrentUser : FindOwnerOptions.AnyUser);
             // A user ID of 0 goes with AnyUser, so the entry forms receive 0 rather than a real
             // user when no single owner is selected.
             int userID = (ownerOption == FindOwnerOptions.CurrentUser ? Config.CurrentUser.ID : 0);
@@ -736,9 +736,9 @@ namespace Dalritro.MO.UI
         /// </summary>
         private void rbnBtnAdminAlertsManage_Click(System.Object sender, System.EventArgs e)
         {
-            using (frmAlerts frmAlert = new frmAlerts())
+            using (frmAlerts frm = new frmAlerts())
             {
-                frmAlert.ShowDialog();
+                frm.ShowDialog();
             }
 
             // The tree, the grid and the alert label are all refreshed after the dialog, whatever
@@ -829,8 +829,8 @@ namespace Dalritro.MO.UI
         /// </summary>
         private void rbnBtnConfigLabelDesigner_Click(System.Object sender, System.EventArgs e)
         {
-            frmLabelDesigner uaqDesigner = new frmLabelDesigner();
-            uaqDesigner.Show();
+            frmLabelDesigner designer = new frmLabelDesigner();
+            designer.Show();
         }
 
         /// <summary>

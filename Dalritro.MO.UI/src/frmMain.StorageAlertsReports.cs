@@ -264,11 +264,11 @@ namespace Dalritro.MO.UI
 
 			// Only the root level is checked. The image index stores the location type, so roots
 			// of type Project start out expanded.
-			foreach (TreeNode fbnode in tvLocations.Nodes)
+			foreach (TreeNode rootNode in tvLocations.Nodes)
 			{
-				if (fbnode.ImageIndex == (int)LocationTypeID.Project)
+				if (rootNode.ImageIndex == (int)LocationTypeID.Project)
 				{
-					fbnode.Expand();
+					rootNode.Expand();
 				}
 			}
 
@@ -635,7 +635,7 @@ namespace Dalritro.MO.UI
 			try
 			{
 				// Row 0 is the header row, so data starts at row 1.
-				int row = 1;
+				int row = grdAlertSamples.Rows.Fixed;
 				while (row < grdAlertSamples.Rows.Count)
 				{
 					// Group nodes created by GroupBy are left without styling. Only data rows

@@ -522,10 +522,10 @@ namespace Dalritro.MO.UI
             // null before use. It is stopped and its CheckTimeOut handler removed so that no
             // timeout fires during login. Removing the handler also means that resubscribing after
             // the next login attaches it only once instead of stacking handlers.
-            var timerTick = TimeOutTimer.Instance;
-            if (timerTick != null) {
-                timerTick.Enabled = false;
-                timerTick.Tick -= CheckTimeOut;
+            var timer = TimeOutTimer.Instance;
+            if (timer != null) {
+                timer.Enabled = false;
+                timer.Tick -= CheckTimeOut;
             }
             this.tslAutoLogout.Visible = false;
 

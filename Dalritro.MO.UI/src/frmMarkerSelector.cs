@@ -190,9 +190,7 @@ namespace Dalritro.MO.UI
 
         private void EnableSave()
         {
-            bool EnableState = true;
-
-            cmdOK.Enabled = EnableState;
+            cmdOK.Enabled = true;
         }
 
         private bool Save()

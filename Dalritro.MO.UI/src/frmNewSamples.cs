@@ -400,8 +400,8 @@ namespace Dalritro.MO.UI
 			SampleList newList = new SampleList();
 			foreach (Sample sample in this.NewSamples)
 			{
-				int dummy = ids.Find(i => i == sample.ID);
-				if (dummy == 0) newList.Add(sample);
+				int matchedID = ids.Find(i => i == sample.ID);
+				if (matchedID == 0) newList.Add(sample);
 			}
 			this.NewSamples = newList;
 

@@ -115,7 +115,7 @@ namespace Dalritro.MO.UI
                 lblScanError.Visible = false;
 
                 //Check that the scan has not already been added
-                for (int i=1; i < grdSamples.Rows.Count; i++)
+                for (int i=grdSamples.Rows.Fixed; i < grdSamples.Rows.Count; i++)
                 {
                     // Row 0 is the fixed header, so data rows start at 1. Matching ignores case,
                     // so a label in lower case still counts as a duplicate.

@@ -34,10 +34,10 @@ namespace Dalritro.MO.UI
             // The "(Not set)" entry must stay at index 0, because LoadConfig and Save both treat
             // index 0 as "no printer".
             cboLabelPrinter.Items.Add("(Not set)");
-            foreach (string i in System.Drawing.Printing.PrinterSettings.InstalledPrinters)
+            foreach (string printerName in System.Drawing.Printing.PrinterSettings.InstalledPrinters)
             {
-                cboReportPrinter.Items.Add(i);
-                cboLabelPrinter.Items.Add(i);
+                cboReportPrinter.Items.Add(printerName);
+                cboLabelPrinter.Items.Add(printerName);
             }
             
             // Load config into form elements.

@@ -211,8 +211,8 @@ namespace Dalritro.MO.UI
                 frm.ShowDialog();
                 if (frm.DialogResult == DialogResult.OK)
                 {
-                    int ID = SecurityManager.UpdateGroup(frm.CurrentGroup);
-                    if (ID > 0)
+                    int rowsAffected = SecurityManager.UpdateGroup(frm.CurrentGroup);
+                    if (rowsAffected > 0)
                     {
                         Loading = true;
                         this.FillGroupListView();
