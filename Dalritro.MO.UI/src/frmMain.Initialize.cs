@@ -422,11 +422,9 @@ namespace Dalritro.MO.UI
             CurrentEntityType.Controls.FindBatchManager.ProjectID = proj.ID;
 
             StaticDataItem ow = (StaticDataItem)rbnCboEntitiesOwner.SelectedItem.Tag;
-            // An owner option with ID 0 means all owners. Any other ID limits the search to
-            // batches associated with the current user.
-            CurrentEntityType.Controls.FindBatchManager.OwnerOption = ow.ID == 0
-                ? FindOwnerOptions.AnyUser
-                : FindOwnerOptions.CurrentUser;
+            // The owner options carry FindOwnerOptions values as their IDs, as the other owner
+            // filters read them.
+            CurrentEntityType.Controls.FindBatchManager.OwnerOption = (FindOwnerOptions)ow.ID;
 
             // Allow or Disallow Batch Creation
             if (proj.ID > 0)

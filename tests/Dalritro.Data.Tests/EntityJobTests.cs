@@ -191,6 +191,36 @@ namespace Dalritro.Data.Tests
             Assert.Contains(mine.ID, ids);
             Assert.Contains(theirs.ID, ids);
             Assert.True(ProjectManager.GetProjectUserPermissions(admin.ID, project.ID).AllowAdd);
+
+            // the main window's owner filter: "(Any)" lists a colleague's batch too, the current user's entry only the user's own
+            var colleague = new SystemUser { FirstName = "Tess", LastName = "Tech", UserName = "tess" + S, GroupID = admin.GroupID };
+            SecurityManager.SaveUser(colleague);
+            Oligo hers = AddOligo("oB1t");
+            using (DbConnection conn = DBHelpers.GetConnection())
+            using (DbCommand cmd = DBHelpers.GetCommand(conn, CommandType.Text, "UPDATE batches SET ownerid=@U WHERE ID=@B;"))
+            {
+                DBHelpers.AddParameterWithValue(cmd, "@U", SecurityManager.GetUser(colleague.UserName).ID, DbType.Int32);
+                DBHelpers.AddParameterWithValue(cmd, "@B", hers.ID, DbType.Int32);
+                Assert.Equal(1, DBHelpers.ExecuteCmd(cmd));
+            }
+            using (new Dialogs())
+            using (var main = MainForm.Open())
+            {
+                Call(main, "MainTabHandler", Get<object>(main, "rbnBtnEntitiesOligo"));
+                var projects = Get<C1.Win.C1Ribbon.RibbonComboBox>(main, "rbnCboEntitiesProject");
+                for (int i = 0; i < projects.Items.Count; i++)
+                    if (((Project)projects.Items[i].Tag).ID == project.ID) projects.SelectedIndex = i;
+                var find = Get<FindBatchControl>(main, "ctlFindBatch_Oligo");
+                var grid = Get<C1.Win.C1FlexGrid.C1FlexGrid>(find, "grdFind");
+                Func<int, IEnumerable<int>> shown = owner =>
+                {
+                    Get<C1.Win.C1Ribbon.RibbonComboBox>(main, "rbnCboEntitiesOwner").SelectedIndex = owner;
+                    Call(find, "tsbShowAll_Click");
+                    return Enumerable.Range(grid.Rows.Fixed, grid.Rows.Count - grid.Rows.Fixed).Select(r => Convert.ToInt32(grid[r, "ID"])).OrderBy(id => id);
+                };
+                Assert.Equal(new[] { mine.ID, hers.ID }, shown(0));
+                Assert.Equal(new[] { mine.ID }, shown(1));
+            }
         }
 
         [Fact]
