@@ -61,11 +61,11 @@ namespace Dalritro.MO.BL
                 // track renamed
                 oldFullPath = location.FullPath;
                 // Only the last occurrence of oldName in the path is replaced, so a parent with the
-                // same name keeps its segment. oldName must not be null
-                // or empty for an existing location, or this throws.
+                // same name keeps its segment. oldName must not be null or empty for an existing
+                // location, or this throws.
                 int lastIndex = location.FullPath.LastIndexOf(oldName, System.StringComparison.Ordinal);
                 if (lastIndex >= 0)
-                    location.FullPath = location.FullPath.Substring(0, lastIndex) + location.FullPath.Substring(lastIndex).Replace(oldName, location.Name);
+                    location.FullPath = location.FullPath.Substring(0, lastIndex) + location.Name + location.FullPath.Substring(lastIndex + oldName.Length);
                 renamed = (location.Name != oldName);
             }
             // New locations (ID of 0 or less) pass a null old path, and renamed is false.
