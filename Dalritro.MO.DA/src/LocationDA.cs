@@ -836,7 +836,7 @@ namespace Dalritro.MO.DA
                             DuplicatedLocations.Add(newLoc);
                             // Children are copied recursively under the new ID; an error in that
                             // copy reaches the catch below, which rolls the whole tree back.
-                            DuplicateChildren(newLoc, sourceLocation, sourceLocation.Name, newName, conn, trans);
+                            DuplicateChildren(newLoc, sourceLocation, conn, trans);
                         }
                         trans.Commit();
                         retID = newLocationID;
@@ -867,11 +867,9 @@ namespace Dalritro.MO.DA
         /// </summary>
         /// <param name="newLocation">New location created to be the parent of the duplicated locations</param>
         /// <param name="sourceLocation">The location being duplicated</param>
-        /// <param name="oldRootName">The old name of the root location</param>
-        /// <param name="newRootName">The new name of the root location</param>
         /// <param name="conn">An existing SQL connection to use</param>
         /// <param name="trans">An existing SQL transaction to use</param>
-        private static void DuplicateChildren(Location newLocation, Location sourceLocation, string oldRootName, string newRootName, DbConnection conn, DbTransaction trans)
+        private static void DuplicateChildren(Location newLocation, Location sourceLocation, DbConnection conn, DbTransaction trans)
         {
             try
             {
@@ -903,7 +901,7 @@ namespace Dalritro.MO.DA
                         DuplicatedLocations.Add(newLoc);
 
                         // Look for children
-                        DuplicateChildren(newLoc, oldLoc, oldRootName, newRootName, conn, trans);
+                        DuplicateChildren(newLoc, oldLoc, conn, trans);
                     }
                 }
             }
