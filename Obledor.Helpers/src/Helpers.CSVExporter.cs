@@ -55,12 +55,12 @@ namespace Obledor.Helpers {
                         File.Delete(FilePath);
                     }
                     using (StreamWriter sw = new StreamWriter(FilePath)) {
-                        // Only string.Empty skips a block; a null Title, Filters or ColumnHeaders
-                        // passes these checks, and Filters.Split then throws into the catch below.
+                        // A null Title or ColumnHeaders passes these checks and writes an empty
+                        // line; null Filters are skipped as empty.
                         if(Title != string.Empty) {
                             sw.WriteLine(Title);
                         }
-                        if(Filters != string.Empty) {
+                        if(!string.IsNullOrEmpty(Filters)) {
                             string[] filters = Filters.Split(';');
                             foreach (string f in filters) {
                                 sw.WriteLine(f);

@@ -52,6 +52,10 @@ namespace Obledor.Tests
             exporter.CreateCSVFile();
             Assert.Equal(Path.GetFileName(path), created);
             Assert.Equal(new[] { "Samples", "Project: A", "Owner: B", "ID,Name", "1,One", "2,Two" }, File.ReadAllLines(path));
+            // no filters given: the other blocks are written all the same
+            exporter.Filters = null;
+            exporter.CreateCSVFile();
+            Assert.Equal(new[] { "Samples", "ID,Name", "1,One", "2,Two" }, File.ReadAllLines(path));
             File.Delete(path);
         }
 
