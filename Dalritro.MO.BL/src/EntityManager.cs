@@ -173,9 +173,9 @@ namespace Dalritro.MO.BL
 				string lastName = EntityDA.GetLastGStockName();
 				if (!string.IsNullOrWhiteSpace(lastName))
 				{
-					// Substring(2) assumes the stored name starts with a two-character prefix and
-					// then only digits.
-					number = Convert.ToInt32(lastName.Substring(2));
+					// The number is the run of digits that ends the stored name, whatever the
+					// length of the prefix before it.
+					number = Convert.ToInt32(System.Text.RegularExpressions.Regex.Match(lastName, @"\d+$").Value);
 					number++;
 					name = Config.GStockNamePrefix + number.ToString(Config.GStockNameNumberFormat);
 				}

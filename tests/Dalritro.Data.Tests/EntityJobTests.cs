@@ -591,6 +591,21 @@ namespace Dalritro.Data.Tests
             Assert.True(EntityManager.Save(shown) > 0);
             Assert.Equal(bl21.ID, Reload(stock).HostEntity.ID);
             Assert.Contains("Host changed from {Bacteria | DH5a" + S + "} to {Bacteria | BL21" + S + "}", History(stock));
+
+            // a prefix of another length, as the settings allow, carries the count on
+            string prefix = Config.GStockNamePrefix;
+            Config.GStockNamePrefix = "GLY";
+            try
+            {
+                foreach (string name in new[] { "GLY0003", "GLY0004" })
+                {
+                    var more = New<GlycerolStock>(EntityTypeID.GlycerolStock, "ignored");
+                    more.ConstructEntityID = v.ID;
+                    more.HostEntityID = dh5a.ID;
+                    Assert.Equal(name, Saved(more).Name);
+                }
+            }
+            finally { Config.GStockNamePrefix = prefix; }
         }
     }
 }
