@@ -211,11 +211,11 @@ namespace Dalritro.MO.UI
 
         private void cmdParent_Click(object sender, EventArgs e)
         {
-            this.ParentBatchID = 0;
-            this.ParentBatchID = Common.GetBatchID(BO.EntitySelectorMode.WormParent, BO.EntityTypeID.Worm, this.CurrentProjectID, this.OwnerOption, this.CurrentBatchID);
-            // A change is flagged only when a parent was actually chosen.
-            if (this.ParentBatchID > 0)
+            int id = Common.GetBatchID(BO.EntitySelectorMode.WormParent, BO.EntityTypeID.Worm, this.CurrentProjectID, this.OwnerOption, this.CurrentBatchID);
+            // The parent is taken and a change flagged only when a parent was actually chosen.
+            if (id > 0)
             {
+                this.ParentBatchID = id;
                 BO.Entity parent = EntityManager.GetSingle(BO.EntityTypeID.Worm, this.ParentBatchID);
                 this.txtParentBatchName.Text = parent.Name;
                 this.DataEdited(sender, e);

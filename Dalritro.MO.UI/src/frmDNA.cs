@@ -199,10 +199,12 @@ namespace Dalritro.MO.UI
         private void cmdSourceBatch_Click(object sender, EventArgs e)
         {
             // get the selected batch
-            SourceBatchID = Common.GetBatchID(EntitySelectorMode.DNASourceBatch, SourceEntityTypeID, CurrentProjectID, OwnerOption);
-            // The entity is loaded and the change flagged only for a positive ID.
-            if (SourceBatchID > 0)
+            int id = Common.GetBatchID(EntitySelectorMode.DNASourceBatch, SourceEntityTypeID, CurrentProjectID, OwnerOption);
+            // The entity is taken, loaded and the change flagged only for a positive ID, so a
+            // cancelled pick keeps the source shown.
+            if (id > 0)
             {
+                SourceBatchID = id;
                 var sourceEntity = EntityManager.GetSingle(SourceEntityTypeID, SourceBatchID);
                 txtSourceName.Text = sourceEntity.Name;
                 txtSourceTrivName.Text = sourceEntity.TrivialName;

@@ -723,11 +723,11 @@ namespace Dalritro.MO.UI
         //Parent Buttons
         private void cmdParentPlasmid_Click(object sender, System.EventArgs e)
         {
-            // If GetBatchID throws, the previous parent is not kept.
-            this.ParentBatchID = 0;
-            this.ParentBatchID = Common.GetBatchID(Dalritro.MO.BO.EntitySelectorMode.PlasmidParent, Dalritro.MO.BO.EntityTypeID.Plasmid, this.CurrentProjectID, this.OwnerOption, this.CurrentPlasmid.ID);
-            if (this.ParentBatchID > 0)
+            // A cancelled pick (ID 0) keeps the parent shown.
+            int id = Common.GetBatchID(Dalritro.MO.BO.EntitySelectorMode.PlasmidParent, Dalritro.MO.BO.EntityTypeID.Plasmid, this.CurrentProjectID, this.OwnerOption, this.CurrentPlasmid.ID);
+            if (id > 0)
             {
+                this.ParentBatchID = id;
                 var parentPlasmid = (Dalritro.MO.BO.Plasmid)Dalritro.MO.BL.EntityManager.GetSingle(Dalritro.MO.BO.EntityTypeID.Plasmid, this.ParentBatchID);
 
                 this.txtParentPlasmidName.Text = parentPlasmid.Name;
@@ -747,10 +747,10 @@ namespace Dalritro.MO.UI
 
         private void cmdParentVector_Click(object sender, EventArgs e)
         {
-            this.ParentBatchID = 0;
-            this.ParentBatchID = Common.GetBatchID(Dalritro.MO.BO.EntitySelectorMode.PlasmidBaseVector, Dalritro.MO.BO.EntityTypeID.Vector, this.CurrentProjectID, this.OwnerOption, 0);
-            if (this.ParentBatchID > 0)
+            int id = Common.GetBatchID(Dalritro.MO.BO.EntitySelectorMode.PlasmidBaseVector, Dalritro.MO.BO.EntityTypeID.Vector, this.CurrentProjectID, this.OwnerOption, 0);
+            if (id > 0)
             {
+                this.ParentBatchID = id;
                 var parentVector = (Dalritro.MO.BO.Vector)Dalritro.MO.BL.EntityManager.GetSingle(Dalritro.MO.BO.EntityTypeID.Vector, this.ParentBatchID);
                 this.txtParentVectorName.Text = parentVector.Name;
 

@@ -131,6 +131,24 @@ namespace Dalritro.Data.Tests
             using (new Dialogs { Act = act }) action();
         }
 
+        /// <summary>Opens the batch selector through the form's button and cancels it.</summary>
+        protected static void CancelPick(Form frm, string button)
+        {
+            using (new Dialogs { Act = f => f.DialogResult = DialogResult.Cancel }) Call(frm, button);
+        }
+
+        /// <summary>Loads the edit form of a batch, runs the action, then Save, which must close the form.</summary>
+        protected static void InEditForm(Form frm, Action<Form> action)
+        {
+            using (frm)
+            {
+                Call(frm, frm.GetType().Name + "_Load");
+                action(frm);
+                Call(frm, "cmdSave_Click");
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+        }
+
         protected PCRProduct AddPCR(string name, Oligo fwd, Oligo rev, Entity template)
         {
             var pcr = New<PCRProduct>(EntityTypeID.PCRProduct, name);
@@ -435,12 +453,22 @@ namespace Dalritro.Data.Tests
             Assert.DoesNotContain(child.ID, offered);
 
             // edited with its parent picked again, the plasmid keeps its own markers, shown apart from the inherited
-            InPlasmidForm(child.ID, null, parent, frm => Assert.Equal("Amp" + S + ", Kan" + S + "|Neo" + S, Get<Label>(frm, "lblInheritedMarkersData").Text + "|" + Get<Label>(frm, "lblMarkersData").Text));
+            // a second pick cancelled keeps the parent
+            InPlasmidForm(child.ID, null, parent, frm =>
+            {
+                CancelPick(frm, "cmdParentPlasmid_Click");
+                Assert.Equal("Amp" + S + ", Kan" + S + "|Neo" + S, Get<Label>(frm, "lblInheritedMarkersData").Text + "|" + Get<Label>(frm, "lblMarkersData").Text);
+            });
+            Assert.Equal(parent.ID, Reload(child).ParentPlasmid.ID);
             Assert.Equal(neo, Assert.Single(Reload(child).Markers).ID);
 
             // built from a base vector instead, the plasmid inherits that vector's markers, and its own
             // markers go as the form shows
-            InPlasmidForm(child.ID, null, other, frm => Assert.Equal("Neo" + S + "|(None)", Get<Label>(frm, "lblInheritedMarkersData").Text + "|" + Get<Label>(frm, "lblMarkersData").Text));
+            InPlasmidForm(child.ID, null, other, frm =>
+            {
+                CancelPick(frm, "cmdParentVector_Click");
+                Assert.Equal("Neo" + S + "|(None)", Get<Label>(frm, "lblInheritedMarkersData").Text + "|" + Get<Label>(frm, "lblMarkersData").Text);
+            });
             shown = Reload(child);
             Assert.Equal(other.ID, shown.ParentVector.ID);
             Assert.Equal(neo, Assert.Single(shown.InheritedMarkers).ID);
@@ -483,6 +511,9 @@ namespace Dalritro.Data.Tests
             DNA shown = Reload(dna);
             Assert.Equal(strain.ID, shown.SourceEntity.ID);
             Assert.Equal(dna.ID, Assert.Single(((Bacteria)Reload(strain)).DNADependencies).DNAEntityName.Tag);
+            // the source picker reopened and cancelled keeps the source
+            InEditForm(new frmDNA { CurrentBatchID = dna.ID, CurrentUserID = admin.ID }, frm => CancelPick(frm, "cmdSourceBatch_Click"));
+            Assert.Equal(strain.ID, Reload(dna).SourceEntity.ID);
             shown.SourceTypeID = 0;
             shown.SourceEntityID = 0;
             shown.SourceTypeNameOther = "mouse liver";
@@ -521,6 +552,9 @@ namespace Dalritro.Data.Tests
             Assert.True(EntityManager.Save(shown) > 0);
             Assert.Equal(3, Reload(jd).OutcrossCount);
             Assert.Contains("OutX changed from 0 to 3", History(jd));
+            // the parent picker reopened and cancelled keeps the parent
+            InEditForm(new frmCelegans { CurrentBatchID = jd.ID, CurrentUserID = admin.ID }, frm => CancelPick(frm, "cmdParent_Click"));
+            Assert.Equal(n2.ID, Reload(jd).ParentWorm.ID);
 
             // a parent given to a worm that had none is in its history
             Worm orphan = Reload(AddWorm("CB1"));
